@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using DRAVOLIA.Fee.Entity.System.Nav;
+
+namespace DRAVOLIA.Fee.IBusiness.System.Nav
+{
+    /// <summary>
+    /// Contract for navigation groups in the ICommonRepository store.
+    /// </summary>
+    public interface ISysNavGroupBusiness : ICommonRepository<SysNavGroup>
+    {
+        /// <summary>
+        /// Takes no user argument, so it works from the current user's roles.
+        /// </summary>
+        List<SysNavGroup> GetGroupsByUserRole();
+    }
+}

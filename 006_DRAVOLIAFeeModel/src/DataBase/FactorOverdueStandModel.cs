@@ -1,0 +1,11 @@
+using DRAVOLIA.Fee.Entity.Enums;
+
+namespace DRAVOLIA.Fee.Model.DataBase
+{
+   /// <summary>
+   /// Model with no members. It serialises as an empty JSON object.
+   /// </summary>
+   public class FactorOverdueStandModel
+    {
+    }
+}

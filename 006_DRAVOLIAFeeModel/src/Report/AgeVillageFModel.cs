@@ -1,0 +1,61 @@
+namespace DRAVOLIA.Fee.Model.Report
+{
+    /// <summary>
+    /// One report row of arrears aged by month and by years, with late fee, per park, building,
+    /// house, owner and fee item.
+    /// </summary>
+    public class AgeVillageFModel
+    {
+        public virtual string VillageName { get; set; }
+        public virtual string BuildingName { get; set; }
+        public virtual string HouseNo { get; set; }
+        public virtual string OwnerName { get; set; }
+        public virtual string ItemName { get; set; }
+        public virtual decimal? JanuaryArrears { get; set; }
+        public virtual decimal? FebruaryArrears { get; set; }
+        public virtual decimal? MarchArrears { get; set; }
+        public virtual decimal? AprilArrears { get; set; }
+        public virtual decimal? MayArrears { get; set; }
+        public virtual decimal? JuneArrears { get; set; }
+        public virtual decimal? JulyArrears { get; set; }
+        public virtual decimal? AugustArrears { get; set; }
+        public virtual decimal? SeptemberArrears { get; set; }
+        public virtual decimal? OctoberArrears { get; set; }
+        public virtual decimal? NovemberArrears { get; set; }
+        public virtual decimal? DecemberArrears { get; set; }
+        public virtual decimal? Above1Year { get; set; }
+        public virtual decimal? Above2Year { get; set; }
+        public virtual decimal? Above3Year { get; set; }
+        public virtual decimal? Above4Year { get; set; }
+        public virtual decimal? Above5Year { get; set; }
+        public virtual decimal? Above6Year { get; set; }
+        public virtual decimal? LateFee { get; set; }
+        /// <summary>
+        /// House number, followed by "-" and the owner name when that name is not blank; for
+        /// example "101-Zhang", or just "101".
+        /// </summary>
+        public virtual string HouseAndOwner
+        {
+            get
+            {
+                var r = HouseNo;
+                if (!string.IsNullOrWhiteSpace(OwnerName))
+                {
+                    r += "-" + OwnerName;
+                }
+                return r;
+            }
+        }
+        /// <summary>
+        /// Lifted decimal addition: if any one of the nineteen parts is null the whole total is
+        /// null, so every bucket must be set (zero rather than null) for a figure to appear.
+        /// </summary>
+        public virtual decimal? TotalArrears
+        {
+            get
+            {
+                return JanuaryArrears + FebruaryArrears + MarchArrears + AprilArrears + MayArrears + JuneArrears + JulyArrears + AugustArrears + SeptemberArrears + OctoberArrears + NovemberArrears + DecemberArrears + Above1Year + Above2Year + Above3Year + Above4Year + Above5Year + Above6Year + LateFee;
+            }
+        }
+    }
+}
