@@ -234,7 +234,7 @@ namespace DRAVOLIA.Plugins.Host
 
                 }));
 
-
+                SingnalrUtils.Connection.Start();
             }
             catch (Exception ex)
             {
@@ -480,6 +480,32 @@ namespace DRAVOLIA.Plugins.Host
                     XtraMessage.Show(message);
                 }
             }
+        }
+
+        /// <summary>
+        /// 打开插件页面（不按角色过滤操作）
+        /// </summary>
+        public void OpenPlugin(string pluginName)
+        {
+            var plugin = ServiceFactory.GetService<IPlugin>(pluginName);
+            var userControl = plugin.PluginControls().UserControlContainer;
+            xnbi = null;
+            this.Text = "云帆线下收费系统——" + plugin.Name();
+            splitContainerControl1.Panel2.Controls.Clear();
+            rpgOperations.ItemLinks.Clear();
+            foreach (var operatorPlugin in userControl.Operators.OrderBy(x => x.SortIndex))
+            {
+                OperationItem itemButton = new OperationItem();
+                itemButton.Caption = operatorPlugin.Name;
+                itemButton.Name = operatorPlugin.Name;
+                rpgOperations.ItemLinks.Add(itemButton);
+                itemButton.ItemClick += operatorPlugin.Click;
+            }
+            userControl.Target = this;
+            splitContainerControl1.Panel2.Controls.Add(userControl);
+            rpgGlobalOperations.ItemLinks.Remove(freshenButton);
+            rpgGlobalOperations.ItemLinks.Remove(homeButton);
+            rpgGlobalOperations.ItemLinks.Insert(0, homeButton);
         }
 
         private void loginShow()
