@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using DRAVOLIA.Fee.Entity.Resources;
 
 namespace DRAVOLIA.Fee.Entity
 {

@@ -1,5 +1,4 @@
 using arvato.WebFrame.Infrastructure.Data;
-using DRAVOLIA.Fee.Entity.Resources;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

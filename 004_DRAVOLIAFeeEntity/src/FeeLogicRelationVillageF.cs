@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.Entity.Resources;
 
 namespace DRAVOLIA.Fee.Entity
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using DRAVOLIA.Fee.Entity.Resources;
 
 namespace DRAVOLIA.Fee.Entity
 {

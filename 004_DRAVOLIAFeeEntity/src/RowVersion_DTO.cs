@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using arvato.WebFrame.Infrastructure.Data;
-using DRAVOLIA.Fee.Entity.Resources;
 
 namespace DRAVOLIA.Fee.Entity
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using DRAVOLIA.Fee.Entity.Enums;
-using arvato.WebFrame.Infrastructure.Data.Entity;
 using System.ComponentModel.DataAnnotations.Schema;
 using DRAVOLIA.Fee.Entity.DataBase;
 //ChargePaymentHistoryDTO

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using arvato.WebFrame.Infrastructure.Data.Entity;
 using DRAVOLIA.Fee.Entity.Enums;
 using System.ComponentModel.DataAnnotations.Schema;
 

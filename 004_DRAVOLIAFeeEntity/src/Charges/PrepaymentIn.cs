@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using DRAVOLIA.Fee.Entity.System;
-using arvato.WebFrame.Infrastructure.Data.Entity;
-using DRAVOLIA.Fee.Entity.Codes;
 using DRAVOLIA.Fee.Entity.Enums;
 using System.ComponentModel.DataAnnotations.Schema;
 

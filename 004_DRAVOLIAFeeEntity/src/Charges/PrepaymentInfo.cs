@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using arvato.WebFrame.Infrastructure.Data.Entity;
 using DRAVOLIA.Fee.Entity.System;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity.Enums;

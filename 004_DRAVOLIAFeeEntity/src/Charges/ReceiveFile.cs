@@ -1,7 +1,4 @@
 using System;
-using DRAVOLIA.Fee.Entity.Codes;
-using arvato.WebFrame.Infrastructure.Data.Entity;
-using DRAVOLIA.Fee.Entity.Design;
 using DRAVOLIA.Fee.Entity.DataBase;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace DRAVOLIA.Fee.Entity.Charges

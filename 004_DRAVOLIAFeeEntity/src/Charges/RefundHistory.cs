@@ -1,6 +1,5 @@
 using System;
 using DRAVOLIA.Fee.Entity.Enums;
-using arvato.WebFrame.Infrastructure.Data.Entity;
 using System.ComponentModel.DataAnnotations;
 using DRAVOLIA.Fee.Entity.DataBase;
 using System.ComponentModel.DataAnnotations.Schema;

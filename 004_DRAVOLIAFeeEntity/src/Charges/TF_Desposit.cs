@@ -1,6 +1,4 @@
-using arvato.WebFrame.Infrastructure.Data.Entity;
 using System;
-using DRAVOLIA.Fee.Entity.Codes;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity.System;

@@ -1,5 +1,4 @@
 using System;
-using arvato.WebFrame.Infrastructure.Data.Entity;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace DRAVOLIA.Fee.Entity.Charges

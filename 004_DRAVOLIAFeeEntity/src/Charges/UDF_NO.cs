@@ -1,5 +1,4 @@
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.WebFrame.Infrastructure.Data.Entity;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 

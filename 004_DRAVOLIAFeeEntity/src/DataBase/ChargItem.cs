@@ -1,4 +1,3 @@
-using arvato.WebFrame.BaseClasses;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.Entity.System;
 using Newtonsoft.Json;

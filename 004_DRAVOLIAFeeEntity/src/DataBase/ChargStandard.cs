@@ -1,5 +1,3 @@
-using arvato.WebFrame.BaseClasses;
-using Arvato.IMS.Framework.Core.Com.DataAccess;
 using DRAVOLIA.Fee.Entity.Enums;
 using Newtonsoft.Json;
 using System;

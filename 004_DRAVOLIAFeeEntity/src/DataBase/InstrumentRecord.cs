@@ -1,5 +1,3 @@
-using arvato.WebFrame.BaseClasses;
-using Arvato.IMS.Framework.Core.Com.DataAccess;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

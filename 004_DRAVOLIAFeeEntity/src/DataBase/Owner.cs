@@ -6,7 +6,6 @@ using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.Entity.System;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
-using InfrastructureCore.DDD.Entity;
 
 namespace DRAVOLIA.Fee.Entity.DataBase
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using InfrastructureCore.DDD.Entity;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.Entity.System;
 using Newtonsoft.Json;

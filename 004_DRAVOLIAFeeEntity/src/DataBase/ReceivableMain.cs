@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using InfrastructureCore.DDD.Entity;
 
 namespace DRAVOLIA.Fee.Entity.DataBase
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using arvato.WebFrame.Infrastructure.Data.Entity;
 
 namespace DRAVOLIA.Fee.Entity.DataBase
 {

@@ -1,4 +1,3 @@
-using arvato.WebFrame.Infrastructure.Infrastructure;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

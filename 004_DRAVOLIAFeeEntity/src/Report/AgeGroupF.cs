@@ -1,4 +1,3 @@
-using zenrizo.Financial.Infrastructure.Model;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 

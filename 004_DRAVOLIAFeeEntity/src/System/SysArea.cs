@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using zenrizo.Financial.Infrastructure.Model;
 
 using Newtonsoft.Json;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using zenrizo.Financial.Infrastructure.Model;
 using DRAVOLIA.Fee.Entity.System.Nav;
 
 namespace DRAVOLIA.Fee.Entity.System

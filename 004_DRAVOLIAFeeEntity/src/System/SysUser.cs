@@ -1,4 +1,3 @@
-using zenrizo.Financial.Infrastructure.Model;
 using DRAVOLIA.Fee.Entity.Enums;
 using Newtonsoft.Json;
 using System;

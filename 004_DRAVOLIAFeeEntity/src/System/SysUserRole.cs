@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using zenrizo.Financial.Infrastructure.Model;
 
 namespace DRAVOLIA.Fee.Entity.System
 {

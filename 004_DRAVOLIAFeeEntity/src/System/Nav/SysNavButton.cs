@@ -3,7 +3,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using zenrizo.Financial.Infrastructure.Model;
 
 namespace DRAVOLIA.Fee.Entity.System.Nav
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 
-using zenrizo.Financial.Infrastructure.Model;
 
 namespace DRAVOLIA.Fee.Entity.System.Nav
 {
