@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using BriroVan.Redis;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.Entity.Charges;
+using DRAVOLIA.Fee.Entity.DataBase;
 namespace DRAVOLIA.Fee.Redis.Model
 {
     /// <summary>
