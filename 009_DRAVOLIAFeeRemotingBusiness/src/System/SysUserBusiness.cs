@@ -122,7 +122,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.System
             // The transport fills msg with its error text; it is read only when the response body
             // is empty.
             string msg = string.Empty;
-            string result = WebApiMethod.Request(string.Concat("http://", CommonRepository<SysUser>.Host, "/", ClassName.Replace("Business", ""), "/", string.Format("CorrectIP?orgCode={0}&ip={1}&version={2}", HttpUtility.UrlEncode(orgCode), HttpUtility.UrlEncode(ip), HttpUtility.UrlEncode(version))), "GET", "", "JSON", out msg);
+            string result = WebApiMethod.Request(string.Concat("http://", CommonRepository<SysUser>.Host, "/", ClassName.Replace("Business", ""), "/", string.Format("CorrectIP?orgCode={0}&ip={1}&version={2}", HttpUtility.UrlEncode(orgCode), HttpUtility.UrlEncode(ip), HttpUtility.UrlEncode(version))), "GET", "", "JSON", ref msg);
             // An empty body means the call failed. The transport message is raised if there is
             // one, otherwise a generic network error.
             if (string.IsNullOrWhiteSpace(result))
