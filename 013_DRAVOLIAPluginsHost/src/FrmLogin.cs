@@ -14,7 +14,7 @@ using DevExpress.XtraEditors;
 using arvato.WebFrame.Infrastructure;
 using arvato.WebFrame.Infrastructure.Unity;
 using arvato.WebFrame.Infrastructure.Util;
-using Microsoft.Practices.Unity;
+using Unity;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
 using DRAVOLIA.Fee.Entity.System;
 using CYLEREL.UI.Components;
@@ -175,7 +175,7 @@ namespace DRAVOLIA.Plugins.Host
 
         private void LoadContainer()
         {
-            Initialize(container);
+            ServiceFactory.Initialize(container);
             SectionConfigLoader.LoadConfig(container);
         }
         private void LoadPluginsFromContainer()
