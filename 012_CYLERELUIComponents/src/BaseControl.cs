@@ -1,5 +1,5 @@
-using zenrizo.WebFrame.Infrastructure;
-using zenrizo.WebFrame.Infrastructure.Util;
+using arvato.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure.Util;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;

@@ -3,11 +3,10 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Skins;
 using System.Drawing.Drawing2D;
 using Newtonsoft.Json;
-using zenrizo.WebFrame.Infrastructure.Util;
-using zenrizo.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure.Util;
+using arvato.WebFrame.Infrastructure;
 
 namespace CYLEREL.UI.Components
 {

@@ -9,23 +9,21 @@ using DevExpress.Utils;
 using System.Windows.Forms.VisualStyles;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using zenrizo.WebFrame.Infrastructure.Util;
+using arvato.WebFrame.Infrastructure.Util;
 using DRAVOLIA.Fee.Model;
-using zenrizo.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure;
 using DRAVOLIA.Fee.Entity;
 using Microsoft.Reporting.WinForms;
 
 using DevExpress.XtraBars.Ribbon;
 
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraTreeList;
 using Newtonsoft.Json.Linq;
 using log4net;
 using DevExpress.XtraNavBar;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Layout;
 using System.Linq.Expressions;
 using Winforms.Plugins.Shared;
 

@@ -1,5 +1,5 @@
-using zenrizo.WebFrame.Infrastructure;
-using zenrizo.WebFrame.Infrastructure.Util;
+using arvato.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure.Util;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Model.SystemSetting;
 using BriroVan;

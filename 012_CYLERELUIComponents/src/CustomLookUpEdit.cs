@@ -5,11 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing.Drawing2D;
 using System.Drawing.Design;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.Popup;
-using DevExpress.XtraEditors.ListControls;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraNavBar;
+using Winforms.Plugins.Shared.FormsAndControls.Nav;
 
 namespace CYLEREL.UI.Components
 {

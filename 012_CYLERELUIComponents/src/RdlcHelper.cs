@@ -6,16 +6,14 @@ using BriroVan.CustomControl;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
-using zenrizo.WebFrame.Infrastructure.Util;
+using arvato.WebFrame.Infrastructure.Util;
 using System.Data.SqlClient;
-using zenrizo.WebFrame.Infrastructure.IO;
+using BriroVan.IO;
 using BriroVan;
 using System.Windows.Forms;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
-using zenrizo.WebFrame.Infrastructure.DataBase;
-using zenrizo.WebFrame.Infrastructure;
-using zenrizo.WebFrame.Infrastructure.Unity;
-using zenrizo.WebFrame.Infrastructure.Plugin;
+using arvato.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure.Unity;
 using System.Web;
 namespace CYLEREL.UI.Components
 {

@@ -12,7 +12,7 @@ namespace CYLEREL.UI.Components
     public class SimpleLayout : Winforms.Plugins.Shared.UserControlWithCallBack
     {
         protected System.Windows.Forms.GroupBox gb_SearchArea;
-        public Grid Grid;
+        public SimpleGrid Grid;
         private System.ComponentModel.IContainer components = null;
         public SimpleLayout()
         {
@@ -62,7 +62,7 @@ namespace CYLEREL.UI.Components
         private void InitializeComponent()
         {
             this.gb_SearchArea = new System.Windows.Forms.GroupBox();
-            this.Grid = new Grid();
+            this.Grid = new SimpleGrid();
             this.SuspendLayout();
             // 
             // gb_SearchArea

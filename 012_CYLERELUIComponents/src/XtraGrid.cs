@@ -1,5 +1,4 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraGrid;
 using System;
 using DevExpress.XtraGrid.Columns;

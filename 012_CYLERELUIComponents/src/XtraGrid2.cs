@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
-using zenrizo.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.IBusiness;
 using DevExpress.Data;
 using DevExpress.Utils;

@@ -3,7 +3,6 @@ using DRAVOLIA.Fee.IBusiness.System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 using CYLEREL.UI.Components;
 using System;
 using System.Collections.Generic;

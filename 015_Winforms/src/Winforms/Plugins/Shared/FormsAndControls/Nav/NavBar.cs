@@ -11,6 +11,24 @@ namespace Winforms.Plugins.Shared.FormsAndControls.Nav
         public NavBar()
         {
         }
+
+        public ImageList SmallImageList { get; set; }
+
+        /// <summary>
+        /// Stacks the group under the groups already placed.
+        /// </summary>
+        public void SetLayOut(NavGroup group)
+        {
+            group.Dock = DockStyle.Top;
+            Controls.Add(group);
+            group.BringToFront();
+        }
+    }
+
+    public enum NavGroupState
+    {
+        expand,
+        collapse
     }
 
     public class NavBarButton
@@ -25,6 +43,12 @@ namespace Winforms.Plugins.Shared.FormsAndControls.Nav
         public NavBarItem()
         {
         }
+
+        public NavBarItem(NavGroup ownerGroup)
+        {
+        }
+
+        public int ItemIndex { get; set; }
     }
 
     public class NavBarItemCollection : List<NavBarItem>
@@ -54,6 +78,24 @@ namespace Winforms.Plugins.Shared.FormsAndControls.Nav
     {
         public NavGroup()
         {
+        }
+
+        public NavGroup(NavBar ownerBar)
+        {
+        }
+
+        public NavGroupState GroupState { get; set; }
+        public int GroupIndex { get; set; }
+        public ImageList SmallImageList { get; set; }
+
+        /// <summary>
+        /// Stacks the item under the items already placed.
+        /// </summary>
+        public void SetLayOut(NavBarItem item)
+        {
+            item.Dock = DockStyle.Top;
+            Controls.Add(item);
+            item.BringToFront();
         }
     }
 

@@ -1,0 +1,490 @@
+// Stand-in for the DevExpress grid (not available): a DataGridView driven by a GridView, written from this project's callers.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>Grid control: holds the DataGridView that shows DataSource through its MainView.</summary>
+    public class GridControl : UserControl, ISupportInitialize
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        private object dataSource;
+        private BaseView mainView;
+        internal readonly DataGridView Inner = new DataGridView
+        {
+            Dock = DockStyle.Fill,
+            AutoGenerateColumns = false,
+            AllowUserToAddRows = false,
+            AllowUserToDeleteRows = false,
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+            BackgroundColor = SystemColors.Window,
+        };
+
+        public GridControl()
+        {
+            Controls.Add(Inner);
+            ViewCollection = new ViewRepositoryCollection(this);
+        }
+
+        public ViewRepositoryCollection ViewCollection { get; }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+
+        /// <summary>The view that shows the data; a grid view is made on first use when none was set.</summary>
+        public BaseView MainView
+        {
+            get { return mainView ?? (MainView = new GridView()); }
+            set
+            {
+                mainView = value;
+                if (!ViewCollection.Contains(value)) ViewCollection.Add(value);
+                value.GridControl = this;
+                value.Bind();
+            }
+        }
+
+        public BaseView DefaultView
+        {
+            get { return MainView; }
+        }
+
+        /// <summary>The main view if one was set (MainView makes one when read).</summary>
+        internal BaseView ShownView
+        {
+            get { return mainView; }
+        }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                MainView.Bind();
+                DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public event EventHandler DataSourceChanged;
+
+        public void RefreshDataSource()
+        {
+            MainView.Bind();
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    public class ViewRepositoryCollection : Collection<BaseView>
+    {
+        private readonly GridControl grid;
+
+        internal ViewRepositoryCollection(GridControl grid)
+        {
+            this.grid = grid;
+        }
+
+        public void AddRange(BaseView[] views)
+        {
+            foreach (var v in views) Add(v);
+        }
+
+        protected override void InsertItem(int index, BaseView item)
+        {
+            base.InsertItem(index, item);
+            item.GridControl = grid;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class BaseView : Component, ISupportInitialize
+    {
+        public virtual GridControl GridControl { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+
+        /// <summary>Shows the grid control's DataSource.</summary>
+        protected internal virtual void Bind()
+        {
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            Bind();
+        }
+    }
+
+    public delegate void CustomDrawEventHandler(object sender, CustomDrawEventArgs e);
+
+    public class CustomDrawEventArgs : EventArgs
+    {
+        public CustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+            Appearance = appearance;
+        }
+
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public bool Handled { get; set; }
+    }
+
+    public class CustomColumnSortEventArgs : EventArgs
+    {
+        public bool Handled { get; set; }
+        public int Result { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+
+    public class GridOptionsView
+    {
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool ShowColumnHeaders { get; set; } = true;
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public GridMultiSelectMode MultiSelectMode { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowSort { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+    }
+
+    public class GridOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+    }
+
+    /// <summary>What the row indicator shows: DisplayText is drawn when set; ImageIndex -1 hides the focus mark.</summary>
+    public class IndicatorObjectInfoArgs
+    {
+        public bool IsRowIndicator { get; set; }
+        public string DisplayText { get; set; }
+        public int ImageIndex { get; set; }
+    }
+
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+
+    public class RowIndicatorCustomDrawEventArgs : CustomDrawEventArgs
+    {
+        public RowIndicatorCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, IndicatorObjectInfoArgs info)
+            : base(graphics, bounds, new AppearanceObject())
+        {
+            RowHandle = rowHandle;
+            Info = info;
+        }
+
+        public int RowHandle { get; }
+        public IndicatorObjectInfoArgs Info { get; }
+    }
+
+    /// <summary>
+    /// The grid's table view over the control's DataGridView. A row handle is the index of the
+    /// row in the shown rows, which is the order of the bound list.
+    /// </summary>
+    public class GridView : BaseView
+    {
+        private GridControl grid;
+        private Label loadingPanel;
+        private bool binding;
+
+        public GridView()
+        {
+            Columns = new GridColumnCollection(this);
+        }
+
+        public GridView(GridControl grid)
+            : this()
+        {
+            GridControl = grid;
+        }
+
+        public GridColumnCollection Columns { get; }
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public int IndicatorWidth { get; set; } = -1;
+
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event CustomDrawEventHandler CustomDrawEmptyForeground;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event MouseEventHandler MouseDown;
+
+        private DataGridView Inner
+        {
+            get { return grid.Inner; }
+        }
+
+        public override GridControl GridControl
+        {
+            get { return grid; }
+            set
+            {
+                if (grid == value || value == null) return;
+                grid = value;
+                Inner.CellPainting += Inner_CellPainting;
+                Inner.Paint += Inner_Paint;
+                Inner.SelectionChanged += (s, e) => { if (grid.ShownView == this) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
+                Inner.MouseDown += (s, e) => { if (grid.ShownView == this) MouseDown?.Invoke(this, e); };
+            }
+        }
+
+        public object DataSource
+        {
+            get { return grid == null ? null : grid.DataSource; }
+        }
+
+        /// <summary>Rebuilds the columns (from Columns, or from the data's fields when there are none) and shows the data.</summary>
+        protected internal override void Bind()
+        {
+            if (grid == null || grid.ShownView != this || binding) return;
+            binding = true;
+            Inner.DataSource = null;
+            Inner.Columns.Clear();
+            if (Columns.Count == 0 && grid.DataSource != null)
+                foreach (PropertyDescriptor p in DataHelper.GetFields(grid.DataSource))
+                    Columns.AddVisible(p.Name, p.DisplayName);
+            foreach (var c in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+            {
+                var col = new DataGridViewTextBoxColumn { Name = c.Name ?? c.FieldName, DataPropertyName = c.FieldName, HeaderText = c.Caption ?? c.FieldName, Tag = c };
+                col.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
+                col.SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                col.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
+                if (c.Width > 0) col.Width = c.Width;
+                Inner.Columns.Add(col);
+            }
+            Inner.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            Inner.MultiSelect = OptionsSelection.MultiSelect;
+            Inner.RowHeadersVisible = OptionsView.ShowIndicator;
+            if (IndicatorWidth > 0) Inner.RowHeadersWidth = IndicatorWidth;
+            Inner.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            Inner.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            Inner.DataSource = grid.DataSource;
+            binding = false;
+        }
+
+        public int RowCount
+        {
+            get { return grid == null ? 0 : Inner.Rows.Count; }
+        }
+
+        public int FocusedRowHandle
+        {
+            get { return Inner.CurrentCell != null ? Inner.CurrentCell.RowIndex : GridControl.InvalidRowHandle; }
+            set
+            {
+                if (value >= 0 && value < Inner.Rows.Count && Inner.Columns.Count > 0)
+                    Inner.CurrentCell = Inner.Rows[value].Cells[Inner.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                else
+                    Inner.CurrentCell = null;
+            }
+        }
+
+        public object GetRow(int rowHandle)
+        {
+            return rowHandle >= 0 && rowHandle < Inner.Rows.Count ? Inner.Rows[rowHandle].DataBoundItem : null;
+        }
+
+        public object GetFocusedRow()
+        {
+            return GetRow(FocusedRowHandle);
+        }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            var view = GetRow(rowHandle) as DataRowView;
+            return view == null ? null : view.Row;
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            return DataHelper.GetValue(GetRow(rowHandle), fieldName);
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return GetRowCellValue(rowHandle, column.FieldName);
+        }
+
+        /// <summary>Handles of the selected rows in ascending order.</summary>
+        public int[] GetSelectedRows()
+        {
+            return Inner.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+
+        public void ClearSelection()
+        {
+            Inner.ClearSelection();
+        }
+
+        public void BeginSort()
+        {
+            Inner.SuspendLayout();
+        }
+
+        public void EndSort()
+        {
+            Inner.ResumeLayout();
+        }
+
+        public void ShowLoadingPanel()
+        {
+            if (loadingPanel == null)
+            {
+                loadingPanel = new Label { Text = "Loading...", AutoSize = true, BackColor = SystemColors.Info, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(8) };
+                grid.Controls.Add(loadingPanel);
+            }
+            loadingPanel.Location = new Point((grid.Width - loadingPanel.Width) / 2, (grid.Height - loadingPanel.Height) / 2);
+            loadingPanel.Visible = true;
+            loadingPanel.BringToFront();
+        }
+
+        public void HideLoadingPanel()
+        {
+            if (loadingPanel != null) loadingPanel.Visible = false;
+        }
+
+        private void Inner_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (grid.ShownView != this || e.ColumnIndex != -1 || e.RowIndex < 0 || CustomDrawRowIndicator == null) return;
+            bool focused = e.RowIndex == FocusedRowHandle;
+            var args = new RowIndicatorCustomDrawEventArgs(e.Graphics, e.CellBounds, e.RowIndex, new IndicatorObjectInfoArgs { IsRowIndicator = true, ImageIndex = focused ? 0 : -1 });
+            CustomDrawRowIndicator(this, args);
+            if (args.Handled) { e.Handled = true; return; }
+            if (args.Info.DisplayText == null && args.Info.ImageIndex >= 0) return;
+            e.PaintBackground(e.ClipBounds, false);
+            if (args.Info.DisplayText != null)
+            {
+                var align = args.Appearance.TextOptions.HAlignment;
+                var flags = TextFormatFlags.VerticalCenter | (align == HorzAlignment.Far ? TextFormatFlags.Right : align == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, args.Info.DisplayText, e.CellStyle.Font, Rectangle.Inflate(e.CellBounds, -3, 0), e.CellStyle.ForeColor, flags);
+            }
+            e.Handled = true;
+        }
+
+        private void Inner_Paint(object sender, PaintEventArgs e)
+        {
+            if (grid.ShownView != this || Inner.Rows.Count > 0 || CustomDrawEmptyForeground == null) return;
+            int top = Inner.ColumnHeadersVisible ? Inner.ColumnHeadersHeight : 0;
+            CustomDrawEmptyForeground(this, new CustomDrawEventArgs(e.Graphics, new Rectangle(0, top, Inner.ClientSize.Width, Inner.ClientSize.Height - top), new AppearanceObject()));
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+    }
+
+    public class GridColumn
+    {
+        public string Name { get; set; }
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public bool Visible { get; set; }
+        public int VisibleIndex { get; set; }
+        public int Width { get; set; }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Columns of a view; changing them rebuilds the shown columns.</summary>
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        private readonly BaseView view;
+
+        internal GridColumnCollection(BaseView view)
+        {
+            this.view = view;
+        }
+
+        public GridColumn this[string fieldName]
+        {
+            get { return this.FirstOrDefault(c => c.FieldName == fieldName); }
+        }
+
+        public GridColumn AddVisible(string fieldName, string caption)
+        {
+            var c = new GridColumn { FieldName = fieldName, Caption = caption, Visible = true, VisibleIndex = Count };
+            Add(c);
+            return c;
+        }
+
+        public void AddRange(GridColumn[] columns)
+        {
+            foreach (var c in columns) Items.Add(c);
+            view.Bind();
+        }
+
+        protected override void InsertItem(int index, GridColumn item)
+        {
+            base.InsertItem(index, item);
+            view.Bind();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            view.Bind();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            view.Bind();
+        }
+    }
+}
