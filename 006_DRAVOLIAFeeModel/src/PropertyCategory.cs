@@ -1,5 +1,4 @@
 using arvato.WebFrame.Infrastructure;
-using arvato.WebFrame.Infrastructure.Core.Common;
 using DRAVOLIA.Fee.Entity;
 using System.ComponentModel.DataAnnotations;
 

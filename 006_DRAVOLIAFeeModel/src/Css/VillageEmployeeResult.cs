@@ -30,4 +30,11 @@ namespace DRAVOLIA.Fee.Model.Css
 
         public int pageTotal { get; set; }
     }
+
+    /// <summary>
+    /// 员工行
+    /// </summary>
+    public class RowsEItem
+    {
+    }
 }

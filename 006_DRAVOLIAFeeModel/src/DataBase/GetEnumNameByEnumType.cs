@@ -1,4 +1,5 @@
 using DRAVOLIA.Fee.Entity.Enums;
+using arvato.WebFrame.Infrastructure.Util;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using DRAVOLIA.Fee.Entity.ReceivableManagement;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 
 namespace DRAVOLIA.Fee.Model.Param
