@@ -1,10 +1,8 @@
 using System;
 using DRAVOLIA.Fee.Entity;
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity.DataBase;
 using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.Entity.Charges;
-using DRAVOLIA.Fee.Entity.Base.Rental;
 
 
 namespace DRAVOLIA.Fee.IBusiness

@@ -1,4 +1,3 @@
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity;
 
 namespace DRAVOLIA.Fee.IBusiness

@@ -1,6 +1,4 @@
 using DRAVOLIA.Fee.Entity.Report;
-using DRAVOLIA.Fee.Entity.Report.ChargeReport;
-using DRAVOLIA.Fee.Entity.Report.DepositReport;
 using DRAVOLIA.Fee.Entity;
 
 namespace DRAVOLIA.Fee.IBusiness

@@ -7,7 +7,6 @@ using DRAVOLIA.Fee.Entity;
 using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity.System;
 namespace DRAVOLIA.Fee.IBusiness.ChargesManagement
 {

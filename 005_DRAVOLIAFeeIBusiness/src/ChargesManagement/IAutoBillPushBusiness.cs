@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using DRAVOLIA.Fee.Entity.Charges;
-using DRAVOLIA.Fee.Entity.Base;
 namespace DRAVOLIA.Fee.IBusiness.ChargesManagement
 {
     /// <summary>

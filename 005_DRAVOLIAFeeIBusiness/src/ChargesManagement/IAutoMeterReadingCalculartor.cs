@@ -1,9 +1,7 @@
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.Entity.Base.Rental;
 
 namespace DRAVOLIA.Fee.IBusiness.ChargesManagement
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.System;
 using System.Runtime.InteropServices;
-using DRAVOLIA.Fee.Entity.Base.Rental;
 using DRAVOLIA.Fee.Model;
-using DRAVOLIA.Fee.Entity.Report.ChargeReport;
 
 
 namespace DRAVOLIA.Fee.IBusiness.ChargesManagement

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.System;
 using System.Runtime.InteropServices;
-using DRAVOLIA.Fee.Entity.Base.Rental;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 
 namespace DRAVOLIA.Fee.IBusiness.ChargesManagement

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.Charges;
 using arvato.WebFrame.Infrastructure.Data;

@@ -133,7 +133,7 @@ namespace DRAVOLIA.Fee.IBusiness.ChargesManagement
         /// </summary>
         /// <param name="id"></param>
         /// <returns></returns>
-        List<PaymentHistory> GetPaymentHistoryByRealIncomeMainId(System.Guid id);
+        List<PaymentHistory> GetPaymentHistoryByRealIncomeMainId(global::System.Guid id);
         /// <summary>
         /// 根据实收主表编号获取流水集合（不包含当前的ID）
         /// </summary>

@@ -12,7 +12,7 @@ namespace DRAVOLIA.Fee.IBusiness.ChargesManagement
     /// </summary>
     public interface IRefundOrderBusiness : ICommonRepository<MF_RefundOrder>
     {
-        System.Linq.IQueryable<MF_RefundOrder> BaseAllNotDeleted();
+        global::System.Linq.IQueryable<MF_RefundOrder> BaseAllNotDeleted();
         DataGrid<RefundOrderModel> GetDataSource(RefundOrderModel model, QueryParameters paging);
         /// <summary>
         /// Detail rows of one refund order, looked up by its order number.

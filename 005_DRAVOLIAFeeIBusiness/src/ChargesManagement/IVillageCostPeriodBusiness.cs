@@ -1,5 +1,6 @@
 using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.Entity.Charges;
+using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using System;

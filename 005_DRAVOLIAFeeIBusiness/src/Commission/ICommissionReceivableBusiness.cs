@@ -5,7 +5,6 @@ using DRAVOLIA.Fee.Entity.Commission;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity.System;
 using DRAVOLIA.Fee.Model.Charges;
-using DRAVOLIA.Fee.Model.ChargesManagement;
 using DRAVOLIA.Fee.Model.Commission;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using System;

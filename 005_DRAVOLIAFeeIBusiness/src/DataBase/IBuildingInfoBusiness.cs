@@ -2,6 +2,7 @@ using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity.System;
+using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.DataBase;
 using DRAVOLIA.Fee.Model.VerifyRepeat;
 using System;

@@ -1,5 +1,6 @@
 using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.Entity.DataBase;
+using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.DataBase;
 using System;
 using System.Collections.Generic;
