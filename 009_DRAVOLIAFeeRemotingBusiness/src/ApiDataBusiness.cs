@@ -1,6 +1,5 @@
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.Charges;
-using DRAVOLIA.Fee.IBusiness.ApiData;
 using Newtonsoft.Json.Linq;
 
 namespace DRAVOLIA.Fee.RemotingBusiness

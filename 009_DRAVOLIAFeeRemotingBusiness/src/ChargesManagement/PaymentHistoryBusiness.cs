@@ -5,7 +5,6 @@ using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
-using DRAVOLIA.Fee.Entity.ExtensionProperty;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Model.Report;

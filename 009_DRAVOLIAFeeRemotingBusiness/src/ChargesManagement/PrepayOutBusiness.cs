@@ -58,7 +58,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         }
 
         //导出查询
-        public System.Data.DataSet GetExportDataSourceR(RefundInfoModel model)
+        public global::System.Data.DataSet GetExportDataSourceR(RefundInfoModel model)
         {
             // The model is sent directly as the body, without paging, so the export covers every
             // matching row.

@@ -51,7 +51,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             return base.Request<DataGrid<PrintMergeDetailModel>>("GetDataDetail", transParam);
         }
         //导出查询
-        public System.Data.DataSet GetExportDataSource(PrintMergeInfoModel model)
+        public global::System.Data.DataSet GetExportDataSource(PrintMergeInfoModel model)
         {
             // Body is the filter model with no paging, so the whole result set is exported.
             return base.Request<System.Data.DataSet>("GetExportDataSource", model);

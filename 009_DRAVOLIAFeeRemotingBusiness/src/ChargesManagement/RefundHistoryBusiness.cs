@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using zenrizo.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Data;
 using Newtonsoft.Json;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using System.Data;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement

@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using zenrizo.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Data;
 using Newtonsoft.Json;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.Charges;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement

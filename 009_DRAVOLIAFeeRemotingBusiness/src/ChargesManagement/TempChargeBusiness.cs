@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using zenrizo.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Data;
 using Newtonsoft.Json;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Entity.Charges;
@@ -9,7 +9,7 @@ using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.Charges;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using System.Data;
 using DRAVOLIA.Fee.Entity.DataBase;
 

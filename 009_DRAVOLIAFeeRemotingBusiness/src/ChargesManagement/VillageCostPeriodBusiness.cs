@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using zenrizo.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Data;
 using Newtonsoft.Json;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Entity.Charges;
@@ -9,8 +9,8 @@ using DRAVOLIA.Fee.Model.Charges;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
-using zenrizo.WebFrame.Infrastructure;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure.Unity;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
 {

@@ -2,7 +2,6 @@ using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using System;
-using arvato.WebFrame.Infrastructure.Exceptions;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

@@ -7,7 +7,6 @@ using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Model.DataBase;
-using arvato.WebFrame.Infrastructure.Exceptions;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

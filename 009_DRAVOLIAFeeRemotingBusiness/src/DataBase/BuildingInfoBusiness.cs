@@ -1,6 +1,5 @@
 using arvato.WebFrame.Infrastructure.Data;
 using arvato.WebFrame.Infrastructure.Unity;
-using arvato.WebFrame.Infrastructure.Utils;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity.System;
 using DRAVOLIA.Fee.IBusiness;
@@ -11,7 +10,6 @@ using DRAVOLIA.Fee.Model.VerifyRepeat;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using arvato.WebFrame.Infrastructure.Exceptions;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness.DataBase;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Model.DataBase;
 using DRAVOLIA.Fee.IBusiness;
-using zenrizo.WebFrame.Infrastructure.Extension;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

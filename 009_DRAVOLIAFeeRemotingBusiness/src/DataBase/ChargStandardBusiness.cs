@@ -5,9 +5,8 @@ using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.DataBase;
-using zenrizo.WebFrame.Infrastructure.Data;
-using zenrizo.WebFrame.Infrastructure.Extension;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase

@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model;
-using zenrizo.WebFrame.Infrastructure.Data;
-using zenrizo.WebFrame.Infrastructure.Extension;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness.DataBase;
-using zenrizo.WebFrame.Infrastructure.Extension;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase

@@ -1,7 +1,7 @@
 using System;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness.DataBase;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

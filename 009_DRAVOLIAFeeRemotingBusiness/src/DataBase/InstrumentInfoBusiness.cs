@@ -1,5 +1,4 @@
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.Web.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -102,7 +101,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         /// <param name="row">一行数据</param>
         /// <param name="index">行索引</param>
         /// <returns></returns>
-        public string VerifyAndAddRecord(System.Data.DataRow row, int index)
+        public string VerifyAndAddRecord(global::System.Data.DataRow row, int index)
         {
             // The row index goes in the query string and the DataRow goes in the body. The
             // returned string is whatever the remote check produces for that row.

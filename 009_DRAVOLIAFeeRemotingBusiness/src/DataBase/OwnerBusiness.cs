@@ -1,5 +1,4 @@
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.Web.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -9,7 +9,6 @@ using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model.DataBase;
-using DRAVOLIA.Fee.RemotingBusiness.Common;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

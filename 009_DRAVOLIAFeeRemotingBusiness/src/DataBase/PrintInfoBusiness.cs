@@ -4,10 +4,8 @@ using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model.Print;
-using DRAVOLIA.Fee.RemotingBusiness.Common;
 using System;
 using System.Collections.Generic;
-using DRAVOLIA.Fee.Model.Invoices;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

@@ -6,7 +6,6 @@ using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
-using DRAVOLIA.Fee.RemotingBusiness.Common;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.WebFrame.Infrastructure.Logging;
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.Entity.Interface;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
-using DRAVOLIA.Fee.RemotingBusiness.Common;
 
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
@@ -77,7 +74,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
             return Request<List<ReceivableAdjustmentModel>>("GetExportDataSource", model);
         }
 
-        public System.Data.DataSet GetExportDataSourceNew(ReceivableAdjustmentModel model)
+        public global::System.Data.DataSet GetExportDataSourceNew(ReceivableAdjustmentModel model)
         {
             // Returns a DataSet, so it has to survive JSON deserialization as tables.
             return Request<System.Data.DataSet>("GetExportDataSourceNew", model);

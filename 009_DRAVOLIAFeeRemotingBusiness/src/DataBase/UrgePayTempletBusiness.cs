@@ -3,7 +3,6 @@ using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
-using DRAVOLIA.Fee.RemotingBusiness.Common;
 using System;
 using System.Collections.Generic;
 

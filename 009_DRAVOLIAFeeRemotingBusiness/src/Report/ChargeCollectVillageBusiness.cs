@@ -2,7 +2,6 @@ using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.Report;
 using DRAVOLIA.Fee.Model.Report;
-using arvato.WebFrame.Infrastructure.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.Web;

@@ -3,10 +3,8 @@ using DRAVOLIA.Fee.Entity.Report;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.Report;
-using arvato.WebFrame.Infrastructure.Exceptions;
 using System;
 using System.Collections.Generic;
-using DRAVOLIA.Fee.Common.Utils;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.Report
 {

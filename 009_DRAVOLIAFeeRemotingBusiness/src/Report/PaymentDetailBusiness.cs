@@ -1,6 +1,5 @@
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness;
-using arvato.WebFrame.Infrastructure.Exceptions;
 using System;
 using DRAVOLIA.Fee.Entity;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.WebFrame.Infrastructure.Exceptions;
 using arvato.WebFrame.Infrastructure.Unity;
-using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.Entity;
 using System.Data.Entity;
 using DRAVOLIA.Fee.Model;

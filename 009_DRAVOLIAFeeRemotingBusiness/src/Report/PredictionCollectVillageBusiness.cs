@@ -6,7 +6,6 @@ using DRAVOLIA.Fee.IBusiness.Report;
 using DRAVOLIA.Fee.Entity.Report;
 using DRAVOLIA.Fee.Model.Report;
 using System.Transactions;
-using arvato.WebFrame.Infrastructure.Exceptions;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.Report
 {

@@ -2,11 +2,9 @@ using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.Report;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.Report;
-using DRAVOLIA.Fee.Model.EL;
 using DRAVOLIA.Fee.Model.Report;
 using System;
 using System.Linq;
-using arvato.WebFrame.Infrastructure.Exceptions;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.Report
 {

@@ -9,7 +9,6 @@ namespace DRAVOLIA.Fee.RemotingBusiness.System
     using DRAVOLIA.Fee.Entity.System;
     using global::System.Linq;
 
-    using arvato.WebFrame.Infrastructure.Paging;
     using arvato.WebFrame.Infrastructure.Data;
     using DRAVOLIA.Fee.IBusiness;
     using Model;
