@@ -1,0 +1,150 @@
+// Stand-in for the business server (not available): the rules the program's start rests on, written from its callers.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Newtonsoft.Json.Linq;
+
+namespace FeeApi
+{
+    static class Rules
+    {
+        static readonly Dictionary<string, Func<Call, JToken>> All = new Dictionary<string, Func<Call, JToken>>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["SysOfflineMember/GetMemberInfo"] = MemberInfo,
+            ["SysUser/CorrectIP"] = c => Rows("SysOfflineMember").Any(m => Same(m["MemberCode"], c.Query["orgCode"]) && Same(m["OffLineSFYApiWeb"], c.Query["ip"])),
+            ["SysUser/Login"] = Login,
+            ["SysUser/LoginByMdmApi"] = Login,
+            ["SysUser/ServerTime"] = c => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+            ["SysUser/ServiceTime"] = c => DateTime.Now,
+            ["SysUser/IsPhoneBound"] = c => Rows("SysUser").Any(u => Same(u["Mobile"], c.Query["phoneNumber"]) && (bool?)u["PhoneNumberConfirmed"] == true),
+            ["SysUser/MdmSendCaptchaSMS"] = SendCode,
+            ["SysUser/CheckCaptchaSMS"] = CheckCode,
+            ["SysUser/ChangeMyPassword"] = ChangePassword,
+            ["SysUser/SwitchSysorg"] = SwitchOrg,
+            ["StandardSetting/CreateLists"] = StandardSettings,
+            ["*/GetDicItemsByKey"] = DicItems,
+            ["*/GetDicItemListByKey"] = DicItems,
+            ["*/GetDicItemTreeListByKey"] = DicItems,
+        };
+
+        public static bool Try(Call c, out JToken data)
+        {
+            Func<Call, JToken> rule;
+            data = null;
+            if (!All.TryGetValue(c.Controller + "/" + c.Action, out rule) && !All.TryGetValue("*/" + c.Action, out rule))
+                return false;
+            data = rule(c);
+            return true;
+        }
+
+        static IEnumerable<JObject> Rows(string name)
+        {
+            return Store.Table(name).Where(x => !Store.Deleted(x));
+        }
+
+        static bool Same(JToken a, JToken b)
+        {
+            return a != null && b != null && a.Type != JTokenType.Null && a.ToString().Equals(b.ToString(), StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>The user of the request's Basic account (the user's Mobile), or of the given login name and password.</summary>
+        public static JObject User(string account, string password = null)
+        {
+            return Rows("SysUser").FirstOrDefault(u => (Same(u["Mobile"], account) || Same(u["LoginName"], account)) && (password == null || Same(u["Password"], password)));
+        }
+
+        /// <summary>Member code and offline key must match a stored member; the answer names the API and push addresses.</summary>
+        static JToken MemberInfo(Call c)
+        {
+            var m = Rows("SysOfflineMember").FirstOrDefault(x => Same(x["MemberCode"], c.Query["memberCode"]) && (string)x["OffLineKey"] == c.Query["offLineKey"]);
+            if (m == null)
+                throw new Refusal("序列码不匹配");
+            return new JObject { ["MemberCode"] = m["MemberCode"], ["OffLineKey"] = m["OffLineKey"], ["OffLineSFYApiWeb"] = m["OffLineSFYApiWeb"], ["OffLineSignalRServer"] = m["OffLineSignalRServer"] };
+        }
+
+        /// <summary>Login name (or mobile) and MD5 password must match a stored user.</summary>
+        static JToken Login(Call c)
+        {
+            var u = User((string)c.Body?["LoginName"], (string)c.Body?["Password"] ?? "");
+            if (u == null)
+                throw new Refusal("用户名或密码错误！");
+            u["LastLoginTime"] = DateTime.Now;
+            return u;
+        }
+
+        /// <summary>The code is kept among the records (UserCaptcha) and written to the log instead of being sent.</summary>
+        static JToken SendCode(Call c)
+        {
+            string phone = (string)c.Body?["PhoneNum"], code = new Random().Next(100000, 1000000).ToString();
+            var row = Store.Save("UserCaptcha", new JObject { ["CaptchaId"] = Guid.NewGuid().ToString(), ["Phone"] = phone, ["Captcha"] = code });
+            Program.Log("SMS to " + phone + ": verification code " + code);
+            return row["CaptchaId"];
+        }
+
+        /// <summary>The last code sent for this id and phone, within 5 minutes, confirms the phone of the current user.</summary>
+        static JToken CheckCode(Call c)
+        {
+            var sent = Rows("UserCaptcha").LastOrDefault(x => Same(x["CaptchaId"], c.Body?["CaptchaId"]) && Same(x["Phone"], c.Body?["Phone"]));
+            if (sent == null || !Same(sent["Captcha"], c.Body["Captcha"]))
+                return new JObject { ["result"] = false, ["resMsg"] = "验证码错误！" };
+            if ((DateTime)sent["CreatedTime"] < DateTime.Now.AddMinutes(-5))
+                return new JObject { ["result"] = false, ["resMsg"] = "验证码已过期，请重新获取！" };
+            Store.Table("UserCaptcha").Remove(sent);
+            var u = User(c.Account);
+            if (u != null)
+            {
+                u["Mobile"] = sent["Phone"];
+                u["PhoneNumberConfirmed"] = true;
+            }
+            return new JObject { ["result"] = true, ["resMsg"] = "" };
+        }
+
+        static JToken ChangePassword(Call c)
+        {
+            var u = User(c.Account);
+            if (u == null || !Same(u["Password"], c.Query["oldPassword"]) || string.IsNullOrEmpty(c.Query["newPassword"]))
+                return false;
+            u["Password"] = c.Query["newPassword"];
+            Program.Log("password changed for " + u["LoginName"]);
+            return true;
+        }
+
+        /// <summary>The user's current management office becomes one of the offices bound to the user (SysUserSysOrg); null when not.</summary>
+        static JToken SwitchOrg(Call c)
+        {
+            var u = Rows("SysUser").FirstOrDefault(x => Same(x["ID"], c.Body?["ID"]));
+            var org = Rows("SysOrg").FirstOrDefault(x => Same(x["ID"], c.Body?["CurUseOrgId"]));
+            if (u == null || org == null || !Rows("SysUserSysOrg").Any(x => Same(x["SysUserId"], u["ID"]) && Same(x["SysOrgId"], org["ID"])))
+                return null;
+            u["CurUseOrgId"] = org["ID"];
+            u["CurUseOrgName"] = org["Name"];
+            return u;
+        }
+
+        /// <summary>The items of the dictionary (SysDic) with the key, in their order.</summary>
+        static JToken DicItems(Call c)
+        {
+            var dic = Rows("SysDic").FirstOrDefault(d => Same(d["Key"], c.Query["key"]));
+            return new JArray(Rows("SysDicItem").Where(i => dic != null && Same(i["DicId"], dic["ID"])).OrderBy(i => (int?)i["Index"]));
+        }
+
+        /// <summary>Batch charge standard: one StandardSetting per community/building/house (State 0/1/2), then a push notice as the reply.</summary>
+        static JToken StandardSettings(Call c)
+        {
+            var b = (JObject)c.Body;
+            int state = (int)b["State"];
+            var targets = state == 0 ? new JArray(b["VillageId"]) : (JArray)b[state == 1 ? "BuildIds" : "HouseIds"] ?? new JArray();
+            foreach (var id in targets)
+            {
+                var row = Rows("StandardSetting").FirstOrDefault(x => Same(x["ParentId"], id) && Same(x["ItemId"], b["ItemId"]))
+                    ?? new JObject { ["ParentId"] = id, ["Type"] = state, ["ItemId"] = b["ItemId"] };
+                row["StandardId"] = b["StandId"];
+                row["ChargStartTime"] = b["StartDate"];
+                Store.Save("StandardSetting", row);
+            }
+            Task.Delay(1000).ContinueWith(t => Push.Send("system", "notice", "收费标准批量设置已完成，共 " + targets.Count + " 项。"));
+            return null;
+        }
+    }
+}
