@@ -50,7 +50,7 @@ namespace FeeProgram.Tests
         [Fact]
         public void SetupRejectsWrongKeyAndAcceptsRightOne()
         {
-            var wrong = ClientConfig.SetSaasConfig(new OfflineMemberModel { MemberCode = "DRAVOLIA", OffLineKey = "wrong" });
+            var wrong = ClientConfig.SetSaasConfig(new OfflineMemberModel { MemberCode = Seed.MemberCode, OffLineKey = "wrong" });
             Assert.False(wrong.Key);
             Assert.Equal("序列码不匹配", wrong.Value);
 
@@ -76,9 +76,9 @@ namespace FeeProgram.Tests
 
         private static class Seed
         {
-            public const string MemberCode = "DRAVOLIA";
-            public const string OffLineKey = "KEY";
-            public const string LoginName = "admin";
+            public const string MemberCode = "YF001";
+            public const string OffLineKey = "7F3A-91C2-5D8E";
+            public const string LoginName = "zhangsan";
             public const string Password = "123456";
         }
     }
