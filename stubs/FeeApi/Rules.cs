@@ -23,6 +23,7 @@ namespace FeeApi
             ["SysUser/ChangeMyPassword"] = ChangePassword,
             ["SysUser/SwitchSysorg"] = SwitchOrg,
             ["StandardSetting/CreateLists"] = StandardSettings,
+            ["StandardSetting/GetDataSource"] = StandardTargets,
             ["*/GetDicItemsByKey"] = DicItems,
             ["*/GetDicItemListByKey"] = DicItems,
             ["*/GetDicItemTreeListByKey"] = DicItems,
@@ -127,6 +128,34 @@ namespace FeeApi
         {
             var dic = Rows("SysDic").FirstOrDefault(d => Same(d["Key"], c.Query["key"]));
             return new JArray(Rows("SysDicItem").Where(i => dic != null && Same(i["DicId"], dic["ID"])).OrderBy(i => (int?)i["Index"]));
+        }
+
+        static bool Empty(JToken t)
+        {
+            return t == null || t.Type == JTokenType.Null || t.ToString() == "" || t.ToString() == Guid.Empty.ToString();
+        }
+
+        /// <summary>The communities, buildings or houses (state 0/1/2) a batch charge standard can be set on, filtered by community, building, floor and living state.</summary>
+        static JToken StandardTargets(Call c)
+        {
+            var b = (JObject)c.Body;
+            int state = (int?)b["state"] ?? 0;
+            var rows = new List<JObject>();
+            foreach (var v in Rows("Village").Where(v => Empty(b["villageId"]) || Same(v["ID"], b["villageId"])))
+            {
+                var village = new JObject { ["VillageId"] = v["ID"], ["VillageName"] = v["VillageName"] };
+                if (state == 0)
+                    rows.Add(village);
+                foreach (var bd in Rows("BuildingInfo").Where(x => state > 0 && Same(x["VillageId"], v["ID"]) && (Empty(b["buildId"]) || Same(x["ID"], b["buildId"]))))
+                {
+                    var building = new JObject(village) { ["BuildId"] = bd["ID"], ["BuildName"] = bd["BuildingName"] };
+                    if (state == 1)
+                        rows.Add(building);
+                    rows.AddRange(Rows("HouseInfo").Where(h => state == 2 && Same(h["BuildingId"], bd["ID"]) && (Empty(b["floor"]) || Same(h["HouseFloor"], b["floor"])) && (Empty(b["stateId"]) || Same(h["HouseLivingState"], b["stateId"])))
+                        .Select(h => new JObject(building) { ["HouseId"] = h["ID"], ["HouseNo"] = h["HouseNo"] }));
+                }
+            }
+            return Store.Grid(rows, Store.Paging(c));
         }
 
         /// <summary>Batch charge standard: one StandardSetting per community/building/house (State 0/1/2), then a push notice as the reply.</summary>

@@ -54,7 +54,7 @@ namespace FeeApi
                     case "baseallnotdeleted": return new JArray(table.Where(x => !Deleted(x)));
                     case "alldeleted": return new JArray(table.Where(Deleted));
                     case "count": return table.Count(x => !Deleted(x));
-                    case "getdtobyid": return table.FirstOrDefault(x => Same(x["ID"], c.Query["id"]));
+                    case "getdtobyid": return table.FirstOrDefault(x => Same(Id(x), c.Query["id"]));
                     case "create":
                     case "update": return Save(c.Controller, model);
                     case "delete":
@@ -92,7 +92,7 @@ namespace FeeApi
             if (t == typeof(int) || t == typeof(long)) return Rows(c, null, false).Count;
             if (t.IsPrimitive || t == typeof(decimal) || t.IsEnum) return 0;
             if (t == typeof(DateTime)) return DateTime.Now;
-            if (t == typeof(Guid)) return Rows(c, null, true).Select(x => x["ID"]).FirstOrDefault() ?? (under != null ? null : (JToken)Guid.Empty);
+            if (t == typeof(Guid)) return Rows(c, null, true).Select(x => Id(x)).FirstOrDefault() ?? (under != null ? null : (JToken)Guid.Empty);
             if (t.Name == "DataSet") return new JObject { ["Table"] = new JArray(Rows(c, null, false)) };
             if (t.Name == "DataTable") return new JArray(Rows(c, null, false));
             if (t.Name.StartsWith("DataGrid")) return Grid(Rows(c, t.IsGenericType ? t.GetGenericArguments()[0] : null, false), paging);
@@ -104,10 +104,14 @@ namespace FeeApi
             return saved ?? Rows(c, t, true).FirstOrDefault();
         }
 
-        /// <summary>The not deleted records matching the request's fields: from the table named after the type (or the type less "Model"), else the controller's.</summary>
+        /// <summary>The not deleted records matching the request's fields: from the table named after the type (or the type less "Model"),
+        /// for the lookup types DicItem/TreeListModel the longest table named (less "Info") in the action before "By" (BindListVillage,
+        /// GetBuildingList), else the controller's.</summary>
         static List<JObject> Rows(Call c, Type type, bool exact)
         {
-            string name = type == null ? c.Controller : Db.ContainsKey(type.Name) ? type.Name : Db.ContainsKey(Regex.Replace(type.Name, "Model$", "")) ? Regex.Replace(type.Name, "Model$", "") : c.Controller;
+            string subject = Regex.Replace(c.Action, "By[A-Z].*$", "");
+            string name = type == null ? c.Controller : new[] { type.Name, Regex.Replace(type.Name, "Model$", "") }.FirstOrDefault(Db.ContainsKey)
+                ?? Db.Keys.Where(k => (type.Name == "DicItem" || type.Name == "TreeListModel") && subject.IndexOf(Regex.Replace(k, "Info$", ""), Ci) >= 0).OrderByDescending(k => k.Length).FirstOrDefault() ?? c.Controller;
             var all = Table(name);
             var rows = all.Where(x => !Deleted(x)).ToList();
             foreach (var f in Filters(c))
@@ -118,12 +122,12 @@ namespace FeeApi
                     rows = rows.Where(x => Same(x[field], f.Value, !exact)).ToList();
                     continue;
                 }
-                // A field the records lack may join through a table holding it and the records' ID (SysUserSysOrg: SysUserId -> SysOrgId).
-                var link = Db.Where(d => d.Key != name && Field(d.Value, f.Key) != null && Field(d.Value, name + "Id") != null).Select(d => d.Value).FirstOrDefault();
+                // A field the records lack may join through a link table named after them, holding it and their ID (SysUserSysOrg: SysUserId -> SysOrgId).
+                var link = Db.Where(d => d.Key != name && d.Key.IndexOf(Regex.Replace(name, "^Sys", ""), Ci) >= 0 && Field(d.Value, f.Key) != null && Field(d.Value, name + "Id") != null).Select(d => d.Value).FirstOrDefault();
                 if (link != null)
                 {
                     var ids = link.Where(x => !Deleted(x) && Same(x[Field(link, f.Key)], f.Value)).Select(x => x[Field(link, name + "Id")]).ToList();
-                    rows = rows.Where(x => ids.Any(id => Same(x["ID"], id))).ToList();
+                    rows = rows.Where(x => ids.Any(id => Same(Id(x), id))).ToList();
                 }
             }
             return type == null ? rows : rows.Select(x => Children(x, type, name)).ToList();
@@ -139,7 +143,7 @@ namespace FeeApi
                 if (back != null && row[p.Name] == null)
                 {
                     row = (JObject)row.DeepClone();
-                    row[p.Name] = new JArray(table.Where(x => !Deleted(x) && Same(x[back], row["ID"])));
+                    row[p.Name] = new JArray(table.Where(x => !Deleted(x) && Same(x[back], Id(row))));
                 }
             }
             return row;
@@ -181,7 +185,7 @@ namespace FeeApi
             return o.GetValue("page", Ci) != null && o.GetValue("rows", Ci) != null;
         }
 
-        static JObject Paging(Call c)
+        public static JObject Paging(Call c)
         {
             var o = c.Body as JObject;
             if (o == null)
@@ -190,7 +194,7 @@ namespace FeeApi
         }
 
         /// <summary>{"rows":[...],"total":n}: page is 1-based, rows per page (0 = all), optional sort and order.</summary>
-        static JObject Grid(List<JObject> rows, JObject paging)
+        public static JObject Grid(List<JObject> rows, JObject paging)
         {
             int page = paging == null ? 1 : Math.Max(1, (int?)paging.GetValue("page", Ci) ?? 1);
             int size = paging == null ? 0 : (int?)paging.GetValue("rows", Ci) ?? 0;
@@ -216,6 +220,12 @@ namespace FeeApi
             return contains && value.Type == JTokenType.String && !Guid.TryParse(b, out g) ? a.IndexOf(b, Ci) >= 0 : a.Equals(b, Ci);
         }
 
+        /// <summary>The record's ID (ID or Id).</summary>
+        public static JToken Id(JObject row)
+        {
+            return row.GetValue("ID", Ci);
+        }
+
         public static bool Deleted(JObject row)
         {
             return Regex.IsMatch((row["IsDeleted"] ?? row["GcFlag"] ?? "").ToString(), "^(true|1)$", RegexOptions.IgnoreCase);
@@ -227,19 +237,19 @@ namespace FeeApi
             if (o == null)
                 return null;
             var table = Table(name);
-            var row = table.FirstOrDefault(x => Same(x["ID"], o["ID"]) && !Same(o["ID"], Guid.Empty));
+            var row = table.FirstOrDefault(x => Same(Id(x), Id(o)) && !Same(Id(o), Guid.Empty));
             if (row != null)
                 row.Merge(o, new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
             else
             {
                 row = (JObject)o.DeepClone();
-                if (row["ID"] == null || Same(row["ID"], Guid.Empty) || row["ID"].Type == JTokenType.Null)
-                    row["ID"] = Guid.NewGuid();
+                if (Id(row) == null || Same(Id(row), Guid.Empty) || Id(row).Type == JTokenType.Null)
+                    row[row.Property("ID", Ci)?.Name ?? "ID"] = Guid.NewGuid();
                 if (row["CreatedTime"] == null || row["CreatedTime"].Type == JTokenType.Null)
                     row["CreatedTime"] = DateTime.Now;
                 table.Add(row);
             }
-            Program.Log("saved " + name + " " + row["ID"]);
+            Program.Log("saved " + name + " " + Id(row));
             return row;
         }
 
@@ -247,7 +257,7 @@ namespace FeeApi
         static void Remove(string name, List<string> ids, bool logical)
         {
             var table = Table(name);
-            foreach (var row in table.Where(x => ids.Any(id => Same(x["ID"], id))).ToList())
+            foreach (var row in table.Where(x => ids.Any(id => Same(Id(x), id))).ToList())
             {
                 if (logical && row["IsDeleted"] != null)
                     row["IsDeleted"] = row["IsDeleted"].Type == JTokenType.Integer ? (JToken)1 : true;
@@ -255,7 +265,7 @@ namespace FeeApi
                     row["GcFlag"] = true;
                 else
                     table.Remove(row);
-                Program.Log("deleted " + name + " " + row["ID"]);
+                Program.Log("deleted " + name + " " + Id(row));
             }
         }
 
@@ -264,7 +274,7 @@ namespace FeeApi
         {
             var ids = (c.Query["id"] + "," + c.Query["ids"]).Split(',').Where(x => x != "").ToList();
             var items = c.Body is JArray ? c.Body.Children().ToArray() : c.Body != null ? new[] { c.Body } : new JToken[0];
-            ids.AddRange(items.Select(x => x is JObject ? (string)x["ID"] : x.ToString()).Where(x => x != null));
+            ids.AddRange(items.Select(x => x is JObject ? (string)Id((JObject)x) : x.ToString()).Where(x => x != null));
             return ids;
         }
 
