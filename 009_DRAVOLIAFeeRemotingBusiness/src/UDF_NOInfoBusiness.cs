@@ -40,7 +40,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness
 
         public DTO GetDtoById(object id)
         {
-            throw new System.NotSupportedException();
+            throw new global::System.NotSupportedException();
         }
     }
 }

@@ -424,5 +424,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // One adjustInfo can produce several save models, hence the list that is returned.
             return base.Request<List<AbjustMentSaveModel>>("createAbjustment", mode);
         }
+
+        public void WritebackAbjustInfo(List<AbjustmentRequest> listAbjustNo, bool IsSuccess)
+        {
+            Request(string.Format("WritebackAbjustInfo?IsSuccess={0}", IsSuccess), listAbjustNo);
+        }
     }
 }

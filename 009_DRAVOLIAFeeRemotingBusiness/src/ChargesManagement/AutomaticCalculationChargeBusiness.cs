@@ -37,5 +37,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // keeps its capital letter.
             Request(string.Format("ReCostCalculation?houseId={0}&ItemId={1}&standardId={2}",houseId,ItemId,standardId));
         }
+
+        public void BatchCalculationHouse(global::System.Collections.Generic.List<Guid> houseIds)
+        {
+            Request("BatchCalculationHouse", houseIds);
+        }
     }
 }

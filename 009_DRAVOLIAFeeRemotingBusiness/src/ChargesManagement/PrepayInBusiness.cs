@@ -150,5 +150,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // above.
             return Request<decimal>("GetRemainValueBy?ID=" + ID.ToString());
         }
+
+        public decimal? GetChargStandardValueByItemId_S(Guid houseId, Guid? itemID)
+        {
+            return base.Request<decimal?>(string.Format("GetChargStandardValueByItemId_S?houseId={0}&itemID={1}", houseId, itemID));
+        }
     }
 }

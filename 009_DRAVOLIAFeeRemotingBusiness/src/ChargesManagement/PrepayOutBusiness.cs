@@ -62,7 +62,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // The model is sent directly as the body, without paging, so the export covers every
             // matching row.
-            return base.Request<System.Data.DataSet>("GetExportDataSourceR", model);
+            return base.Request<global::System.Data.DataSet>("GetExportDataSourceR", model);
         }
 
     }

@@ -54,7 +54,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         public global::System.Data.DataSet GetExportDataSource(PrintMergeInfoModel model)
         {
             // Body is the filter model with no paging, so the whole result set is exported.
-            return base.Request<System.Data.DataSet>("GetExportDataSource", model);
+            return base.Request<global::System.Data.DataSet>("GetExportDataSource", model);
         }
         /// <summary>
         /// 打印查询-打印数据

@@ -68,5 +68,15 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // returns prepayment debt records.
             return base.Request<List<PrepaymentDebtRequest>>(String.Format("SelectAllReceiptPrepayment?start={0}&end={1}", start,end));
         }
+
+        public void WritebackReceipt(List<ReceiptRequest> list, bool IsSuccess)
+        {
+            base.Request(String.Format("WritebackReceipt?IsSuccess={0}", IsSuccess), list);
+        }
+
+        public void WritebackReceiptPrepayment(List<PrepaymentDebtRequest> list, bool IsSuccess)
+        {
+            base.Request(String.Format("WritebackReceiptPrepayment?IsSuccess={0}", IsSuccess), list);
+        }
     }
 }

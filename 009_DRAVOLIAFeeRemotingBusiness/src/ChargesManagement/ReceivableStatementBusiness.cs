@@ -57,5 +57,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // Dates are formatted with the current culture's pattern.
             return base.Request<List<ReceivableStatementRequest>>(String.Format("SelectAllReceipt?start={0}&end={1}", start,end));
         }
+
+        public void WritebackReceipt(List<ReceivableStatementRequest> list, bool IsSuccess)
+        {
+            base.Request(String.Format("WritebackReceipt?IsSuccess={0}", IsSuccess), list);
+        }
     }
 }

@@ -111,6 +111,11 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // Both values go in the query string, and null is sent as the body.
             Request(string.Format("UpdateFundOrderState?No={0}&state={1}", refundNo, state), null);
         }
+
+        public void WritebackRefundOrderInfo(List<RefundOrderRequest> listFundNo, bool IsSuccess)
+        {
+            Request(string.Format("WritebackRefundOrderInfo?IsSuccess={0}", IsSuccess), listFundNo);
+        }
     }
 
 }

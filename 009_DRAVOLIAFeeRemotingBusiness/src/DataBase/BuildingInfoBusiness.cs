@@ -187,5 +187,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
             return Request<List<DicItem>>("GetEnabledVillageList");
             #endregion
         }
+
+        public IQueryable<BuildingInfo> AllNotDeletedForPos()
+        {
+            return this.Request<List<BuildingInfo>>("AllNotDeletedForPos").AsQueryable();
+        }
     }
 }

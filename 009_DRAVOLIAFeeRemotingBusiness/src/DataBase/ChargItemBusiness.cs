@@ -147,5 +147,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
             // The item code is placed in the query unencoded, as in GetID_ByCode.
             return Request<ChargItem>(string.Format("GetChargItemByItemCode?itemCode={0}", itemCode));
         }
+
+        public ChargeItemDataBase GetChargeItemList(string timestamp)
+        {
+            return this.Request<ChargeItemDataBase>(string.Format("GetChargeItemList?timestamp={0}", timestamp));
+        }
     }
 }

@@ -445,5 +445,25 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
                 paging = paging
             });
         }
+
+        public IQueryable<HouseInfo> AllNotDeletedForPos()
+        {
+            return this.Request<List<HouseInfo>>("AllNotDeletedForPos").AsQueryable();
+        }
+
+        public List<ChargItemsModel> GetChargItems(string HouseOutId)
+        {
+            return this.Request<List<ChargItemsModel>>(string.Format("GetChargItems?HouseOutId={0}", HouseOutId));
+        }
+
+        public List<ChargItemsModel> GetPosChargItems(string HouseOutId)
+        {
+            return this.Request<List<ChargItemsModel>>(string.Format("GetPosChargItems?HouseOutId={0}", HouseOutId));
+        }
+
+        public DRAVOLIA.Fee.Entity.Report.BaseDataCollection changeBaseHouse(Guid houseId)
+        {
+            return this.Request<DRAVOLIA.Fee.Entity.Report.BaseDataCollection>(string.Format("changeBaseHouse?houseId={0}", houseId));
+        }
     }
 }

@@ -117,5 +117,15 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
             // The query model itself is the body here, not wrapped in an anonymous object.
             return Request<List<Model.DataBase.OwnerModel>>("GetExportDataSource", owner);
         }
+
+        public IQueryable<Entity.DataBase.Owner> AllNotDeletedForPos()
+        {
+            return this.Request<List<Entity.DataBase.Owner>>("AllNotDeletedForPos").AsQueryable();
+        }
+
+        public Model.DataBase.OwnnerBaseData GetOwnerList(string timestamp, string VillageCode)
+        {
+            return this.Request<Model.DataBase.OwnnerBaseData>(string.Format("GetOwnerList?timestamp={0}&VillageCode={1}", timestamp, VillageCode));
+        }
     }
 }

@@ -82,5 +82,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         {
             return this.Request<List<OwnerHouseRelationModel>>("GetOwnerHouseExportDataSource", model);
         }
+
+        public void DeleteByHouseIds(List<Guid> houseIds)
+        {
+            this.Request("DeleteByHouseIds", houseIds);
+        }
     }
 }

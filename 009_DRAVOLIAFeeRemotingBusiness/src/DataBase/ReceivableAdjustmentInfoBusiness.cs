@@ -77,7 +77,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         public global::System.Data.DataSet GetExportDataSourceNew(ReceivableAdjustmentModel model)
         {
             // Returns a DataSet, so it has to survive JSON deserialization as tables.
-            return Request<System.Data.DataSet>("GetExportDataSourceNew", model);
+            return Request<global::System.Data.DataSet>("GetExportDataSourceNew", model);
         }
 
         /// <summary>

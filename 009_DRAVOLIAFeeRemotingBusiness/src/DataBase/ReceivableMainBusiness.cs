@@ -354,5 +354,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
             // GetBillNoticesNew action.
             return Request<List<BillNoticeModel>>(string.Format("GetBillNoticesNew?houseId={0}&period={1}", houseId, period), null);
         }
+
+        public IncomeModel GetItemList(string VillageCode, string CostPeriod, List<string> ItemCodeArray)
+        {
+            return Request<IncomeModel>(string.Format("GetItemList?VillageCode={0}&CostPeriod={1}", VillageCode, CostPeriod), ItemCodeArray);
+        }
     }
 }

@@ -240,5 +240,110 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
             return this.Request<SysOrg>(string.Format("GetSysOrgById?orgId={0}",orgId));
         }
         #endregion
+
+        public IQueryable<Village> AllNotDeletedForPos()
+        {
+            return this.Request<List<Village>>("AllNotDeletedForPos").AsQueryable();
+        }
+
+        public string ReportHouseToMdm(Guid villageId, bool containGC)
+        {
+            return this.Request<string>(string.Format("ReportHouseToMdm?villageId={0}&containGC={1}", villageId, containGC));
+        }
+
+        public string ReportAllHouseToMdm(bool containGC)
+        {
+            return this.Request<string>(string.Format("ReportAllHouseToMdm?containGC={0}", containGC));
+        }
+
+        public string ReportAllBuidingToMdm(bool containGC)
+        {
+            return this.Request<string>(string.Format("ReportAllBuidingToMdm?containGC={0}", containGC));
+        }
+
+        public string RunSqlInDbs(string sql, string checkCode, List<Guid> villageIds, string runInAllDb)
+        {
+            return this.Request<string>("RunSqlInDbs", new { sql, checkCode, villageIds, runInAllDb });
+        }
+
+        public string GetDbInfo(string keyWord, int type)
+        {
+            return this.Request<string>(string.Format("GetDbInfo?keyWord={0}&type={1}", keyWord, type));
+        }
+
+        public string GetVillageListInfo()
+        {
+            return this.Request<string>("GetVillageListInfo");
+        }
+
+        public object RunSelectSql(List<string> villageNos, string sql, object param, List<List<string>> dbList, string mobile, string password)
+        {
+            return this.Request<object>("RunSelectSql", new { villageNos, sql, param, dbList, mobile, password });
+        }
+
+        public string RunSqlToExcel(string sql, string connectString, string villageNo)
+        {
+            return this.Request<string>("RunSqlToExcel", new { sql, connectString, villageNo });
+        }
+
+        public string RunSqlToExcelGetReceivableStatementList(List<string> villageIds, string CostPeriod, string CreateStartTime, string CreateEndTime, string isType, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelGetReceivableStatementList", new { villageIds, CostPeriod, CreateStartTime, CreateEndTime, isType, villageNos });
+        }
+
+        public string RunSqlToExcelTwo(List<string> villageIds, string CreateStartTime, string CreateEndTime, string CostPeriod, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelTwo", new { villageIds, CreateStartTime, CreateEndTime, CostPeriod, villageNos });
+        }
+
+        public string RunSqlToExcelThree(List<string> villageIds, string CreateStartTime, string CreateEndTime, Boolean isBody, Boolean isAbjust, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelThree", new { villageIds, CreateStartTime, CreateEndTime, isBody, isAbjust, villageNos });
+        }
+
+        public string RunSqlToExcelGetReceivableStatementOrderList(List<string> villageIds, string CreateStartTime, string CreateEndTime, Boolean isBody, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelGetReceivableStatementOrderList", new { villageIds, CreateStartTime, CreateEndTime, isBody, villageNos });
+        }
+
+        public string RunSqlToExcelGetReceiptOrderList(List<string> villageIds, string CreateStartTime, string CreateEndTime, Boolean isBody, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelGetReceiptOrderList", new { villageIds, CreateStartTime, CreateEndTime, isBody, villageNos });
+        }
+
+        public string RunSqlToExcelGetAbjustOrderList(List<string> villageIds, string CreateStartTime, string CreateEndTime, Boolean isBody, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelGetAbjustOrderList", new { villageIds, CreateStartTime, CreateEndTime, isBody, villageNos });
+        }
+
+        public string RunSqlToExcelGetDespositOrderList(List<string> villageIds, string CreateStartTime, string CreateEndTime, Boolean isBody, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelGetDespositOrderList", new { villageIds, CreateStartTime, CreateEndTime, isBody, villageNos });
+        }
+
+        public string RunSqlToExcelGetTransFerConfirOrderList(List<string> villageIds, string CreateStartTime, string CreateEndTime, Boolean isBody, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelGetTransFerConfirOrderList", new { villageIds, CreateStartTime, CreateEndTime, isBody, villageNos });
+        }
+
+        public string RunSqlToExcelGetRefundOrderList(List<string> villageIds, string CreateStartTime, string CreateEndTime, Boolean isBody, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelGetRefundOrderList", new { villageIds, CreateStartTime, CreateEndTime, isBody, villageNos });
+        }
+
+        public string RunSqlToExcelVillageCostPeriond(List<string> villageIds, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelVillageCostPeriond", new { villageIds, villageNos });
+        }
+
+        public string RunSqlToExcelCheckHouseInfoPropertyTypeIsNull(List<string> villageIds, bool isAllHouseInfo, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelCheckHouseInfoPropertyTypeIsNull", new { villageIds, isAllHouseInfo, villageNos });
+        }
+
+        public string RunSqlToExcelCheckVillageInfoPropertyTypeOrProjectIdIsNull(List<string> villageIds, List<string> villageNos)
+        {
+            return this.Request<string>("RunSqlToExcelCheckVillageInfoPropertyTypeOrProjectIdIsNull", new { villageIds, villageNos });
+        }
     }
 }

@@ -55,5 +55,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Log
             // name match.
             return Request<string>(string.Format("ChekcCollection?houseId={0}", houseId), null);
         }
+
+        public List<Model.DataBase.LogReturnDishBodyModelV3> GetBodyByHeadIdV3(Guid id)
+        {
+            return Request<List<Model.DataBase.LogReturnDishBodyModelV3>>(string.Format("GetBodyByHeadIdV3?id={0}", id), null);
+        }
     }
 }

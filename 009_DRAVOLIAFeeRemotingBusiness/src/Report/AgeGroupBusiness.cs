@@ -32,5 +32,15 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
 
             return this.Request<List<AgeGroup>>("GetReportData", o);
         }
+
+        public void StatGroupDataForManage()
+        {
+            this.Request("StatGroupDataForManage");
+        }
+
+        public void StatGroupDataForFinance()
+        {
+            this.Request("StatGroupDataForFinance");
+        }
     }
 }

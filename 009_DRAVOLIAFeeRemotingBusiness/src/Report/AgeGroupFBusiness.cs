@@ -31,5 +31,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
 
             return this.Request<List<AgeGroupF>>("GetReportData", o);
         }
+
+        public void StatGroupDataForFinance()
+        {
+            this.Request("StatGroupDataForFinance");
+        }
     }
 }

@@ -30,5 +30,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
 
             return this.Request<List<AgeGroupM>>("GetReportData", o);
         }
+
+        public void StatGroupDataForManage()
+        {
+            this.Request("StatGroupDataForManage");
+        }
     }
 }

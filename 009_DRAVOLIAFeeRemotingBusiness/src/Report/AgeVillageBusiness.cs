@@ -39,5 +39,15 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
             // The selectable report periods come from the server as dictionary items.
             return this.Request<List<DicItem>>("GetYearMonthList");
         }
+
+        public void StatAgeForManage(Guid VillageID)
+        {
+            this.Request(string.Format("StatAgeForManage?VillageID={0}", VillageID));
+        }
+
+        public void StatAgeForFinance(Guid VillageID)
+        {
+            this.Request(string.Format("StatAgeForFinance?VillageID={0}", VillageID));
+        }
     }
 }

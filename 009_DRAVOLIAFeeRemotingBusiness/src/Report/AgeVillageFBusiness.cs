@@ -40,5 +40,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
             // may differ from the other villages' reports.
             return this.Request<List<DicItem>>("GetYearMonthList");
         }
+
+        public void StatAgeForFinance()
+        {
+            this.Request("StatAgeForFinance");
+        }
     }
 }

@@ -39,5 +39,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
             // The period list is fetched from this class's own controller.
             return this.Request<List<DicItem>>("GetYearMonthList");
         }
+
+        public void StatAgeForManage()
+        {
+            this.Request("StatAgeForManage");
+        }
     }
 }

@@ -83,5 +83,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
             });
             #endregion
         }
+
+        public List<ForegiftForEASModel> GetForegiftList(string VillageCode, string CostPeriod, List<String> ItemCodeArray)
+        {
+            return Request<List<ForegiftForEASModel>>(string.Format("GetForegiftList?VillageCode={0}&CostPeriod={1}", VillageCode, CostPeriod), ItemCodeArray);
+        }
     }
 }

@@ -88,5 +88,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
             });
             #endregion
         }
+
+        public List<object> GetAdvanceAndPreviousCast(string VillageCode, string CostPeriod)
+        {
+            return Request<List<object>>(string.Format("GetAdvanceAndPreviousCast?VillageCode={0}&CostPeriod={1}", VillageCode, CostPeriod));
+        }
     }
 }

@@ -88,5 +88,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
             });
             #endregion
         }
+
+        public List<PrepaymentSummaryModel> GetVillageReportData(string VillageCode, string CostPeriod, List<String> ItemCodeArray)
+        {
+            return Request<List<PrepaymentSummaryModel>>(string.Format("GetVillageReportData?VillageCode={0}&CostPeriod={1}", VillageCode, CostPeriod), ItemCodeArray);
+        }
     }
 }

@@ -217,5 +217,15 @@ namespace DRAVOLIA.Fee.RemotingBusiness.System
         {
             return Request<List<SysOrg>>("GetSysOrgTreeInMDb");
         }
+
+        public IQueryable<SysOrg> AllNotDeletedForPos()
+        {
+            return this.Request<List<SysOrg>>("AllNotDeletedForPos").AsQueryable();
+        }
+
+        public OrgBaseData GetAllOrgList(string timestamp)
+        {
+            return this.Request<OrgBaseData>(string.Format("GetAllOrgList?timestamp={0}", timestamp));
+        }
     }
 }

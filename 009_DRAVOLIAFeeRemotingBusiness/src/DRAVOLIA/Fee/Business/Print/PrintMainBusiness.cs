@@ -70,5 +70,10 @@ namespace DRAVOLIA.Fee.Business.Print
         {
             return Request<List<PrepaymentModel>>(string.Format("GetPrepaymentPrintDataSource?id={0}&remark={1}", id, remark));
         }
+
+        public string CleanPrintMain(Guid VillageId, string PrintType, Guid BusinessKey)
+        {
+            return Request<string>(string.Format("CleanPrintMain?VillageId={0}&PrintType={1}&BusinessKey={2}", VillageId, PrintType, BusinessKey));
+        }
     }
 }
