@@ -1,14 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using zenrizo.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Data;
 using Newtonsoft.Json;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.Charges;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
@@ -110,6 +110,11 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // Both values go in the query string, and null is sent as the body.
             Request(string.Format("UpdateFundOrderState?No={0}&state={1}", refundNo, state), null);
+        }
+
+        public void WritebackRefundOrderInfo(List<RefundOrderRequest> listFundNo, bool IsSuccess)
+        {
+            Request(string.Format("WritebackRefundOrderInfo?IsSuccess={0}", IsSuccess), listFundNo);
         }
     }
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.WebFrame.Infrastructure.Exceptions;
 using arvato.WebFrame.Infrastructure.Unity;
-using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.Entity;
 using System.Data.Entity;
 using DRAVOLIA.Fee.Model;
@@ -89,6 +87,11 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Report
                 costPeriod = costPeriod
             });
             #endregion
+        }
+
+        public List<object> GetAdvanceAndPreviousCast(string VillageCode, string CostPeriod)
+        {
+            return Request<List<object>>(string.Format("GetAdvanceAndPreviousCast?VillageCode={0}&CostPeriod={1}", VillageCode, CostPeriod));
         }
     }
 }
