@@ -58,11 +58,11 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         }
 
         //导出查询
-        public System.Data.DataSet GetExportDataSourceR(RefundInfoModel model)
+        public global::System.Data.DataSet GetExportDataSourceR(RefundInfoModel model)
         {
             // The model is sent directly as the body, without paging, so the export covers every
             // matching row.
-            return base.Request<System.Data.DataSet>("GetExportDataSourceR", model);
+            return base.Request<global::System.Data.DataSet>("GetExportDataSourceR", model);
         }
 
     }

@@ -1,5 +1,4 @@
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.Web.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -117,6 +116,16 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         {
             // The query model itself is the body here, not wrapped in an anonymous object.
             return Request<List<Model.DataBase.OwnerModel>>("GetExportDataSource", owner);
+        }
+
+        public IQueryable<Entity.DataBase.Owner> AllNotDeletedForPos()
+        {
+            return this.Request<List<Entity.DataBase.Owner>>("AllNotDeletedForPos").AsQueryable();
+        }
+
+        public Model.DataBase.OwnnerBaseData GetOwnerList(string timestamp, string VillageCode)
+        {
+            return this.Request<Model.DataBase.OwnnerBaseData>(string.Format("GetOwnerList?timestamp={0}&VillageCode={1}", timestamp, VillageCode));
         }
     }
 }

@@ -3,7 +3,6 @@ using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model.DataBase;
-using DRAVOLIA.Fee.RemotingBusiness.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -82,6 +81,11 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         public List<OwnerHouseRelationModel> GetOwnerHouseExportDataSource(OwnerHouseRelationModel model)
         {
             return this.Request<List<OwnerHouseRelationModel>>("GetOwnerHouseExportDataSource", model);
+        }
+
+        public void DeleteByHouseIds(List<Guid> houseIds)
+        {
+            this.Request("DeleteByHouseIds", houseIds);
         }
     }
 }
