@@ -1,5 +1,6 @@
 // Stand-in for the business server and the push server (not available): written from this project's callers.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -93,6 +94,8 @@ namespace FeeApi
                 answer = new JObject { ["ResultCode"] = 500, ["Message"] = ex.Message, ["Data"] = null };
             }
             Log(string.Format("{0} {1}{2} -> {3}", ctx.Request.HttpMethod, path, ctx.Request.Url.Query, answer["ResultCode"].ToString() == "200" ? "200" : "500 " + answer["Message"]));
+            if (Environment.GetEnvironmentVariable("FEEAPI_TRACE") != null)
+                Log("  body " + body + "\n  answer " + answer.ToString(Formatting.None));
             Reply(ctx, 200, "application/json", answer.ToString(Formatting.None));
         }
 
@@ -164,6 +167,7 @@ namespace FeeApi
         public string Controller, Action, Account;
         public System.Collections.Specialized.NameValueCollection Query;
         public JToken Body;
+        public HashSet<string> Defaults = new HashSet<string>();
     }
 
     /// <summary>A refusal answered as ResultCode 500 with this message.</summary>

@@ -74,6 +74,8 @@ namespace FeeApi
                 else if (verb != "" && model != null)
                     saved = Save(c.Controller, model);
                 var method = Method(c, paging != null);
+                if (method != null)
+                    c.Defaults = Defaults(method);
                 if (method == null)
                     return verb != "" ? (JToken)true : paging != null ? Grid(Rows(c, null, false), paging) : c.Action.StartsWith("Get", Ci) ? new JArray(Rows(c, null, false)) : null;
                 return Shape(method.ReturnType, c, paging, saved);
@@ -156,14 +158,30 @@ namespace FeeApi
             return names.FirstOrDefault(n => n.Equals(key, Ci)) ?? (key.Length > 3 && key.EndsWith("Id", Ci) ? names.FirstOrDefault(n => n.EndsWith(key, Ci)) : null);
         }
 
-        /// <summary>Query string values and the simple, non-empty properties of the posted model.</summary>
+        /// <summary>Query string values and the simple properties of the posted model, without empty, default and date values.</summary>
         static IEnumerable<KeyValuePair<string, JToken>> Filters(Call c)
         {
             var list = c.Query.AllKeys.Where(k => k != null).Select(k => new KeyValuePair<string, JToken>(k, c.Query[k])).ToList();
             var model = Model(c.Body);
             if (model != null)
                 list.AddRange(model.Properties().Where(p => p.Value is JValue).Select(p => new KeyValuePair<string, JToken>(p.Name, p.Value)));
-            return list.Where(f => f.Value.Type != JTokenType.Null && f.Value.Type != JTokenType.Date && !Regex.IsMatch(f.Value.ToString(), "^(|0|false|null|00000000-0000-0000-0000-000000000000)$", RegexOptions.IgnoreCase));
+            DateTime date;
+            return list.Where(f => !c.Defaults.Contains(f.Key + "=" + f.Value) && f.Value.Type != JTokenType.Null && f.Value.Type != JTokenType.Date && !Regex.IsMatch(f.Value.ToString(), "^(|0|false|null|00000000-0000-0000-0000-000000000000)$", RegexOptions.IgnoreCase)
+                && !(DateTime.TryParse(f.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out date) && date.Year == 1));
+        }
+
+        /// <summary>"Name=value" of the properties of a new instance of each class parameter of the method: values the caller did not set.</summary>
+        static HashSet<string> Defaults(MethodInfo method)
+        {
+            var set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (var type in method.GetParameters().Select(p => p.ParameterType).Where(t => t.IsClass && t.GetConstructor(Type.EmptyTypes) != null))
+                try
+                {
+                    foreach (var p in JObject.FromObject(Activator.CreateInstance(type)).Properties())
+                        set.Add(p.Name + "=" + p.Value);
+                }
+                catch (Exception) { }
+            return set;
         }
 
         /// <summary>The posted model: the "model" property, else the body itself, else its first object property that is not paging.</summary>
