@@ -54,7 +54,7 @@ namespace FeeApi
                 else if (path.StartsWith("/files/", StringComparison.OrdinalIgnoreCase))
                     SendFile(ctx, Path.Combine(DataDir, "files", path.Substring(7).Replace('\\', '/')));
                 else if (path.StartsWith("/records/", StringComparison.OrdinalIgnoreCase))
-                    Reply(ctx, 200, "application/json", JsonConvert.SerializeObject(Store.Table(path.Substring(9)), Formatting.Indented));
+                    Reply(ctx, 200, "application/json", Store.Records(path.Substring(9)).ToString(Formatting.Indented));
                 else
                     Business(ctx, path, body);
             }

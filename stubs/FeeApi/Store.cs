@@ -37,49 +37,60 @@ namespace FeeApi
             }
         }
 
+        /// <summary>A copy of a controller's records as they are now.</summary>
+        public static JArray Records(string name)
+        {
+            lock (Lock)
+                return new JArray(Table(name).Select(x => x.DeepClone()));
+        }
+
+        /// <summary>The answer's Data, a copy made under the lock.</summary>
         public static JToken Answer(Call c)
         {
             lock (Lock)
+                return Compute(c)?.DeepClone();
+        }
+
+        static JToken Compute(Call c)
+        {
+            JToken data;
+            if (Rules.Try(c, out data))
+                return data;
+            var table = Table(c.Controller);
+            var model = Model(c.Body);
+            var paging = Paging(c);
+            switch (c.Action.ToLowerInvariant())
             {
-                JToken data;
-                if (Rules.Try(c, out data))
-                    return data;
-                var table = Table(c.Controller);
-                var model = Model(c.Body);
-                var paging = Paging(c);
-                switch (c.Action.ToLowerInvariant())
-                {
-                    case "all": return new JArray(table);
-                    case "allnotdeleted":
-                    case "baseallnotdeleted": return new JArray(table.Where(x => !Deleted(x)));
-                    case "alldeleted": return new JArray(table.Where(Deleted));
-                    case "count": return table.Count(x => !Deleted(x));
-                    case "getdtobyid": return table.FirstOrDefault(x => Same(Id(x), c.Query["id"]));
-                    case "create":
-                    case "update": return Save(c.Controller, model);
-                    case "delete":
-                    case "deletebyid":
-                    case "deletebyids":
-                        Remove(c.Controller, Ids(c), c.Query["logicDelete"] != "false");
-                        return null;
-                }
-                // Other actions: a verb at the front of the name writes the posted records, the method's return type shapes the answer.
-                string verb = Regex.Match(c.Action, "^(Create|Add|Insert|Save|Update|Edit|Modify|Delete|Remove)", RegexOptions.IgnoreCase).Value.ToLowerInvariant();
-                JObject saved = null;
-                if (verb == "delete" || verb == "remove")
-                    Remove(c.Controller, Ids(c), true);
-                else if (verb != "" && c.Body is JArray)
-                    foreach (var o in c.Body.OfType<JObject>())
-                        Save(c.Controller, o);
-                else if (verb != "" && model != null)
-                    saved = Save(c.Controller, model);
-                var method = Method(c, paging != null);
-                if (method != null)
-                    c.Defaults = Defaults(method);
-                if (method == null)
-                    return verb != "" ? (JToken)true : paging != null ? Grid(Rows(c, null, false), paging) : c.Action.StartsWith("Get", Ci) ? new JArray(Rows(c, null, false)) : null;
-                return Shape(method.ReturnType, c, paging, saved);
+                case "all": return new JArray(table);
+                case "allnotdeleted":
+                case "baseallnotdeleted": return new JArray(table.Where(x => !Deleted(x)));
+                case "alldeleted": return new JArray(table.Where(Deleted));
+                case "count": return table.Count(x => !Deleted(x));
+                case "getdtobyid": return table.FirstOrDefault(x => Same(Id(x), c.Query["id"]));
+                case "create":
+                case "update": return Save(c.Controller, model);
+                case "delete":
+                case "deletebyid":
+                case "deletebyids":
+                    Remove(c.Controller, Ids(c), c.Query["logicDelete"] != "false");
+                    return null;
             }
+            // Other actions: a verb at the front of the name writes the posted records, the method's return type shapes the answer.
+            string verb = Regex.Match(c.Action, "^(Create|Add|Insert|Save|Update|Edit|Modify|Delete|Remove)", RegexOptions.IgnoreCase).Value.ToLowerInvariant();
+            JObject saved = null;
+            if (verb == "delete" || verb == "remove")
+                Remove(c.Controller, Ids(c), true);
+            else if (verb != "" && c.Body is JArray)
+                foreach (var o in c.Body.OfType<JObject>())
+                    Save(c.Controller, o);
+            else if (verb != "" && model != null)
+                saved = Save(c.Controller, model);
+            var method = Method(c, paging != null);
+            if (method != null)
+                c.Defaults = Defaults(method);
+            if (method == null)
+                return verb != "" ? (JToken)true : paging != null ? Grid(Rows(c, null, false), paging) : c.Action.StartsWith("Get", Ci) ? new JArray(Rows(c, null, false)) : null;
+            return Shape(method.ReturnType, c, paging, saved);
         }
 
         /// <summary>The answer for a method's return type.</summary>
@@ -132,20 +143,32 @@ namespace FeeApi
                     rows = rows.Where(x => ids.Any(id => Same(Id(x), id))).ToList();
                 }
             }
-            return type == null ? rows : rows.Select(x => Children(x, type, name)).ToList();
+            return type == null ? rows : rows.Select(x => Fit(x, type, name)).ToList();
         }
 
-        /// <summary>A collection property of the type whose element has a table gets the records pointing back (SysNavGroup.SysNavBars by SysNavGroupId).</summary>
-        static JObject Children(JObject row, Type type, string name)
+        /// <summary>The record fitted to the type: fields the type cannot read are left out, and a collection property whose element
+        /// has a table gets the records pointing back (SysNavGroup.SysNavBars by SysNavGroupId).</summary>
+        static JObject Fit(JObject row, Type type, string name)
         {
-            foreach (var p in type.GetProperties().Where(p => p.PropertyType.IsGenericType && typeof(IEnumerable).IsAssignableFrom(p.PropertyType) && !p.IsDefined(typeof(JsonIgnoreAttribute), true)))
+            row = (JObject)row.DeepClone();
+            foreach (var p in type.GetProperties().Where(p => p.CanWrite && !p.IsDefined(typeof(JsonIgnoreAttribute), true)))
             {
-                var table = Table(p.PropertyType.GetGenericArguments()[0].Name);
-                string back = Field(table, name + "Id");
-                if (back != null && row[p.Name] == null)
+                var value = row.GetValue(p.Name, Ci);
+                if (value != null)
+                    try
+                    {
+                        value.ToObject(p.PropertyType);
+                    }
+                    catch (Exception)
+                    {
+                        value.Parent.Remove();
+                    }
+                else if (p.PropertyType.IsGenericType && typeof(IEnumerable).IsAssignableFrom(p.PropertyType))
                 {
-                    row = (JObject)row.DeepClone();
-                    row[p.Name] = new JArray(table.Where(x => !Deleted(x) && Same(x[back], Id(row))));
+                    var table = Table(p.PropertyType.GetGenericArguments()[0].Name);
+                    string back = Field(table, name + "Id");
+                    if (back != null)
+                        row[p.Name] = new JArray(table.Where(x => !Deleted(x) && Same(x[back], Id(row))));
                 }
             }
             return row;
