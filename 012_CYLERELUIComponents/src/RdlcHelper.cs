@@ -1,6 +1,5 @@
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.IBusiness.System;
-using DRAVOLIA.Fee.Model.DTO;
 using Microsoft.Reporting.WinForms;
 using BriroVan.CustomControl;
 using System;

@@ -6,6 +6,7 @@ using System.Web;
 using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.IBusiness;
+using DataGrid = DRAVOLIA.Fee.IBusiness.DataGrid;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
