@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
+using DevExpress.Utils.Design;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Entity;
 using System.Windows.Forms;

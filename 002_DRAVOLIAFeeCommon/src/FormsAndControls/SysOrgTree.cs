@@ -152,7 +152,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
             var fId = org.ID;
             // Only active children are attached. An inactive unit also hides its whole subtree,
             // because the recursion never reaches its descendants.
-            var children = (from x in orgs where x.ParentId == fId && x.OrgStatus == Entity.Enums.EnumOrgStatus.可用 select x).ToList();
+            var children = (from x in orgs where x.ParentId == fId && x.OrgStatus == Entity.Enums.EnumOrgStatus.Enabled select x).ToList();
 
             if (children.Count == 0)
             {

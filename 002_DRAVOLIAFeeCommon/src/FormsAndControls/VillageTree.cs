@@ -122,7 +122,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
                     node.Nodes.Add(buildingNode);
 
                     var arrroom = business.Value.HouseInfoBusiness.AllNotDeleted().Where(x => x.BuildingId == building.ID);
-                    foreach (var house in arrroom.Select(x => new PropertyTreeNode() { ID = x.ID, Name = x.HouseNo, ParentID = x.BuildingId, ImageIndex = 2, PropertyCategory = PropertyCategory.HouseInfo }).ToList() as List<PropertyTreeNode>)
+                    foreach (var house in arrroom.Select(x => new PropertyTreeNode() { ID = x.ID, Name = x.HouseNo, ParentID = x.BuildingId, ImageIndex = 2, PropertyCategory = PropertyCategory.House }).ToList() as List<PropertyTreeNode>)
                     {
                         TreeNode roomNode = new TreeNode();
                         roomNode.Tag = house;
