@@ -1,6 +1,7 @@
 // Stand-in for DevExpress (not available): shared helpers, appearance and look-and-feel, written from this project's callers.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
@@ -48,6 +49,11 @@ namespace DevExpress.Utils
             if (string.IsNullOrEmpty(FormatString)) return value.ToString();
             return FormatString.Contains("{") ? string.Format(FormatString, value) : (value is IFormattable f ? f.ToString(FormatString, null) : value.ToString());
         }
+    }
+
+    /// <summary>A "please wait" window.</summary>
+    public class WaitDialogForm : Form
+    {
     }
 
     public static class ResourceImageHelper
@@ -103,17 +109,12 @@ namespace DevExpress.Utils.Design
 
 namespace DevExpress.LookAndFeel
 {
-    /// <summary>Skin choice: kept as a name; changing it raises StyleChanged.</summary>
+    /// <summary>Skin choice: kept as a name; SetSkinStyle changes it and raises StyleChanged.</summary>
     public class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
 
-        private string skinName = "DevExpress Style";
-        public string SkinName
-        {
-            get { return skinName; }
-            set { skinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); }
-        }
+        public string ActiveSkinName { get; private set; } = "DevExpress Style";
 
         /// <summary>The shared look that every control follows.</summary>
         public UserLookAndFeel ActiveLookAndFeel
@@ -121,7 +122,45 @@ namespace DevExpress.LookAndFeel
             get { return Default; }
         }
 
+        public UserLookAndFeel ParentLookAndFeel
+        {
+            get { return Default; }
+        }
+
+        public void SetSkinStyle(string skinName)
+        {
+            ActiveSkinName = skinName;
+            StyleChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public event EventHandler StyleChanged;
+    }
+}
+
+namespace DevExpress.Skins
+{
+    /// <summary>The skin names offered for choice.</summary>
+    public static class SkinManager
+    {
+        public static List<string> SkinNames { get; } = new List<string> { "DevExpress Style", "Blue", "Black" };
+        public static bool AllowFormSkins { get; private set; }
+
+        public static void EnableFormSkins()
+        {
+            AllowFormSkins = true;
+        }
+    }
+}
+
+namespace DevExpress.UserSkins
+{
+    public static class BonusSkins
+    {
+        public static void Register()
+        {
+            foreach (var name in new[] { "Caramel", "Money Twins", "Lilian" })
+                if (!DevExpress.Skins.SkinManager.SkinNames.Contains(name)) DevExpress.Skins.SkinManager.SkinNames.Add(name);
+        }
     }
 }
 

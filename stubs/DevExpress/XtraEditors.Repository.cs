@@ -375,6 +375,28 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
+    public enum StringId
+    {
+        XtraMessageBoxOkButtonText,
+        XtraMessageBoxCancelButtonText,
+        XtraMessageBoxYesButtonText,
+        XtraMessageBoxNoButtonText,
+        XtraMessageBoxAbortButtonText,
+        XtraMessageBoxRetryButtonText,
+        XtraMessageBoxIgnoreButtonText,
+    }
+
+    /// <summary>Texts of the editors' own captions; Active is the one in use.</summary>
+    public class Localizer
+    {
+        public static Localizer Active { get; set; } = new Localizer();
+
+        public virtual string GetLocalizedString(StringId id)
+        {
+            return id.ToString().Replace("XtraMessageBox", "").Replace("ButtonText", "");
+        }
+    }
+
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
     public class ButtonPressedEventArgs : EventArgs

@@ -183,6 +183,7 @@ namespace DevExpress.XtraEditors
             Box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             Box.UseSystemPasswordChar = p.UseSystemPasswordChar;
             Box.PasswordChar = p.PasswordChar;
+            if (p.Appearance.Options.UseBackColor) Box.BackColor = p.Appearance.BackColor;
             base.ApplyProperties();
         }
 
@@ -604,6 +605,9 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+    /// <summary>Label that sizes to its text; its Appearance colour, font and alignment apply when it is first shown.</summary>
     public class LabelControl : Label
     {
         public LabelControl()
@@ -612,6 +616,43 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return AutoSize ? LabelAutoSizeMode.Default : LabelAutoSizeMode.None; }
+            set { AutoSize = value != LabelAutoSizeMode.None; }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
+            if (Appearance.Font != null) Font = Appearance.Font;
+            if (Appearance.TextOptions.HAlignment == HorzAlignment.Far) TextAlign = ContentAlignment.MiddleRight;
+            if (Appearance.TextOptions.HAlignment == HorzAlignment.Center) TextAlign = ContentAlignment.MiddleCenter;
+        }
+    }
+
+    public class SimpleButton : Button
+    {
+    }
+
+    /// <summary>Two panels with a movable splitter; SplitterPosition is the width of the first.</summary>
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    {
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { SplitterDistance = value; }
+        }
+
+        public new void BeginInit()
+        {
+        }
+
+        public new void EndInit()
+        {
+        }
     }
 
     public class PanelControl : Panel, ISupportInitialize
@@ -629,6 +670,18 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        public Image BackgroundImageStore
+        {
+            get { return BackgroundImage; }
+            set { BackgroundImage = value; }
+        }
+
+        public ImageLayout BackgroundImageLayoutStore
+        {
+            get { return BackgroundImageLayout; }
+            set { BackgroundImageLayout = value; }
+        }
+
         public UserLookAndFeel LookAndFeel
         {
             get { return UserLookAndFeel.Default; }
