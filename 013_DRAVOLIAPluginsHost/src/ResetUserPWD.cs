@@ -1,6 +1,7 @@
 using System;
 using arvato.WebFrame.Infrastructure;
 using arvato.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Util;
 using CYLEREL.UI.Components;
 using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
