@@ -14,5 +14,7 @@ namespace arvato.WebFrame.Infrastructure.Data
         public DateTime? CreatedTime { get; set; }
 
         public string UpdatedUser { get; set; }
+
+        public bool GcFlag { get; set; }
     }
 }
