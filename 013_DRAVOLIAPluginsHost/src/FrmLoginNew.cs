@@ -39,53 +39,19 @@ namespace DRAVOLIA.Plugins.Host
         {
             try
             {
-                Login();
+                if (!Login())
+                {
+                    return;
+                }
             }
             catch (Exception ex)
             {
                 XtraMessage.Show(ex.Message);
-            }
-        }
-
-        private void Login()
-        {
-            if (string.IsNullOrWhiteSpace(txtOrgCode.Text.Trim()))
-            {
-                XtraMessage.Show("请输入企业代码！");
                 return;
             }
-            if (string.IsNullOrWhiteSpace(txtIP.Text.Trim()))
+            if (AppLoginInfo.SysUser.PhoneNumberConfirmed == false)
             {
-                XtraMessage.Show("请输入接口IP！");
-                return;
-            }
-            if (string.IsNullOrWhiteSpace(tb_LoginName.Text.Trim()))
-            {
-                XtraMessage.Show("请输入登录名！");
-                return;
-            }
-            if (string.IsNullOrWhiteSpace(tb_PWD.Text.Trim()))
-            {
-                XtraMessage.Show("请输入密码！");
-                return;
-            }
-            var sysUserBusiness = ServiceFactory.GetService<ISysUserBusiness>();
-
-            WriteInRegistry();
-            if (!sysUserBusiness.CorrectIP(this.txtOrgCode.Text.Trim(), this.txtIP.Text.Trim(), null))
-            {
-                XtraMessage.Show("无法连接服务器: " + this.txtIP.Text.Trim());
-                return;
-            }
-            var user = sysUserBusiness.Login(new SysUser() { LoginName = tb_LoginName.Text.Trim(), Password = MD5.MD5Encrypt(tb_PWD.Text.Trim()) });
-            if (user == null)
-            {
-                return;
-            }
-            AppLoginInfo.SysUser = user;
-            if (user.PhoneNumberConfirmed == false)
-            {
-                UserVerify dd = new UserVerify(string.IsNullOrWhiteSpace(user.Mobile) ? "" : user.Mobile);
+                UserVerify dd = new UserVerify(string.IsNullOrWhiteSpace(AppLoginInfo.SysUser.Mobile) ? "" : AppLoginInfo.SysUser.Mobile);
                 dd.Suceess += (a1, a2) => { this.DialogResult = DialogResult.OK; };
                 dd.TopMost = true;
                 dd.ShowDialog();
@@ -95,6 +61,45 @@ namespace DRAVOLIA.Plugins.Host
             {
                 ValidateSuccess(this, EventArgs.Empty);
             }
+        }
+
+        private bool Login()
+        {
+            if (string.IsNullOrWhiteSpace(txtOrgCode.Text.Trim()))
+            {
+                XtraMessage.Show("请输入企业代码！");
+                return false;
+            }
+            if (string.IsNullOrWhiteSpace(txtIP.Text.Trim()))
+            {
+                XtraMessage.Show("请输入接口IP！");
+                return false;
+            }
+            if (string.IsNullOrWhiteSpace(tb_LoginName.Text.Trim()))
+            {
+                XtraMessage.Show("请输入登录名！");
+                return false;
+            }
+            if (string.IsNullOrWhiteSpace(tb_PWD.Text.Trim()))
+            {
+                XtraMessage.Show("请输入密码！");
+                return false;
+            }
+            var sysUserBusiness = ServiceFactory.GetService<ISysUserBusiness>();
+
+            WriteInRegistry();
+            if (!sysUserBusiness.CorrectIP(this.txtOrgCode.Text.Trim(), this.txtIP.Text.Trim(), null))
+            {
+                XtraMessage.Show("无法连接服务器: " + this.txtIP.Text.Trim());
+                return false;
+            }
+            var user = sysUserBusiness.Login(new SysUser() { LoginName = tb_LoginName.Text.Trim(), Password = MD5.MD5Encrypt(tb_PWD.Text.Trim()) });
+            if (user == null)
+            {
+                return false;
+            }
+            AppLoginInfo.SysUser = user;
+            return true;
         }
 
         private void WriteInRegistry()

@@ -70,7 +70,7 @@ namespace DRAVOLIA.Plugins.Host
                 pictureEdit.Click += new EventHandler(this.pictureEdit_Click);
                 // The icon file is read from the desktop icons folder under the startup path; a
                 // missing file throws and stops the page from being built.
-                pictureEdit.Image = System.Drawing.Image.FromFile(string.Format("{0}\\Resources\\icons\\desktop\\{1}", Application.StartupPath, listAll[i].DashboardIcon));
+                pictureEdit.Image = System.Drawing.Image.FromFile(string.Format("{0}/Resources/icons/desktop/{1}", Application.StartupPath, listAll[i].DashboardIcon));
                 pictureEdit.Controls.Add(lbl);
                 this.Controls.Add(pictureEdit);
             }
