@@ -223,7 +223,7 @@ namespace DRAVOLIA.Plugins.Host
                 {
                     if (t == "notice")
                     {
-                        this.Invoke(new Action(() =>
+                        this.BeginInvoke(new Action(() =>
                         {
                             CloseMessage cm = new CloseMessage(message);
                             cm.Show();
