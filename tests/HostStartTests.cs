@@ -1,13 +1,12 @@
 using System;
-using System.Collections.Specialized;
-using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
+using System.Web;
 using arvato.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Util;
 using CYLEREL.UI.Components;
 using DRAVOLIA.Fee.Entity.System;
 using DRAVOLIA.Fee.IBusiness.System;
@@ -16,10 +15,13 @@ using Xunit;
 
 namespace FeeProgram.Tests
 {
-    /// <summary>The program's start: setup check (FrmInit) and login (FrmLoginNew) against a FeeApi on a free port.</summary>
+    /// <summary>The program's start: the setup check (FrmInit) and the login (FrmLoginNew) against a FeeApi on a free port.</summary>
     public class HostStartTests : IDisposable
     {
         private readonly Process feeApi;
+        private readonly string config;
+        private readonly AppDomain domain;
+        private readonly Start start;
 
         public HostStartTests()
         {
@@ -27,59 +29,68 @@ namespace FeeProgram.Tests
             listener.Start();
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            var exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../stubs/FeeApi/bin/Debug/FeeApi.exe"));
-            feeApi = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true });
+            var bin = AppDomain.CurrentDomain.BaseDirectory;
+            feeApi = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "../../stubs/FeeApi/bin/Debug/FeeApi.exe") + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true });
             for (int i = 0; i < 100; i++)
             {
-                try { using (var c = new TcpClient("127.0.0.1", port)) break; }
+                try { using (new TcpClient("127.0.0.1", port)) break; }
                 catch (SocketException) { Thread.Sleep(100); }
             }
-            // The program reads the setup server from App.config's DRAVOLIAApiHost.
-            var settings = ConfigurationManager.AppSettings;
-            typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(settings, false);
-            settings["DRAVOLIAApiHost"] = "127.0.0.1:" + port;
-            System.Web.HttpRuntime.Cache.Remove("ApiHost");
+            // The program reads the setup server from its App.config (DRAVOLIAApiHost): run it in a domain with such a file.
+            config = Path.Combine(Path.GetTempPath(), "host-start-" + port + ".config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"DRAVOLIAApiHost\" value=\"127.0.0.1:" + port + "\" /></appSettings></configuration>");
+            domain = AppDomain.CreateDomain("start" + port, null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
+            start = (Start)domain.CreateInstanceAndUnwrap(typeof(Start).Assembly.FullName, typeof(Start).FullName);
         }
 
         public void Dispose()
         {
+            AppDomain.Unload(domain);
             feeApi.Kill();
             feeApi.Dispose();
+            File.Delete(config);
         }
 
         [Fact]
         public void SetupRejectsWrongKeyAndAcceptsRightOne()
         {
-            var wrong = ClientConfig.SetSaasConfig(new OfflineMemberModel { MemberCode = Seed.MemberCode, OffLineKey = "wrong" });
-            Assert.False(wrong.Key);
-            Assert.Equal("序列码不匹配", wrong.Value);
-
-            var right = ClientConfig.SetSaasConfig(new OfflineMemberModel { MemberCode = Seed.MemberCode, OffLineKey = Seed.OffLineKey });
-            Assert.True(right.Key, right.Value);
-            Assert.Equal(Seed.MemberCode, System.Web.HttpRuntime.Cache.Get("OrgCode"));
+            Assert.Equal("序列码不匹配", start.Setup("YF001", "wrong"));
+            Assert.Null(start.Setup("YF001", "7F3A-91C2-5D8E"));
         }
 
         [Fact]
         public void LoginWithRightAndWrongPassword()
         {
-            Assert.True(ClientConfig.SetSaasConfig(new OfflineMemberModel { MemberCode = Seed.MemberCode, OffLineKey = Seed.OffLineKey }).Key);
-            var business = ServiceFactory.GetService<ISysUserBusiness>();
-            var host = (string)System.Web.HttpRuntime.Cache.Get("ApiHost");
-            Assert.True(business.CorrectIP(Seed.MemberCode, host, null));
-
-            var user = business.Login(new SysUser { LoginName = Seed.LoginName, Password = arvato.WebFrame.Infrastructure.Util.MD5.MD5Encrypt(Seed.Password) });
-            Assert.Equal(Seed.LoginName, user.LoginName);
-
-            var ex = Assert.ThrowsAny<Exception>(() => business.Login(new SysUser { LoginName = Seed.LoginName, Password = arvato.WebFrame.Infrastructure.Util.MD5.MD5Encrypt("wrong") }));
-            Assert.False(string.IsNullOrWhiteSpace(ex.Message));
+            Assert.Null(start.Setup("YF001", "7F3A-91C2-5D8E"));
+            Assert.Equal("zhangsan", start.Login("zhangsan", "123456"));
+            Assert.Equal("用户名或密码错误！", start.Login("zhangsan", "wrong"));
         }
 
-        private static class Seed
+        /// <summary>What FrmInit and FrmLoginNew do, through the program's classes.</summary>
+        public class Start : MarshalByRefObject
         {
-            public const string MemberCode = "YF001";
-            public const string OffLineKey = "7F3A-91C2-5D8E";
-            public const string LoginName = "zhangsan";
-            public const string Password = "123456";
+            /// <summary>null when the member code and key are accepted, else the error FrmInit shows.</summary>
+            public string Setup(string memberCode, string offLineKey)
+            {
+                var result = ClientConfig.SetSaasConfig(new OfflineMemberModel { MemberCode = memberCode, OffLineKey = offLineKey });
+                return result.Key ? null : result.Value;
+            }
+
+            /// <summary>The logged-in user's login name, else the error FrmLoginNew shows.</summary>
+            public string Login(string loginName, string password)
+            {
+                var business = ServiceFactory.GetService<ISysUserBusiness>();
+                if (!business.CorrectIP((string)HttpRuntime.Cache.Get("OrgCode"), (string)HttpRuntime.Cache.Get("ApiHost"), null))
+                    return "CorrectIP";
+                try
+                {
+                    return business.Login(new SysUser { LoginName = loginName, Password = MD5.MD5Encrypt(password) }).LoginName;
+                }
+                catch (Exception ex)
+                {
+                    return ex.Message;
+                }
+            }
         }
     }
 }
