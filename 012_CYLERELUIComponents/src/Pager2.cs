@@ -20,10 +20,10 @@ namespace CYLEREL.UI.Components
         public Pager2()
         {
             Controls.Add(lblInfo);
-            AddButton("末页", () => PageCount);
-            AddButton("下一页", () => Math.Min(PageCurrent + 1, PageCount));
-            AddButton("上一页", () => PageCurrent - 1);
             AddButton("首页", () => 1);
+            AddButton("上一页", () => PageCurrent - 1);
+            AddButton("下一页", () => Math.Min(PageCurrent + 1, PageCount));
+            AddButton("末页", () => PageCount);
             Height = 28;
             ShowInfo();
         }

@@ -314,7 +314,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// <summary>A captioned box holding a tool strip of its item links.</summary>
     public class RibbonPageGroup
     {
-        private readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), Dock = DockStyle.Fill, AutoSize = true };
+        private readonly ToolStrip strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32), Dock = DockStyle.None, Location = new Point(3, 18), AutoSize = true, CanOverflow = false };
 
         public RibbonPageGroup()
         {

@@ -392,7 +392,7 @@ namespace DevExpress.XtraEditors
         {
             var list = new ListBox { IntegralHeight = false, Width = Width };
             list.Items.AddRange(Properties.Items.Cast<object>().ToArray());
-            list.Height = Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows) * list.ItemHeight + 4;
+            list.Height = Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows) * Math.Max(list.ItemHeight, list.Font.Height + 3) + 6;
             list.SelectedItem = SelectedItem;
             list.MouseClick += (s, e) => { if (list.SelectedItem != null) { EditValue = list.SelectedItem; ClosePopup(); } };
             return list;
@@ -476,8 +476,7 @@ namespace DevExpress.XtraEditors
             foreach (var row in rows) grid.Rows.Add(cols.Select(c => c.FormatValue(DataHelper.GetValue(row, c.FieldName))).ToArray());
             grid.Height = Math.Min(Math.Max(rows.Count, 1), Properties.DropDownRows) * grid.RowTemplate.Height + (Properties.ShowHeader ? grid.ColumnHeadersHeight : 0) + 4;
             int index = ItemIndex;
-            grid.ClearSelection();
-            if (index >= 0) grid.Rows[index].Selected = true;
+            grid.VisibleChanged += (s, e) => { if (grid.Visible && index >= 0) grid.CurrentCell = grid.Rows[index].Cells[0]; };
             grid.CellClick += (s, e) => { if (e.RowIndex >= 0) { ItemIndex = e.RowIndex; ClosePopup(); } };
             return grid;
         }
@@ -550,6 +549,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupContent()
         {
             var cal = new MonthCalendar { MaxSelectionCount = 1 };
+            cal.Font = SystemFonts.MenuFont;
             if (EditValue is DateTime d) cal.SetDate(d);
             cal.DateSelected += (s, e) => { EditValue = e.Start.Date + DateTime.TimeOfDay; ClosePopup(); };
             return cal;
