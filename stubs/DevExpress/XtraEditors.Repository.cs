@@ -35,7 +35,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
-        public FormatInfo EditFormat { get; } = new FormatInfo();
 
         public bool ReadOnly
         {
@@ -120,7 +119,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public bool PopupSizeable { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -174,7 +172,6 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public string NullText { get; set; }
-        public int PopupWidth { get; set; }
         public int DropDownRows { get; set; } = 7;
         public bool ShowHeader { get; set; } = true;
         public bool ShowFooter { get; set; } = true;
@@ -305,14 +302,6 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(object[] items)
         {
             foreach (var item in items) Add(item);
-        }
-
-        public void BeginUpdate()
-        {
-        }
-
-        public void EndUpdate()
-        {
         }
     }
 

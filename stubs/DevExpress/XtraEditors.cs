@@ -192,11 +192,6 @@ namespace DevExpress.XtraEditors
             Box.SelectAll();
         }
 
-        public int SelectionStart
-        {
-            get { return Box.SelectionStart; }
-            set { Box.SelectionStart = value; }
-        }
     }
 
     public class MemoEdit : TextEdit
@@ -294,8 +289,6 @@ namespace DevExpress.XtraEditors
 
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
-        public event EventHandler Popup;
-        public event EventHandler Closed;
 
         /// <summary>The control shown in the pop-up; null shows nothing.</summary>
         protected virtual Control CreatePopupContent()
@@ -334,12 +327,10 @@ namespace DevExpress.XtraEditors
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty };
                 dropDown.Items.Add(host);
                 dropDown.Closing += (s, e) => { var c = new CancelEventArgs(); QueryCloseUp?.Invoke(this, c); e.Cancel = c.Cancel; };
-                dropDown.Closed += (s, e) => Closed?.Invoke(this, EventArgs.Empty);
             }
             content.Visible = true;
             host.Size = new Size(Math.Max(content.Width, Width), content.Height);
             dropDown.Show(this, new Point(0, Height));
-            Popup?.Invoke(this, EventArgs.Empty);
         }
 
         public void ClosePopup()
@@ -469,7 +460,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupContent()
         {
             var rows = Properties.Rows;
-            var grid = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, ColumnHeadersVisible = Properties.ShowHeader, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Width = Math.Max(Width, Properties.PopupWidth) };
+            var grid = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, ColumnHeadersVisible = Properties.ShowHeader, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Width = Width };
             var cols = Properties.Columns.Cast<LookUpColumnInfo>().Where(c => c.Visible).ToList();
             if (cols.Count == 0) cols.Add(new LookUpColumnInfo(Properties.DisplayMember));
             foreach (var c in cols) grid.Columns.Add(c.FieldName, string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption);

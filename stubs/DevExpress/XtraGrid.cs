@@ -39,7 +39,6 @@ namespace DevExpress.XtraGrid
 
         public ViewRepositoryCollection ViewCollection { get; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
 
         /// <summary>The view that shows the data; a grid view is made on first use when none was set.</summary>
         public BaseView MainView
@@ -170,7 +169,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowIndicator { get; set; } = true;
         public bool ShowGroupPanel { get; set; } = true;
-        public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowColumnHeaders { get; set; } = true;
     }
 
@@ -238,12 +236,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns = new GridColumnCollection(this);
         }
 
-        public GridView(GridControl grid)
-            : this()
-        {
-            GridControl = grid;
-        }
-
         public GridColumnCollection Columns { get; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -306,7 +298,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Inner.RowHeadersVisible = OptionsView.ShowIndicator;
             if (IndicatorWidth > 0) Inner.RowHeadersWidth = IndicatorWidth;
             Inner.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
-            Inner.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            Inner.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             Inner.DataSource = grid.DataSource;
             binding = false;
         }
@@ -438,7 +430,6 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
     }
 
     /// <summary>Columns of a view; changing them rebuilds the shown columns.</summary>

@@ -37,16 +37,10 @@ namespace DevExpress.XtraTreeList
 
     public class CheckNodeEventArgs : NodeEventArgs
     {
-        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state)
+        public CheckNodeEventArgs(TreeListNode node)
             : base(node)
         {
-            PrevState = prevState;
-            State = state;
         }
-
-        public CheckState PrevState { get; }
-        public CheckState State { get; set; }
-        public bool CanCheck { get; set; } = true;
     }
 
     public class CustomDrawNodeImagesEventArgs : NodeEventArgs
@@ -58,8 +52,6 @@ namespace DevExpress.XtraTreeList
 
         public int SelectImageIndex { get; set; } = -1;
     }
-
-    public delegate void CustomDrawNodeImagesEventHandler(object sender, CustomDrawNodeImagesEventArgs e);
 
     public class TreeListOptionsView
     {
@@ -135,7 +127,6 @@ namespace DevExpress.XtraTreeList
             inner.MouseDown += (s, e) => OnMouseDown(e);
             inner.DoubleClick += (s, e) => OnDoubleClick(e);
             inner.AfterCheck += Inner_AfterCheck;
-            inner.AfterSelect += (s, e) => FocusedNodeChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public TreeListNodes Nodes { get; }
@@ -156,8 +147,6 @@ namespace DevExpress.XtraTreeList
         }
 
         public event NodeEventHandler AfterCheckNode;
-        public event EventHandler FocusedNodeChanged;
-        public event CustomDrawNodeImagesEventHandler CustomDrawNodeImages;
 
         public object DataSource
         {
@@ -167,12 +156,6 @@ namespace DevExpress.XtraTreeList
                 dataSource = value;
                 RefreshDataSource();
             }
-        }
-
-        public TreeListNode FocusedNode
-        {
-            get { return inner.SelectedNode == null ? null : (TreeListNode)inner.SelectedNode.Tag; }
-            set { inner.SelectedNode = value == null ? null : value.Inner; }
         }
 
         internal TreeView InnerView
@@ -207,12 +190,6 @@ namespace DevExpress.XtraTreeList
                         Nodes.Add(n);
                         inner.Nodes.Add(n.Inner);
                     }
-                }
-                foreach (var n in nodes)
-                {
-                    var args = new CustomDrawNodeImagesEventArgs(n);
-                    CustomDrawNodeImages?.Invoke(this, args);
-                    n.Inner.ImageIndex = n.Inner.SelectedImageIndex = args.SelectImageIndex;
                 }
             }
             inner.EndUpdate();
