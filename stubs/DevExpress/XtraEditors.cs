@@ -192,11 +192,6 @@ namespace DevExpress.XtraEditors
             Box.SelectAll();
         }
 
-        public int SelectionStart
-        {
-            get { return Box.SelectionStart; }
-            set { Box.SelectionStart = value; }
-        }
     }
 
     public class MemoEdit : TextEdit
@@ -294,8 +289,6 @@ namespace DevExpress.XtraEditors
 
         public event CancelEventHandler QueryPopUp;
         public event CancelEventHandler QueryCloseUp;
-        public event EventHandler Popup;
-        public event EventHandler Closed;
 
         /// <summary>The control shown in the pop-up; null shows nothing.</summary>
         protected virtual Control CreatePopupContent()
@@ -334,12 +327,10 @@ namespace DevExpress.XtraEditors
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty };
                 dropDown.Items.Add(host);
                 dropDown.Closing += (s, e) => { var c = new CancelEventArgs(); QueryCloseUp?.Invoke(this, c); e.Cancel = c.Cancel; };
-                dropDown.Closed += (s, e) => Closed?.Invoke(this, EventArgs.Empty);
             }
             content.Visible = true;
             host.Size = new Size(Math.Max(content.Width, Width), content.Height);
             dropDown.Show(this, new Point(0, Height));
-            Popup?.Invoke(this, EventArgs.Empty);
         }
 
         public void ClosePopup()
@@ -392,7 +383,7 @@ namespace DevExpress.XtraEditors
         {
             var list = new ListBox { IntegralHeight = false, Width = Width };
             list.Items.AddRange(Properties.Items.Cast<object>().ToArray());
-            list.Height = Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows) * list.ItemHeight + 4;
+            list.Height = Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows) * Math.Max(list.ItemHeight, list.Font.Height + 3) + 6;
             list.SelectedItem = SelectedItem;
             list.MouseClick += (s, e) => { if (list.SelectedItem != null) { EditValue = list.SelectedItem; ClosePopup(); } };
             return list;
@@ -469,15 +460,14 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupContent()
         {
             var rows = Properties.Rows;
-            var grid = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, ColumnHeadersVisible = Properties.ShowHeader, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Width = Math.Max(Width, Properties.PopupWidth) };
+            var grid = new DataGridView { ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, ColumnHeadersVisible = Properties.ShowHeader, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, Width = Width };
             var cols = Properties.Columns.Cast<LookUpColumnInfo>().Where(c => c.Visible).ToList();
             if (cols.Count == 0) cols.Add(new LookUpColumnInfo(Properties.DisplayMember));
             foreach (var c in cols) grid.Columns.Add(c.FieldName, string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption);
             foreach (var row in rows) grid.Rows.Add(cols.Select(c => c.FormatValue(DataHelper.GetValue(row, c.FieldName))).ToArray());
             grid.Height = Math.Min(Math.Max(rows.Count, 1), Properties.DropDownRows) * grid.RowTemplate.Height + (Properties.ShowHeader ? grid.ColumnHeadersHeight : 0) + 4;
             int index = ItemIndex;
-            grid.ClearSelection();
-            if (index >= 0) grid.Rows[index].Selected = true;
+            grid.VisibleChanged += (s, e) => { if (grid.Visible && index >= 0) grid.CurrentCell = grid.Rows[index].Cells[0]; };
             grid.CellClick += (s, e) => { if (e.RowIndex >= 0) { ItemIndex = e.RowIndex; ClosePopup(); } };
             return grid;
         }
@@ -550,6 +540,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupContent()
         {
             var cal = new MonthCalendar { MaxSelectionCount = 1 };
+            cal.Font = SystemFonts.MenuFont;
             if (EditValue is DateTime d) cal.SetDate(d);
             cal.DateSelected += (s, e) => { EditValue = e.Start.Date + DateTime.TimeOfDay; ClosePopup(); };
             return cal;
