@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using arvato.WebFrame.Infrastructure;
 using arvato.WebFrame.Infrastructure.Unity;
 using arvato.WebFrame.Infrastructure.Util;
 using CYLEREL.UI.Components;

@@ -1,5 +1,4 @@
 using System;
-using arvato.WebFrame.Infrastructure;
 using arvato.WebFrame.Infrastructure.Unity;
 using arvato.WebFrame.Infrastructure.Util;
 using CYLEREL.UI.Components;
