@@ -1,9 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Web;
 using arvato.WebFrame.Infrastructure.Unity;
 using arvato.WebFrame.Infrastructure.Util;
@@ -16,38 +12,24 @@ using Xunit;
 namespace FeeProgram.Tests
 {
     /// <summary>The program's start: the setup check (FrmInit) and the login (FrmLoginNew) against a FeeApi on a free port.</summary>
-    public class HostStartTests : IDisposable
+    public class HostStartTests : IClassFixture<FeeApiServer>, IDisposable
     {
-        private readonly Process feeApi;
         private readonly string config;
         private readonly AppDomain domain;
         private readonly Start start;
 
-        public HostStartTests()
+        public HostStartTests(FeeApiServer server)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            var bin = AppDomain.CurrentDomain.BaseDirectory;
-            feeApi = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "../../stubs/FeeApi/bin/Debug/FeeApi.exe") + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true });
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
             // The program reads the setup server from its App.config (DRAVOLIAApiHost): run it in a domain with such a file.
-            config = Path.Combine(Path.GetTempPath(), "host-start-" + port + ".config");
-            File.WriteAllText(config, "<configuration><appSettings><add key=\"DRAVOLIAApiHost\" value=\"127.0.0.1:" + port + "\" /></appSettings></configuration>");
-            domain = AppDomain.CreateDomain("start" + port, null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
+            config = Path.Combine(Path.GetTempPath(), "host-start-" + Guid.NewGuid() + ".config");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"DRAVOLIAApiHost\" value=\"" + server.Host + "\" /></appSettings></configuration>");
+            domain = AppDomain.CreateDomain("start", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
             start = (Start)domain.CreateInstanceAndUnwrap(typeof(Start).Assembly.FullName, typeof(Start).FullName);
         }
 
         public void Dispose()
         {
             AppDomain.Unload(domain);
-            feeApi.Kill();
-            feeApi.Dispose();
             File.Delete(config);
         }
 
