@@ -77,7 +77,7 @@ namespace DRAVOLIA.Plugins.Host
                     var sysNavBar = (SysNavBar)xnbi.SysNavBar;
                     fileName = "\\" + sysNavBar.SysNavGroup.Name + "\\" + sysNavBar.Name + ".exe";
                 }
-                return fileName;
+                return fileName.Replace('\\', Path.DirectorySeparatorChar);
             }
         }
 
@@ -93,7 +93,7 @@ namespace DRAVOLIA.Plugins.Host
 
         private string version = string.Empty; //版本信息
 
-        private string pathName = @"D:\SFY_VIDEO"; //系统视频文件路径(默认D中无权限改为C盘教程)
+        private string pathName = @"D:\SFY_VIDEO".Replace('\\', Path.DirectorySeparatorChar); //系统视频文件路径(默认D中无权限改为C盘教程)
 
         /// <summary>
         /// 下载中的视频列表
@@ -590,13 +590,13 @@ namespace DRAVOLIA.Plugins.Host
             //给一个权限问题时，改为存到C盘
             try
             {
-                Directory.CreateDirectory(fileName.Substring(0, fileName.LastIndexOf("\\")));
+                Directory.CreateDirectory(fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar)));
 
             }
             catch (Exception)
             {
                 fileName = @"C:\SFY_VIDEO" + videoName;
-                Directory.CreateDirectory(fileName.Substring(0, fileName.LastIndexOf("\\")));
+                Directory.CreateDirectory(fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar)));
                 pathName = @"C:\SFY_VIDEO";
             }
 

@@ -168,6 +168,9 @@ namespace FeeApi
         public System.Collections.Specialized.NameValueCollection Query;
         public JToken Body;
         public HashSet<string> Defaults = new HashSet<string>();
+
+        /// <summary>A body field by name, ignoring case (some callers send camelCase names).</summary>
+        public JToken Field(string name) => (Body as JObject)?.GetValue(name, StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>A refusal answered as ResultCode 500 with this message.</summary>

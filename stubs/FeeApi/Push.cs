@@ -100,6 +100,9 @@ namespace FeeApi
                     Program.Log("push connection " + q["connectionToken"] + " closed");
                     lock (Connections)
                         Connections.Remove(q["connectionToken"] ?? "");
+                    if (conn != null)
+                        lock (conn)
+                            Monitor.PulseAll(conn); // ends the pending poll, which the client's Stop waits for
                     answer = new JObject();
                     break;
                 case "ping":

@@ -81,7 +81,7 @@ namespace FeeApi
         /// <summary>The code is kept among the records (UserCaptcha) and written to the log instead of being sent.</summary>
         static JToken SendCode(Call c)
         {
-            string phone = (string)c.Body?["PhoneNum"], code = new Random().Next(100000, 1000000).ToString();
+            string phone = (string)c.Field("PhoneNum"), code = new Random().Next(100000, 1000000).ToString();
             var row = Store.Save("UserCaptcha", new JObject { ["CaptchaId"] = Guid.NewGuid().ToString(), ["Phone"] = phone, ["Captcha"] = code });
             Program.Log("SMS to " + phone + ": verification code " + code);
             return row["CaptchaId"];
@@ -90,8 +90,8 @@ namespace FeeApi
         /// <summary>The last code sent for this id and phone, within 5 minutes, confirms the phone of the current user.</summary>
         static JToken CheckCode(Call c)
         {
-            var sent = Rows("UserCaptcha").LastOrDefault(x => Same(x["CaptchaId"], c.Body?["CaptchaId"]) && Same(x["Phone"], c.Body?["Phone"]));
-            if (sent == null || !Same(sent["Captcha"], c.Body["Captcha"]))
+            var sent = Rows("UserCaptcha").LastOrDefault(x => Same(x["CaptchaId"], c.Field("CaptchaId")) && Same(x["Phone"], c.Field("Phone")));
+            if (sent == null || !Same(sent["Captcha"], c.Field("Captcha")))
                 return new JObject { ["result"] = false, ["resMsg"] = "验证码错误！" };
             if ((DateTime)sent["CreatedTime"] < DateTime.Now.AddMinutes(-5))
                 return new JObject { ["result"] = false, ["resMsg"] = "验证码已过期，请重新获取！" };
