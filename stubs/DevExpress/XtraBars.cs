@@ -183,7 +183,8 @@ namespace DevExpress.XtraBars
         {
             foreach (ToolStripItem view in strip.Items) ((BarItemLink)view.Tag).Item.RemoveView(view);
             strip.Items.Clear();
-            foreach (var link in this)
+            // A tool strip lays right-aligned items out from the right end, so they go in last first.
+            foreach (var link in this.Where(l => l.Item.Alignment != BarItemLinkAlignment.Right).Concat(this.Where(l => l.Item.Alignment == BarItemLinkAlignment.Right).Reverse()))
             {
                 link.View = link.Item.AddView(link);
                 link.View.Tag = link;

@@ -687,31 +687,53 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A modal message box whose buttons take their texts from Localizer.Active.</summary>
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text)
         {
-            return MessageBox.Show(text);
+            return Show(text, string.Empty, MessageBoxButtons.OK);
         }
 
         public static DialogResult Show(string text, string caption)
         {
-            return MessageBox.Show(text, caption);
-        }
-
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
-        {
-            return MessageBox.Show(text, caption, buttons);
+            return Show(text, caption, MessageBoxButtons.OK);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            return MessageBox.Show(text, caption, buttons, icon);
+            return Show(text, caption, buttons);
         }
 
         public static DialogResult Show(UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons)
         {
-            return MessageBox.Show(text, caption, buttons);
+            return Show(text, caption, buttons);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+        {
+            var results = buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel }
+                : buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No }
+                : buttons == MessageBoxButtons.YesNoCancel ? new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }
+                : buttons == MessageBoxButtons.RetryCancel ? new[] { DialogResult.Retry, DialogResult.Cancel }
+                : buttons == MessageBoxButtons.AbortRetryIgnore ? new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }
+                : new[] { DialogResult.OK };
+            using (var form = new Form { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, Padding = new Padding(16) })
+            {
+                var row = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
+                foreach (var result in results.Reverse())
+                {
+                    var id = (StringId)Enum.Parse(typeof(StringId), "XtraMessageBox" + result + "ButtonText", true);
+                    row.Controls.Add(new Button { Text = Localizer.Active.GetLocalizedString(id), DialogResult = result });
+                }
+                var label = new Label { Text = text, AutoSize = true, MaximumSize = new Size(480, 0), Dock = DockStyle.Top };
+                form.Controls.Add(row);
+                form.Controls.Add(label);
+                form.ClientSize = new Size(Math.Max(label.PreferredSize.Width, row.PreferredSize.Width) + 32, label.PreferredSize.Height + row.PreferredSize.Height + 48);
+                form.AcceptButton = (IButtonControl)row.Controls[results.Length - 1];
+                form.CancelButton = (IButtonControl)row.Controls[0];
+                return form.ShowDialog();
+            }
         }
     }
 
