@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 
 namespace FeeApi
@@ -22,15 +21,6 @@ namespace FeeApi
             ["SysUser/CheckCaptchaSMS"] = CheckCode,
             ["SysUser/ChangeMyPassword"] = ChangePassword,
             ["SysUser/SwitchSysorg"] = SwitchOrg,
-            ["StandardSetting/CreateLists"] = StandardSettings,
-            ["StandardSetting/GetDataSource"] = StandardTargets,
-            ["CommissionReceivable/CreatedReceivable"] = CommissionReceivables,
-            ["CommissionPayment/CreateCommissionPayment"] = CommissionPayments,
-            ["CommissionAdjustment/CreatedAdjustmentInfo"] = CommissionAdjustment,
-            ["CommissionAdjustment/ReviewAdjustment"] = CommissionReview,
-            ["*/GetDicItemsByKey"] = DicItems,
-            ["*/GetDicItemListByKey"] = DicItems,
-            ["*/GetDicItemTreeListByKey"] = DicItems,
         };
 
         public static bool Try(Call c, out JToken data)
@@ -125,147 +115,6 @@ namespace FeeApi
             u["CurUseOrgId"] = org["ID"];
             u["CurUseOrgName"] = org["Name"];
             return u;
-        }
-
-        /// <summary>The items of the dictionary (SysDic) with the key, in their order.</summary>
-        static JToken DicItems(Call c)
-        {
-            var dic = Rows("SysDic").FirstOrDefault(d => Same(d["Key"], c.Query["key"]));
-            return new JArray(Rows("SysDicItem").Where(i => dic != null && Same(i["DicId"], dic["ID"])).OrderBy(i => (int?)i["Index"]));
-        }
-
-        static bool Empty(JToken t)
-        {
-            return t == null || t.Type == JTokenType.Null || t.ToString() == "" || t.ToString() == Guid.Empty.ToString();
-        }
-
-        /// <summary>The communities, buildings or houses (state 0/1/2) a batch charge standard can be set on, filtered by community, building, floor and living state.</summary>
-        static JToken StandardTargets(Call c)
-        {
-            var b = (JObject)c.Body;
-            int state = (int?)b["state"] ?? 0;
-            var rows = new List<JObject>();
-            foreach (var v in Rows("Village").Where(v => Empty(b["villageId"]) || Same(v["ID"], b["villageId"])))
-            {
-                var village = new JObject { ["VillageId"] = v["ID"], ["VillageName"] = v["VillageName"] };
-                if (state == 0)
-                    rows.Add(village);
-                foreach (var bd in Rows("BuildingInfo").Where(x => state > 0 && Same(x["VillageId"], v["ID"]) && (Empty(b["buildId"]) || Same(x["ID"], b["buildId"]))))
-                {
-                    var building = new JObject(village) { ["BuildId"] = bd["ID"], ["BuildName"] = bd["BuildingName"] };
-                    if (state == 1)
-                        rows.Add(building);
-                    rows.AddRange(Rows("HouseInfo").Where(h => state == 2 && Same(h["BuildingId"], bd["ID"]) && (Empty(b["floor"]) || Same(h["HouseFloor"], b["floor"])) && (Empty(b["stateId"]) || Same(h["HouseLivingState"], b["stateId"])))
-                        .Select(h => new JObject(building) { ["HouseId"] = h["ID"], ["HouseNo"] = h["HouseNo"] }));
-                }
-            }
-            return Store.Grid(rows, Store.Paging(c));
-        }
-
-        static JObject Find(string table, JToken id)
-        {
-            return Rows(table).FirstOrDefault(x => Same(Store.Id(x), id)) ?? new JObject();
-        }
-
-        static void Add(JObject row, string field, decimal value)
-        {
-            row[field] = ((decimal?)row[field] ?? 0) + value;
-        }
-
-        /// <summary>One commission receivable per month of chargesEntryList ({"01": amount, ...}) of the year, community and item.</summary>
-        static JToken CommissionReceivables(Call c)
-        {
-            var b = (JObject)c.Body;
-            foreach (var month in ((JObject)b["chargesEntryList"]).Properties())
-            {
-                var start = new DateTime((int)b["year"], int.Parse(month.Name), 1);
-                string period = start.ToString("yyyy-MM");
-                Store.Save("CommissionReceivable", new JObject
-                {
-                    ["VillageId"] = b["villageId"], ["VillageName"] = Find("Village", b["villageId"])["VillageName"], ["ItemId"] = b["itemId"], ["ItemName"] = Find("ChargItem", b["itemId"])["ItemName"],
-                    ["Year"] = b["year"], ["Month"] = month.Name, ["CostPeriod"] = period, ["StartCostPeriod"] = period, ["EndCostPeriod"] = period, ["StartDate"] = start, ["EndDate"] = start.AddMonths(1).AddDays(-1),
-                    ["Receivable"] = month.Value, ["AdjustFee"] = 0m, ["AdjustingFee"] = 0m, ["PayedFee"] = 0m, ["UnPayFee"] = month.Value, ["IsClean"] = false, ["IsAdjust"] = false
-                });
-            }
-            return true;
-        }
-
-        /// <summary>A payment per debit {Id: receivable, PaymentFee}; the receivable's paid and unpaid fees follow.</summary>
-        static JToken CommissionPayments(Call c)
-        {
-            var b = (JObject)c.Body;
-            foreach (var debit in b["debit"])
-            {
-                var r = Find("CommissionReceivable", debit["Id"]);
-                decimal fee = (decimal)debit["PaymentFee"];
-                Add(r, "PayedFee", fee);
-                Add(r, "UnPayFee", -fee);
-                r["IsClean"] = (decimal)r["UnPayFee"] <= 0;
-                Store.Save("CommissionPayment", new JObject
-                {
-                    ["ReceivableId"] = debit["Id"], ["VillageId"] = r["VillageId"], ["VillageName"] = r["VillageName"], ["ItemId"] = r["ItemId"], ["ItemName"] = r["ItemName"],
-                    ["RecCostPeriod"] = r["CostPeriod"], ["StartTime"] = r["StartDate"], ["EndTime"] = r["EndDate"], ["Payment"] = fee, ["PaymentMethod"] = b["paymentMethod"],
-                    ["PaymentMethodName"] = Find("SysDicItem", b["paymentMethod"])["Name"], ["Payer"] = b["payer"], ["Payee"] = User(c.Account)?["Name"], ["Remark"] = b["remark"],
-                    ["PayDate"] = DateTime.Now, ["CostPeriod"] = DateTime.Now.ToString("yyyy-MM")
-                });
-            }
-            return true;
-        }
-
-        /// <summary>An adjustment waiting for review; the receivable's fee under adjustment follows.</summary>
-        static JToken CommissionAdjustment(Call c)
-        {
-            var r = Find("CommissionReceivable", c.Body["ReceivableId"]);
-            Add(r, "AdjustingFee", (decimal)c.Body["AdjustmentValue"]);
-            r["IsAdjust"] = true;
-            Store.Save("CommissionAdjustment", new JObject
-            {
-                ["ReceivableId"] = c.Body["ReceivableId"], ["VillageId"] = r["VillageId"], ["VillageName"] = r["VillageName"], ["ItemId"] = r["ItemId"], ["ItemName"] = r["ItemName"],
-                ["RecCostPeriod"] = r["CostPeriod"], ["Receivable"] = r["Receivable"], ["AdjustmentValue"] = c.Body["AdjustmentValue"], ["AdjustMode"] = c.Body["AdjustMode"], ["AdjustmentTime"] = DateTime.Now,
-                ["CostPeriod"] = DateTime.Now.ToString("yyyy-MM"), ["AdjustmentPerson"] = User(c.Account)?["Name"], ["Remark"] = c.Body["Remark"], ["ReviewStatus"] = 0, ["ReviewStatusText"] = "待审核"
-            });
-            return true;
-        }
-
-        /// <summary>Pending adjustments pass (the receivable's adjusted and unpaid fees take the value) or are refused.</summary>
-        static JToken CommissionReview(Call c)
-        {
-            bool pass = (bool)c.Body["isPass"];
-            foreach (var a in Rows("CommissionAdjustment").Where(x => (int?)x["ReviewStatus"] == 0 && c.Body["ids"].Any(id => Same(Store.Id(x), id))))
-            {
-                var r = Find("CommissionReceivable", a["ReceivableId"]);
-                decimal value = (decimal)a["AdjustmentValue"];
-                Add(r, "AdjustingFee", -value);
-                if (pass)
-                {
-                    Add(r, "AdjustFee", value);
-                    Add(r, "UnPayFee", value);
-                }
-                a["ReviewStatus"] = pass ? 1 : 2;
-                a["ReviewStatusText"] = pass ? "通过" : "拒绝";
-                a["ReviewPerson"] = User(c.Account)?["Name"];
-                a["PassTime"] = DateTime.Now;
-                a["PassCostPeriod"] = DateTime.Now.ToString("yyyy-MM");
-            }
-            return true;
-        }
-
-        /// <summary>Batch charge standard: one StandardSetting per community/building/house (State 0/1/2), then a push notice as the reply.</summary>
-        static JToken StandardSettings(Call c)
-        {
-            var b = (JObject)c.Body;
-            int state = (int)b["State"];
-            var targets = state == 0 ? new JArray(b["VillageId"]) : (JArray)b[state == 1 ? "BuildIds" : "HouseIds"] ?? new JArray();
-            foreach (var id in targets)
-            {
-                var row = Rows("StandardSetting").FirstOrDefault(x => Same(x["ParentId"], id) && Same(x["ItemId"], b["ItemId"]))
-                    ?? new JObject { ["ParentId"] = id, ["Type"] = state, ["ItemId"] = b["ItemId"] };
-                row["StandardId"] = b["StandId"];
-                row["ChargStartTime"] = b["StartDate"];
-                Store.Save("StandardSetting", row);
-            }
-            Task.Delay(1000).ContinueWith(t => Push.Send("system", "notice", "收费标准批量设置已完成，共 " + targets.Count + " 项。"));
-            return null;
         }
     }
 }
