@@ -292,6 +292,85 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
+    /// <summary>An item of a checked list: its value and the text shown for it.</summary>
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem(object value, string description = null)
+        {
+            Value = value;
+            Description = description;
+        }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public CheckState CheckState { get; set; }
+
+        public override string ToString()
+        {
+            return Description ?? Value?.ToString() ?? "";
+        }
+    }
+
+    /// <summary>The items of a checked list, shown in the given Windows Forms list.</summary>
+    public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
+    {
+        private readonly CheckedListBox list;
+
+        public CheckedListBoxItemCollection(CheckedListBox list)
+        {
+            this.list = list;
+        }
+
+        public void Add(object value)
+        {
+            Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
+        }
+
+        public void Add(object value, string description)
+        {
+            Add(new CheckedListBoxItem(value, description));
+        }
+
+        public void AddRange(object[] values)
+        {
+            foreach (var value in values)
+                Add(value);
+        }
+
+        protected override void InsertItem(int index, CheckedListBoxItem item)
+        {
+            base.InsertItem(index, item);
+            list.Items.Insert(index, item);
+            list.SetItemCheckState(index, item.CheckState);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            list.Items.RemoveAt(index);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            list.Items.Clear();
+        }
+    }
+
+    public class ItemCheckEventArgs : EventArgs
+    {
+        public ItemCheckEventArgs(int index, CheckState state)
+        {
+            Index = index;
+            State = state;
+        }
+
+        public int Index { get; }
+        public CheckState State { get; }
+    }
+
+    public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
+
     public class ComboBoxItemCollection : Collection<object>
     {
         public void AddRange(ICollection items)

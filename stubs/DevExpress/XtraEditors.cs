@@ -33,6 +33,9 @@ namespace DevExpress.XtraEditors
             get { return GetType().Name; }
         }
 
+        /// <summary>The layout control whose look the editor takes (looks only).</summary>
+        public IStyleController StyleController { get; set; }
+
         public RepositoryItem Properties
         {
             get
@@ -626,6 +629,172 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
+        public IStyleController StyleController { get; set; }
+    }
+
+    /// <summary>A control that lends its look to editors (the layout control).</summary>
+    public interface IStyleController
+    {
+    }
+
+    /// <summary>A frame with a caption around its controls.</summary>
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        private string caption = "";
+        private bool showCaption = true;
+
+        public bool ShowCaption
+        {
+            get { return showCaption; }
+            set { showCaption = value; base.Text = value ? caption : ""; }
+        }
+
+        public override string Text
+        {
+            get { return caption; }
+            set { caption = value ?? ""; base.Text = showCaption ? caption : ""; }
+        }
+
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>
+    /// A list of items. Bound to a DataSource, it hands back the items' values (the data rows); unbound, the
+    /// CheckedListBoxItem objects themselves.
+    /// </summary>
+    public class BaseListBoxControl : UserControl, ISupportInitialize
+    {
+        private object dataSource;
+        protected readonly CheckedListBox List = new CheckedListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+
+        public BaseListBoxControl()
+        {
+            Items = new CheckedListBoxItemCollection(List);
+            Controls.Add(List);
+            List.SelectedIndexChanged += (s, e) => OnSelectedIndexChanged(e);
+        }
+
+        public CheckedListBoxItemCollection Items { get; }
+
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                Items.Clear();
+                if (value is IEnumerable rows)
+                    foreach (var row in rows)
+                        Items.Add(row);
+            }
+        }
+
+        public SelectionMode SelectionMode
+        {
+            get { return List.SelectionMode; }
+            set { List.SelectionMode = value == SelectionMode.None ? SelectionMode.One : value; }
+        }
+
+        public int SelectedIndex
+        {
+            get { return List.SelectedIndex; }
+            set { List.SelectedIndex = value; }
+        }
+
+        public event EventHandler SelectedIndexChanged;
+
+        protected virtual void OnSelectedIndexChanged(EventArgs e)
+        {
+            SelectedIndexChanged?.Invoke(this, e);
+        }
+
+        public object GetItem(int index)
+        {
+            return dataSource != null ? Items[index].Value : Items[index];
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>A list whose items have check boxes; ItemCheck tells the new state after a change.</summary>
+    public class CheckedListBoxControl : BaseListBoxControl
+    {
+        public CheckedListBoxControl()
+        {
+            List.ItemCheck += (s, e) =>
+            {
+                Items[e.Index].CheckState = e.NewValue;
+                if (e.NewValue != e.CurrentValue)
+                    RaiseItemCheckAfterChange(e.Index);
+            };
+        }
+
+        public bool CheckOnClick
+        {
+            get { return List.CheckOnClick; }
+            set { List.CheckOnClick = value; }
+        }
+
+        /// <summary>The checked items: values when bound, CheckedListBoxItem objects when not.</summary>
+        public IList CheckedItems
+        {
+            get
+            {
+                var list = new ArrayList();
+                for (int i = 0; i < Items.Count; i++)
+                    if (Items[i].CheckState == CheckState.Checked)
+                        list.Add(GetItem(i));
+                return list;
+            }
+        }
+
+        public event Controls.ItemCheckEventHandler ItemCheck;
+
+        public void SetItemChecked(int index, bool value)
+        {
+            List.SetItemChecked(index, value);
+        }
+
+        public void CheckAll()
+        {
+            for (int i = 0; i < Items.Count; i++)
+                List.SetItemChecked(i, true);
+        }
+
+        public void UnCheckAll()
+        {
+            for (int i = 0; i < Items.Count; i++)
+                List.SetItemChecked(i, false);
+        }
+
+        // CheckedListBox raises ItemCheck before the state changes; ItemCheck here comes after it.
+        private void RaiseItemCheckAfterChange(int index)
+        {
+            if (IsHandleCreated)
+                BeginInvoke(new Action(() => RaiseItemCheck(index)));
+            else
+                RaiseItemCheck(index);
+        }
+
+        private void RaiseItemCheck(int index)
+        {
+            if (index < Items.Count)
+                ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(index, Items[index].CheckState));
+        }
     }
 
     /// <summary>Two panels with a movable splitter; SplitterPosition is the width of the first.</summary>
