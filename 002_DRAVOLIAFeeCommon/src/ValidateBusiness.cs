@@ -14,5 +14,21 @@ namespace DRAVOLIA.Fee.Common
         {
             return Regex.IsMatch(phone ?? "", @"^1\d{10}$");
         }
+
+        /// <summary>
+        /// 数字（可带负号和小数）
+        /// </summary>
+        public static bool ValidateDecimal(string text)
+        {
+            return Regex.IsMatch(text ?? "", @"^-?\d+(\.\d+)?$");
+        }
+
+        /// <summary>
+        /// 非负数，最多两位小数
+        /// </summary>
+        public static bool ValidateDoubleNum(string text)
+        {
+            return Regex.IsMatch(text ?? "", @"^\d+(\.\d{1,2})?$");
+        }
     }
 }

@@ -50,7 +50,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
         /// <summary>
         /// The service is resolved on first use, which is the constructor's GetVillageById.
         /// </summary>
-        private Lazy<IVillageBusiness> villageBusiness = new Lazy<IVillageBusiness>(zenrizo.WebFrame.Infrastructure.Unity.ServiceFactory.GetService<IVillageBusiness>);
+        private Lazy<IVillageBusiness> villageBusiness = new Lazy<IVillageBusiness>(arvato.WebFrame.Infrastructure.Unity.ServiceFactory.GetService<IVillageBusiness>);
 
         public FrmBankAccount(Guid villageId)
         {

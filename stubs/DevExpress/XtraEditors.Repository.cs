@@ -123,6 +123,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
+        public bool ImmediatePopup { get; set; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
         public int DropDownRows { get; set; } = 7;
     }
@@ -132,8 +133,13 @@ namespace DevExpress.XtraEditors.Repository
         public PopupContainerControl PopupControl { get; set; }
     }
 
+    public enum CalendarView { Default, Classic, Vista, TouchUI }
+
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public CalendarView CalendarView { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

@@ -199,6 +199,8 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
+        public bool UseOptimizedRendering { get; set; }
+
         public MemoEdit()
         {
             Box.Multiline = true;
@@ -600,6 +602,7 @@ namespace DevExpress.XtraEditors
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum PopupFilterMode { Default, StartsWith, Contains }
 
     /// <summary>Label that sizes to its text; its Appearance colour, font and alignment apply when it is first shown.</summary>
     public class LabelControl : Label

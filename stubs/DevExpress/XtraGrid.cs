@@ -21,6 +21,7 @@ namespace DevExpress.XtraGrid
         public const int InvalidRowHandle = int.MinValue;
         private object dataSource;
         private BaseView mainView;
+        private ToolTipController toolTipController;
         internal readonly DataGridView Inner = new DataGridView
         {
             Dock = DockStyle.Fill,
@@ -76,6 +77,23 @@ namespace DevExpress.XtraGrid
         }
 
         public event EventHandler DataSourceChanged;
+
+        /// <summary>Tips over the grid's cells and headers; the controller is asked as the mouse moves over the grid.</summary>
+        public ToolTipController ToolTipController
+        {
+            get { return toolTipController; }
+            set
+            {
+                toolTipController = value;
+                value?.Attach(this, Inner);
+            }
+        }
+
+        /// <summary>The view shown at the point (the grid shows one view).</summary>
+        public BaseView GetViewAt(Point point)
+        {
+            return ShownView;
+        }
 
         public void RefreshDataSource()
         {
@@ -176,6 +194,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
+        public EditorShowMode EditorShowMode { get; set; }
     }
 
     public class GridOptionsSelection
@@ -352,6 +371,31 @@ namespace DevExpress.XtraGrid.Views.Grid
             return Inner.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
         }
 
+        /// <summary>What lies at the point (in the grid control's coordinates): a cell, a column header, a row indicator or nothing.</summary>
+        public ViewInfo.GridHitInfo CalcHitInfo(Point point)
+        {
+            var hit = Inner.HitTest(point.X, point.Y);
+            var info = new ViewInfo.GridHitInfo();
+            var column = hit.ColumnIndex >= 0 ? Inner.Columns[hit.ColumnIndex].Tag as GridColumn : null;
+            if (hit.Type == DataGridViewHitTestType.Cell)
+            {
+                info.HitTest = ViewInfo.GridHitTest.RowCell;
+                info.RowHandle = hit.RowIndex;
+                info.Column = column;
+            }
+            else if (hit.Type == DataGridViewHitTestType.RowHeader)
+            {
+                info.HitTest = ViewInfo.GridHitTest.RowIndicator;
+                info.RowHandle = hit.RowIndex;
+            }
+            else if (hit.Type == DataGridViewHitTestType.ColumnHeader)
+            {
+                info.HitTest = ViewInfo.GridHitTest.Column;
+                info.Column = column;
+            }
+            return info;
+        }
+
         public void ClearSelection()
         {
             Inner.ClearSelection();
@@ -413,6 +457,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Columns
 {
+    public class OptionsColumnFilter
+    {
+        public bool AllowFilter { get; set; } = true;
+    }
+
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
@@ -429,7 +478,14 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+
+        /// <summary>The header's text: the caption, else the field name.</summary>
+        public string GetTextCaption()
+        {
+            return string.IsNullOrEmpty(Caption) ? FieldName : Caption;
+        }
     }
 
     /// <summary>Columns of a view; changing them rebuilds the shown columns.</summary>

@@ -16,6 +16,7 @@ using DevExpress.XtraTreeList.Nodes;
 namespace DevExpress.XtraTreeList
 {
     public enum HitInfoType { None, Cell, Button, CheckBox, SelectImage, StateImage, Row, Empty }
+    public enum FilterMode { Default, Standard, Smart }
 
     public class TreeListHitInfo
     {
@@ -74,6 +75,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowVertLines { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
         public bool ShowIndentAsRowStyle { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
     }
 
     public class TreeListOptionsBehavior
@@ -87,6 +89,21 @@ namespace DevExpress.XtraTreeList
         public bool ResizeNodes { get; set; }
         public bool SmartMouseHover { get; set; }
         public bool EnableFiltering { get; set; }
+        public bool ReadOnly { get; set; }
+    }
+
+    public class TreeListOptionsFilter
+    {
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public FilterMode FilterMode { get; set; }
+        public bool ShowAllValuesInFilterPopup { get; set; }
+    }
+
+    public class TreeListOptionsLayout
+    {
+        public bool AddNewColumns { get; set; } = true;
     }
 
     public class TreeListOptionsMenu
@@ -103,6 +120,7 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool UseIndicatorForSelection { get; set; }
     }
 
     /// <summary>
@@ -136,6 +154,8 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
         public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
+        public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
+        public TreeListOptionsLayout OptionsLayout { get; } = new TreeListOptionsLayout();
         public BorderStyles BorderStyle { get; set; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
@@ -331,8 +351,16 @@ namespace DevExpress.XtraTreeList.Nodes
 
 namespace DevExpress.XtraTreeList.Columns
 {
+    public enum AutoFilterCondition { Default, Like, Equals, Contains }
+
+    public class TreeListOptionsColumnFilter
+    {
+        public AutoFilterCondition AutoFilterCondition { get; set; }
+    }
+
     public class TreeListColumn
     {
+        public TreeListOptionsColumnFilter OptionsFilter { get; } = new TreeListOptionsColumnFilter();
         public string Name { get; set; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
@@ -362,6 +390,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
     {
         public TreeList TreeList { get; set; } = new TreeList();
+        public PopupFilterMode PopupFilterMode { get; set; }
+        public bool ValidateOnEnterKey { get; set; }
     }
 }
 

@@ -167,7 +167,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage
                     this.tb_ChargeCycle.Text = tmpChargStandard.ChargeCycle == null ? "" : tmpChargStandard.ChargeCycle.ToString() + tmpChargStandard.ChargeCycleUnit;
                     // For this charge type the price box shows Penalty instead of
                     // ChargingUnitPrice.
-                    if (tmpChargStandard.ChargeType == EnumChargeType.递增费用)
+                    if (tmpChargStandard.ChargeType == EnumChargeType.Quota)
                     {
                         this.tb_ChargingUnitPrice.Text = tmpChargStandard.Penalty == null ? "" : tmpChargStandard.Penalty.ToString();
                     }

@@ -4,14 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.IBusiness.UserAuth;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Winforms.Plugins.Shared.Classes;
 using CYLEREL.UI.Components;
-using CYLEREL.UI.Components.CommonDialogs.OrganzationDialog;
 using DRAVOLIA.Fee.Entity.Enums;
 
 namespace DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage
@@ -81,8 +79,8 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage
                         XtraMessage.Show("请选择迁入时间！");
                         return;
                     }
-                    EnumContactFlag contact = cb_Contact.Checked ? EnumContactFlag.IsContact : EnumContactFlag.NotContact;
-                    EnumPropertyFlag property = cb_Property.Checked ? EnumPropertyFlag.IsProperty : EnumPropertyFlag.NotProperty;
+                    EnumContactFlag contact = cb_Contact.Checked ? EnumContactFlag.Yes : EnumContactFlag.No;
+                    EnumPropertyFlag property = cb_Property.Checked ? EnumPropertyFlag.Yes : EnumPropertyFlag.No;
                     // The contact and title-holder flags apply to every selected owner. A flagged
                     // save is therefore limited to one owner; for example, two owners with contact
                     // checked are rejected.
@@ -112,7 +110,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage
                     if (result.Count>0)
                     {
                         // Every selected owner gets the same move-in date, owner nature and flags,
-                        // and starts with IsGo set to None.
+                        // and starts with IsGo set to IsLiving (current).
                         foreach (var item in result)
                         {
                             OwnerHouse ownerHouse = new OwnerHouse();
@@ -125,7 +123,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage
                             ownerHouse.OwnerNature = (cb_ownerType.SelectedItem as DicItem).ID;
                             ownerHouse.ContactFlag = contact;
                             ownerHouse.PropertyFlag = property;
-                            ownerHouse.IsGo = EnumOwnerStatus.None;
+                            ownerHouse.IsGo = EnumOwnerStatus.IsLiving;
                             houseInfoBusiness.Value.AddHouseOwner(ownerHouse);
                         }
 

@@ -4,14 +4,12 @@ using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.DataBase.FormsAndControls.InstrumentManage;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.IBusiness.UserAuth;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Winforms.Plugins.Shared.Classes;
 using CYLEREL.UI.Components;
-using CYLEREL.UI.Components.CommonDialogs.OrganzationDialog;
 using DevExpress.XtraEditors;
 
 namespace DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage

@@ -18,7 +18,6 @@ using DRAVOLIA.Fee.Model.VerifyRepeat;
 using DevExpress.XtraEditors;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.Entity.System;
-using DevExpress.XtraGrid.DragDrop;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
@@ -28,6 +27,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
+using DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage;
 
 namespace DRAVOLIA.Fee.DataBase.FormsAndControls.InstrumentManage
 {
@@ -361,7 +361,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.InstrumentManage
 			model.VillageId = villageId;
 			model.InstType = item.ID.Value;
 			model.InstNo = instNo;
-			model.InstState = cb_Status.Checked ? EnumInstStatus.启用 : EnumInstStatus.停用;
+			model.InstState = cb_Status.Checked ? EnumInstStatus.Enable : EnumInstStatus.Disabled;
 			model.Remark = tb_remark.Text;
 			model.Initialreading = initial;
 			model.Max = max;
@@ -421,7 +421,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.InstrumentManage
 			{
 				cb_unit.SelectedItem = tem.SingleOrDefault(x => x.ID == instrumentInfo.Unit);
 			}
-			cb_Status.Checked = instrumentInfo.InstState == EnumInstStatus.启用;
+			cb_Status.Checked = instrumentInfo.InstState == EnumInstStatus.Enable;
 			// A disabled instrument loads with its status box locked, the same rule as after
 			// saving.
 			if (!cb_Status.Checked)
@@ -539,16 +539,16 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.InstrumentManage
 				switch (model.ChargeType)
 				{
 					// Charge types not listed below produce an empty hint.
-					case EnumChargeType.直接录入:
+					case EnumChargeType.Direct:
 						result += string.Format("计费方式：直接录入 \r\n 费用周期：{0}", model.ChargeCycle);
 						break;
-					case EnumChargeType.标准方式:
+					case EnumChargeType.Standard:
 						result += string.Format("计费方式：标准方式 \r\n 费用周期：{0} \r\n 标准单价：{1}", model.ChargeCycle, model.ChargingUnitPrice);
 						break;
-					case EnumChargeType.阶梯方式:
+					case EnumChargeType.Ladder:
 						result += string.Format("计费方式：阶梯方式 \r\n 费用周期：{0} \r\n 标准单价：{1} \r\n 对应计数1：{2},对应单价1：{3} \r\n 对应计数2：{4},对应单价2：{5} \r\n 对应计数3：{6},对应单价3：{7}", model.ChargeCycle, model.ChargingUnitPrice, model.CorrespondingCount1, model.PlannedExternalPrice1, model.CorrespondingCount2, model.PlannedExternalPrice2, model.CorrespondingCount3, model.PlannedExternalPrice3);
 						break;
-					case EnumChargeType.定额:
+					case EnumChargeType.Quota:
 						result += string.Format("计费方式：定额 \r\n 费用周期：{0} \r\n 定额金额：{1}", model.ChargeCycle, model.Penalty);
 						break;
 				}
