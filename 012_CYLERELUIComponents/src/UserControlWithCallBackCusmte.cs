@@ -24,7 +24,7 @@ namespace CYLEREL.UI.Components
         /// </summary>
         /// <param name="grid"></param>
         /// <param name="popupList"></param>
-        public void InitForProcessCmdKey(XtraGrid2 grid, PopupBaseEdit[] popupList)
+        public void InitForProcessCmdKey(XtraGrid2 grid, params PopupBaseEdit[] popupList)
         {
             this.grid = grid;
             this.popupList = popupList;

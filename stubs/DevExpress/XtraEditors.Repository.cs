@@ -94,6 +94,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         public string NullText { get; set; }
+        public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool AllowNullInput { get; set; }
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
     }
