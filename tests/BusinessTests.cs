@@ -13,6 +13,7 @@ using Xunit;
 namespace FeeProgram.Tests
 {
     // Business calls as the program makes them: container -> ...Business of part 009 -> HTTP -> FeeApi.
+    [Collection("FeeApi")]
     public class BusinessTests : IClassFixture<FeeApiServer>
     {
         public BusinessTests(FeeApiServer server)

@@ -342,6 +342,15 @@ namespace DevExpress.XtraEditors
         {
             if (IsPopupOpen) dropDown.Close();
         }
+
+        /// <summary>With the text editor hidden a pop-up editor still shows its value, which only the pop-up changes.</summary>
+        protected internal override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            if (Properties.TextEditStyle != TextEditStyles.HideTextEditor) return;
+            Box.Visible = true;
+            Box.ReadOnly = true;
+        }
     }
 
     /// <summary>Drop-down list of Properties.Items; EditValue is the chosen item (or the typed text).</summary>
@@ -632,6 +641,12 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
+        /// <summary>Mono draws no caption whose line is taller than the button's inside; a 22-pixel button needs the room.</summary>
+        public SimpleButton()
+        {
+            Padding = new Padding(0, -2, 0, -2);
+        }
+
         public IStyleController StyleController { get; set; }
     }
 

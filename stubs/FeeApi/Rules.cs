@@ -6,7 +6,7 @@ using Newtonsoft.Json.Linq;
 
 namespace FeeApi
 {
-    static class Rules
+    static partial class Rules
     {
         static readonly Dictionary<string, Func<Call, JToken>> All = new Dictionary<string, Func<Call, JToken>>(StringComparer.OrdinalIgnoreCase)
         {
@@ -21,6 +21,11 @@ namespace FeeApi
             ["SysUser/CheckCaptchaSMS"] = CheckCode,
             ["SysUser/ChangeMyPassword"] = ChangePassword,
             ["SysUser/SwitchSysorg"] = SwitchOrg,
+            ["*/GetDicItemsByKey"] = DicItemsByKey,
+            ["ChargItem/GetChargItemsByVillageId"] = ChargItemsOfVillage,
+            ["HouseInfo/GetBuildingListById"] = BuildingsOfVillage,
+            ["StandardSetting/GetDataSource"] = StandardSettingRows,
+            ["StandardSetting/CreateLists"] = SetStandards,
         };
 
         public static bool Try(Call c, out JToken data)
