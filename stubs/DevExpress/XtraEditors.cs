@@ -908,7 +908,7 @@ namespace DevExpress.XtraEditors
             using (var form = new Form { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, Padding = new Padding(16) })
             {
                 var row = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
-                foreach (var result in results.Reverse())
+                foreach (var result in results.AsEnumerable().Reverse())
                 {
                     var id = (StringId)Enum.Parse(typeof(StringId), "XtraMessageBox" + result + "ButtonText", true);
                     row.Controls.Add(new Button { Text = Localizer.Active.GetLocalizedString(id), DialogResult = result });
