@@ -31,6 +31,24 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get; } = new AppearanceOptions();
     }
 
+    public class SerializableAppearanceObject : AppearanceObject
+    {
+    }
+
+    public class KeyShortcut
+    {
+        public KeyShortcut(Keys key)
+        {
+            Key = key;
+        }
+
+        public Keys Key { get; }
+    }
+
+    public class SuperToolTip
+    {
+    }
+
     public class AppearanceOptions
     {
         public bool UseForeColor { get; set; }

@@ -44,6 +44,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         private readonly Dictionary<Control, ValidationRuleBase> rules = new Dictionary<Control, ValidationRuleBase>();
         private readonly ErrorProvider errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
+        public DXValidationProvider()
+        {
+        }
+
         public DXValidationProvider(IContainer container)
         {
             container.Add(this);

@@ -235,11 +235,14 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
+        public BestFitMode BestFitMode { get; set; }
+        public bool UseDropDownRowsAsMaxCount { get; set; }
     }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
+    public enum BestFitMode { None, BestFit, BestFitResizePopup }
     public enum ButtonPredefines { Ellipsis, Delete, OK, Plus, Minus, Redo, Undo, Down, Up, Left, Right, SpinUp, SpinDown, SpinRight, SpinLeft, Combo, Close, Glyph, DropDown, Separator, Clear, Search }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
@@ -254,6 +257,16 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind)
         {
             Kind = kind;
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, SuperToolTip superTip, bool enableImageTransparency)
+            : this(kind)
+        {
+            Caption = caption;
+            Enabled = enabled;
+            Visible = visible;
+            Image = image;
+            Tag = tag;
         }
 
         public ButtonPredefines Kind { get; set; }

@@ -610,6 +610,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, TopLeft, TopRight, BottomCenter, BottomLeft, BottomRight }
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum PopupFilterMode { Default, StartsWith, Contains }
 

@@ -31,7 +31,10 @@ namespace DevExpress.XtraPivotGrid
         /// <summary>Position within its area; -1 (not set) places it after the others.</summary>
         public int AreaIndex { get; set; } = -1;
         public int Width { get; set; }
+        /// <summary>A hidden field takes no part in the pivot.</summary>
+        public bool Visible { get; set; } = true;
         public PivotSortOrder SortOrder { get; set; }
+        public PivotGridFieldOptions Options { get; } = new PivotGridFieldOptions();
         /// <summary>Arithmetic over summed fields: [FieldName], numbers, + - * / and brackets.</summary>
         public string UnboundExpression { get; set; }
         public FormatInfo CellFormat { get; } = new FormatInfo();
@@ -60,8 +63,18 @@ namespace DevExpress.XtraPivotGrid
         /// <summary>The fields of an area in AreaIndex order (unset last, then in collection order).</summary>
         internal List<PivotGridField> InArea(PivotArea area)
         {
-            return this.Where(f => f.Area == area).Select((f, i) => new { f, i }).OrderBy(x => x.f.AreaIndex < 0 ? int.MaxValue : x.f.AreaIndex).ThenBy(x => x.i).Select(x => x.f).ToList();
+            return this.Where(f => f.Area == area && f.Visible).Select((f, i) => new { f, i }).OrderBy(x => x.f.AreaIndex < 0 ? int.MaxValue : x.f.AreaIndex).ThenBy(x => x.i).Select(x => x.f).ToList();
         }
+    }
+
+    public class PivotGridFieldOptions
+    {
+        public DefaultBoolean AllowFilter { get; set; }
+        public DefaultBoolean AllowFilterBySummary { get; set; }
+        public DefaultBoolean AllowHide { get; set; }
+        public DefaultBoolean AllowSort { get; set; }
+        public DefaultBoolean AllowSortBySummary { get; set; }
+        public bool ReadOnly { get; set; }
     }
 
     public class PivotGridOptionsView
@@ -96,6 +109,19 @@ namespace DevExpress.XtraPivotGrid
     public class PivotGridOptionsSelection
     {
         public bool CellSelection { get; set; } = true;
+    }
+
+    public class PivotGridOptionsFilterPopup
+    {
+        public bool AllowContextMenu { get; set; } = true;
+        public bool ShowToolbar { get; set; } = true;
+    }
+
+    public class PivotGridOptionsMenu
+    {
+        public bool EnableFieldValueMenu { get; set; } = true;
+        public bool EnableHeaderAreaMenu { get; set; } = true;
+        public bool EnableHeaderMenu { get; set; } = true;
     }
 
     public class PivotGridOptionsLayoutColumns
@@ -234,6 +260,8 @@ namespace DevExpress.XtraPivotGrid
         public PivotGridOptionsCustomization OptionsCustomization { get; } = new PivotGridOptionsCustomization();
         public PivotGridOptionsSelection OptionsSelection { get; } = new PivotGridOptionsSelection();
         public PivotGridOptionsLayout OptionsLayout { get; } = new PivotGridOptionsLayout();
+        public PivotGridOptionsFilterPopup OptionsFilterPopup { get; } = new PivotGridOptionsFilterPopup();
+        public PivotGridOptionsMenu OptionsMenu { get; } = new PivotGridOptionsMenu();
 
         public event PivotFieldDisplayTextEventHandler FieldValueDisplayText;
         public event EventHandler<PivotCellValueEventArgs> CustomCellValue;

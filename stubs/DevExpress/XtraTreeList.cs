@@ -16,7 +16,8 @@ using DevExpress.XtraTreeList.Nodes;
 namespace DevExpress.XtraTreeList
 {
     public enum HitInfoType { None, Cell, Button, CheckBox, SelectImage, StateImage, Row, Empty }
-    public enum FilterMode { Default, Standard, Smart }
+    public enum FilterMode { Default, Standard, Extended, Smart }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
 
     public class TreeListHitInfo
     {
@@ -76,6 +77,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowIndicator { get; set; } = true;
         public bool ShowIndentAsRowStyle { get; set; }
         public bool ShowAutoFilterRow { get; set; }
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
 
     public class TreeListOptionsBehavior
@@ -98,6 +100,7 @@ namespace DevExpress.XtraTreeList
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowMRUFilterList { get; set; } = true;
         public FilterMode FilterMode { get; set; }
+        public bool ShowAllValuesInCheckedFilterPopup { get; set; } = true;
         public bool ShowAllValuesInFilterPopup { get; set; }
     }
 
@@ -120,7 +123,19 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool MultiSelect { get; set; }
+        public bool InvertSelection { get; set; }
         public bool UseIndicatorForSelection { get; set; }
+    }
+
+    /// <summary>The selected nodes (the tree's selected node, if any).</summary>
+    public class TreeListMultiSelection : ReadOnlyCollection<TreeListNode>
+    {
+        internal TreeListMultiSelection(IList<TreeListNode> nodes)
+            : base(nodes)
+        {
+        }
     }
 
     /// <summary>
@@ -156,6 +171,7 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
         public TreeListOptionsLayout OptionsLayout { get; } = new TreeListOptionsLayout();
+        public string PreviewFieldName { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
@@ -167,6 +183,11 @@ namespace DevExpress.XtraTreeList
         }
 
         public event NodeEventHandler AfterCheckNode;
+
+        public TreeListMultiSelection Selection
+        {
+            get { return new TreeListMultiSelection(inner.SelectedNode == null ? new TreeListNode[0] : new[] { (TreeListNode)inner.SelectedNode.Tag }); }
+        }
 
         public object DataSource
         {
@@ -183,13 +204,17 @@ namespace DevExpress.XtraTreeList
             get { return inner; }
         }
 
-        /// <summary>Builds the nodes again from DataSource.</summary>
+        /// <summary>Builds the nodes again from DataSource; with no columns, one per field of the rows but the key and parent ones.</summary>
         public void RefreshDataSource()
         {
             inner.BeginUpdate();
             inner.Nodes.Clear();
             Nodes.Clear();
             var rows = DataHelper.GetList(dataSource);
+            if (Columns.Count == 0 && rows != null)
+                foreach (PropertyDescriptor p in DataHelper.GetFields(dataSource))
+                    if (p.Name != KeyFieldName && p.Name != ParentFieldName)
+                        Columns.Add(new TreeListColumn { FieldName = p.Name, Caption = p.DisplayName, Visible = true, VisibleIndex = Columns.Count });
             if (rows != null)
             {
                 var nodes = rows.Cast<object>().Select(r => new TreeListNode(this, r)).ToList();
@@ -319,6 +344,12 @@ namespace DevExpress.XtraTreeList.Nodes
         public object GetValue(string fieldName)
         {
             return DataHelper.GetValue(Row, fieldName);
+        }
+
+        /// <summary>The value of the field (a field name or a column).</summary>
+        public object this[object column]
+        {
+            get { return GetValue(column is TreeListColumn ? ((TreeListColumn)column).FieldName : Convert.ToString(column)); }
         }
 
         public CheckState CheckState

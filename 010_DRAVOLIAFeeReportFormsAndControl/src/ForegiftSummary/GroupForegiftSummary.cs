@@ -5,7 +5,6 @@ using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.IBusiness.Report;
 using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model;
-using DRAVOLIA.Fee.Model.ProjectCharge;
 using DRAVOLIA.Fee.Model.Report;
 using DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrears;
 using DRAVOLIA.Fee.Report.FormsAndControls.PaySummary;

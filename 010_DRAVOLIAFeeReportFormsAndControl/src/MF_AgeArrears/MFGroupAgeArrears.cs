@@ -7,7 +7,6 @@ using arvato.WebFrame.Infrastructure.Data;
 using arvato.WebFrame.Infrastructure.Unity;
 using Winforms.Plugins.Shared;
 using Winforms.Plugins.Shared.Classes;
-using Winforms.Plugins.Shared.Classes.Data;
 using DevExpress.XtraEditors;
 
 using DRAVOLIA.Fee.IBusiness.DataBase;
@@ -19,7 +18,6 @@ using DevExpress.Utils;
 using DRAVOLIA.Fee.IBusiness.Report;
 using DRAVOLIA.Fee.Entity.Report;
 using DRAVOLIA.Fee.Model;
-using DRAVOLIA.Fee.Common.UI;
 using CYLEREL.UI.Components;
 using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Entity.System;

@@ -228,7 +228,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrears
             // The current item IDs and the last search text are passed in, so the dialog reopens
             // with the previous choice.
             var frmSearch = new SearchDialog("Item", dc_ItemsIds, txt_Isearch, null, true);
-            frmSearch.EventChoose += new EventChoose(item_EventChoose);
+            frmSearch.EventChoose += new PaySummary.EventChoose(item_EventChoose);
             frmSearch.ShowDialog();
         }
 

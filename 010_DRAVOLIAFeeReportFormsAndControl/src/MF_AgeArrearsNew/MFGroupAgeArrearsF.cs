@@ -1,8 +1,8 @@
 namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrearsNew
 {
-    using zenrizo.WebFrame.Infrastructure.Data;
-    using zenrizo.WebFrame.Infrastructure.Unity;
-    using zenrizo.WebFrame.Infrastructure.Util;
+    using arvato.WebFrame.Infrastructure.Data;
+    using arvato.WebFrame.Infrastructure.Unity;
+    using arvato.WebFrame.Infrastructure.Util;
     using DRAVOLIA.Fee.Entity.Report;
     using DRAVOLIA.Fee.Entity.System;
     using DRAVOLIA.Fee.IBusiness;

@@ -4,7 +4,6 @@ using DRAVOLIA.Fee.IBusiness.Report;
 using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrears;
-using DRAVOLIA.Fee.Report.FormsAndControls.ReportArrears;
 using DRAVOLIA.Fee.Entity.Report;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -22,6 +22,7 @@ using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.IBusiness.Report;
 using DRAVOLIA.Fee.Model.Report;
+using MyNPOI;
 
 namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeCollectionNew
 {

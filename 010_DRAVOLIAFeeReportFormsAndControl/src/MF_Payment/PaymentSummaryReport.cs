@@ -13,9 +13,9 @@ using DRAVOLIA.Fee.IBusiness.DataBase;
 using Winforms.Plugins.Shared;
 using System.Collections.Generic;
 using DRAVOLIA.Fee.Entity;
-using zenrizo.WebFrame.Infrastructure;
-using zenrizo.WebFrame.Infrastructure.Unity;
-using zenrizo.WebFrame.Infrastructure.Util;
+using arvato.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Util;
 
 namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_Payment
 {
@@ -95,7 +95,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_Payment
 
         private void xlsxDataReport_DocumentLoaded(object sender, to.EventArgs e)
         {
-            zenrizo.WebFrame.Infrastructure.Util.Logger.Info("开始请求服务器财务报账表数据");
+            arvato.WebFrame.Infrastructure.Util.Logger.Info("开始请求服务器财务报账表数据");
             // Both selections are read here, at fill time, rather than when the query was issued.
             // Neither is checked for null before use.
             DicItem villageItem = ccb_village.GetSelectedDataRow() as DicItem; ;//项目信息
@@ -119,9 +119,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_Payment
             {
                 //查询实时统计数据--汇总表
                 PaymentReportModel model = paymentSummaryBusiness.Value.GetCurrentState(villageItem.ID.Value, costItem.Name);
-                zenrizo.WebFrame.Infrastructure.Util.Logger.Info("服务器返回当期财务报账表数据结束");
+                arvato.WebFrame.Infrastructure.Util.Logger.Info("服务器返回当期财务报账表数据结束");
                 //汇总表
-                zenrizo.WebFrame.Infrastructure.Util.Logger.Info("客户端展示当期财务报账表数据开始");
+                arvato.WebFrame.Infrastructure.Util.Logger.Info("客户端展示当期财务报账表数据开始");
                 this.handleSummaryReport(model.PaymentSummaryList);
                 this.handleDetailReport(model.PaymentDetailList);//明细表
             }
@@ -129,17 +129,17 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_Payment
             {
                 //查询统计结果数据--汇总表
                 List<PaymentSummary> lstSummaryModel = paymentSummaryBusiness.Value.GetStatPayment(villageItem.ID.Value, costItem.Name);
-                zenrizo.WebFrame.Infrastructure.Util.Logger.Info("服务器返回往期主财务报账表数据结束");
-                zenrizo.WebFrame.Infrastructure.Util.Logger.Info("客户端展示主财务报账表数据开始");
+                arvato.WebFrame.Infrastructure.Util.Logger.Info("服务器返回往期主财务报账表数据结束");
+                arvato.WebFrame.Infrastructure.Util.Logger.Info("客户端展示主财务报账表数据开始");
                 this.handleSummaryReport(lstSummaryModel);
-                zenrizo.WebFrame.Infrastructure.Util.Logger.Info("客户端展示主财务报账表数据结束");
+                arvato.WebFrame.Infrastructure.Util.Logger.Info("客户端展示主财务报账表数据结束");
                 //明细表
                 List<PaymentDetail> lstDetailModel = paymentSummaryBusiness.Value.GetStatDetail(villageItem.ID.Value, costItem.Name);
-                zenrizo.WebFrame.Infrastructure.Util.Logger.Info("服务器返回往期明细财务报账表数据结束");
-                zenrizo.WebFrame.Infrastructure.Util.Logger.Info("客户端展示明细财务报账表数据开始");
+                arvato.WebFrame.Infrastructure.Util.Logger.Info("服务器返回往期明细财务报账表数据结束");
+                arvato.WebFrame.Infrastructure.Util.Logger.Info("客户端展示明细财务报账表数据开始");
                 this.handleDetailReport(lstDetailModel);
             }
-            zenrizo.WebFrame.Infrastructure.Util.Logger.Info("报表展示返回数据结束"); 
+            arvato.WebFrame.Infrastructure.Util.Logger.Info("报表展示返回数据结束"); 
         }
 
         /*明细表*/

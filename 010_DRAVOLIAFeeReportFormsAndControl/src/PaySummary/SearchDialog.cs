@@ -1,5 +1,4 @@
-using zenrizo.WebFrame.Infrastructure.Unity;
-using DRAVOLIA.Fee.Common.Common;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model;
