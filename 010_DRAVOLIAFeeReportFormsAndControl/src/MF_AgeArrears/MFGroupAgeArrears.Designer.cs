@@ -145,6 +145,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrears
             this.pgc_AgeArrears.OptionsCustomization.AllowFilter = false;
             this.pgc_AgeArrears.OptionsCustomization.AllowSort = false;
             this.pgc_AgeArrears.OptionsView.ShowFilterSeparatorBar = false;
+            this.pgc_AgeArrears.FieldValueDisplayText += new DevExpress.XtraPivotGrid.PivotFieldDisplayTextEventHandler(this.pgc_AgeArrears_FieldValueDisplayText);
             // 
             // villageInfo
             // 

@@ -591,6 +591,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrearsNew
             this.pgc_AgeArrears.OptionsCustomization.AllowSort = false;
 
             this.pgc_AgeArrears.OptionsView.ShowFilterSeparatorBar = false;
+            this.pgc_AgeArrears.FieldValueDisplayText += new DevExpress.XtraPivotGrid.PivotFieldDisplayTextEventHandler(this.pgc_AgeArrears_FieldValueDisplayText);
             this.villageInfo.Area = DevExpress.XtraPivotGrid.PivotArea.RowArea;
             this.villageInfo.AreaIndex = 0;
             resources.ApplyResources(this.villageInfo, "villageInfo");
