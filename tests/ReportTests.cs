@@ -58,7 +58,7 @@ namespace FeeProgram.Tests
                         Set(conditions, "villageIds", new List<Guid> { Village1 });
                         Set(conditions, "itemIds", new List<Guid> { Property, Parking });
                     }
-                    conditions.Operators.Single(o => o.Name == "确认").Button.PerformClick();
+                    Confirm(conditions);
                 });
                 Assert.Equal(new[] { "请选择社区！" }, messages);
                 var rows = Shown(Pivot(screen, "pgc_ChargeSummary"));
@@ -97,7 +97,9 @@ namespace FeeProgram.Tests
             Show("MFGroupAgeArrearsPlugin", screen =>
             {
                 Assert.Equal(new[] { "请先选择组织机构！" }, Messages(() => Call(screen, "bt_Select_Click", null, EventArgs.Empty)));
-                Call(screen, "org_EventChoose", Headquarters, "云帆物业总部");
+                // The org tree dialog starts on its first root, the headquarters.
+                Assert.Empty(Messages(() => Call(screen, "ccb_org_Click", null, EventArgs.Empty), dialog => Confirm(dialog)));
+                Assert.Equal("云帆物业总部", ((Control)Field(screen, "ccb_org")).Text);
                 Call(screen, "bt_Select_Click", null, EventArgs.Empty);
                 var rows = Shown(Pivot(screen, "pgc_AgeArrears"));
                 Assert.Equal(new[] { "组织架构1", "社区", "收费项目", "202406", "202405" }, rows[0].Take(5));
@@ -118,7 +120,13 @@ namespace FeeProgram.Tests
                 Assert.Equal(new[] { "1栋", "1-101-王明一", "物业费", "100", "205" }, Cells(rows, 1, "楼栋", "房屋业主", "收费项目", "202406", "欠费合计"));
                 Assert.Equal(new[] { "1栋 Total", "200", "305" }, Cells(rows, 3, "楼栋", "202406", "欠费合计"));
                 Assert.Equal(new[] { "总合计", "450", "710" }, Cells(rows, rows.Count - 1, "楼栋", "202406", "欠费合计"));
-                Call(screen, "item_EventChoose", new List<Guid> { Parking }, new List<string> { "停车费" }, "");
+                // The item dialog keeps the ticked items its search shows.
+                Messages(() => Call(screen, "ccb_item_Click", null, EventArgs.Empty), dialog =>
+                {
+                    ((Control)Field(dialog, "txtSearch")).Text = "停车";
+                    Confirm(dialog);
+                });
+                Assert.Equal("停车费", ((Control)Field(screen, "ccb_item")).Text);
                 DoWork(screen);
                 Assert.Equal(new[] { "总合计", "150" }, Cells(Shown(Pivot(screen, "pgc_AgeArrears")), 2, "楼栋", "欠费合计"));
                 Call(screen, "item_EventChoose", new List<Guid>(), new List<string>(), "");
@@ -242,6 +250,11 @@ namespace FeeProgram.Tests
         static PivotGridControl Pivot(object screen, string name)
         {
             return (PivotGridControl)Field(screen, name);
+        }
+
+        static void Confirm(Form dialog)
+        {
+            ((CYLEREL.UI.Components.BasePopForm)dialog).Operators.Single(o => o.Name == "确认").Button.PerformClick();
         }
 
         static void Set(object o, string name, object value)

@@ -343,12 +343,12 @@ namespace DevExpress.XtraEditors.Controls
 
         public void Add(object value)
         {
-            Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
+            base.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
         }
 
         public void Add(object value, string description)
         {
-            Add(new CheckedListBoxItem(value, description));
+            base.Add(new CheckedListBoxItem(value, description));
         }
 
         public void AddRange(object[] values)

@@ -186,7 +186,8 @@ namespace DevExpress.XtraEditors
             Box.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             Box.UseSystemPasswordChar = p.UseSystemPasswordChar;
             Box.PasswordChar = p.PasswordChar;
-            if (p.Appearance.Options.UseBackColor) Box.BackColor = p.Appearance.BackColor;
+            // A text box cannot paint a transparent background: it keeps its own then.
+            if (p.Appearance.Options.UseBackColor && p.Appearance.BackColor.A == 255) Box.BackColor = p.Appearance.BackColor;
             base.ApplyProperties();
         }
 
