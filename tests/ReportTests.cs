@@ -13,6 +13,10 @@ using DRAVOLIA.Fee.IBusiness.System;
 using Winforms.Plugins.Shared;
 using Xunit;
 
+// The server address (ApiHost) each class's FeeApi fixture sets is process-wide, and the report tests find the screens'
+// dialogs among the open forms: test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FeeProgram.Tests
 {
     // Each report screen as the host opens it (container -> plugin -> screen -> 009 business -> HTTP -> FeeApi's seed rows).

@@ -498,10 +498,11 @@ namespace DevExpress.XtraPivotGrid
                 preview.ShowDialog(FindForm());
         }
 
+        /// <summary>Shows the fields once the screen holding the pivot has loaded (its Load may still set captions).</summary>
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            RefreshData();
+            BeginInvoke((Action)RefreshData);
         }
 
         public void BeginInit()
