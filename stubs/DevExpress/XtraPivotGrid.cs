@@ -1,6 +1,5 @@
 // Stand-in for the DevExpress pivot grid (not available): row fields group the data source, data fields are summed per group, shown in a DataGridView; written from this project's callers.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -453,7 +452,7 @@ namespace DevExpress.XtraPivotGrid
                 for (int c = 0; c < table[r].Length; c++)
                 {
                     var value = table[r][c];
-                    if (value is decimal && (r == 0 || string.IsNullOrEmpty(fields[c].CellFormat.FormatString)))
+                    if (value is decimal && string.IsNullOrEmpty(fields[c].CellFormat.FormatString))
                         row.CreateCell(c).SetCellValue(Convert.ToDouble(value));
                     else if (value != null)
                         row.CreateCell(c).SetCellValue(r > 0 && c >= rowFields.Count ? CellText(fields[c], value) : Convert.ToString(value));
