@@ -13,13 +13,17 @@ using DRAVOLIA.Fee.IBusiness.System;
 using Winforms.Plugins.Shared;
 using Xunit;
 
-// The server address (ApiHost) each class's FeeApi fixture sets is process-wide, and the report tests find the screens'
-// dialogs among the open forms: test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace FeeProgram.Tests
 {
+    // The server address (ApiHost) each class's FeeApi fixture sets is process-wide, and the report tests find the
+    // screens' dialogs among the open forms: they run alone, after the other classes.
+    [CollectionDefinition("Reports", DisableParallelization = true)]
+    public class ReportsCollection
+    {
+    }
+
     // Each report screen as the host opens it (container -> plugin -> screen -> 009 business -> HTTP -> FeeApi's seed rows).
+    [Collection("Reports")]
     public class ReportTests : IClassFixture<FeeApiServer>
     {
         static readonly Guid Headquarters = new Guid("00000002-0000-0000-0000-000000000001"), Village1 = new Guid("00000003-0000-0000-0000-000000000001");
