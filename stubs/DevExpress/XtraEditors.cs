@@ -208,6 +208,8 @@ namespace DevExpress.XtraEditors
             Box.AcceptsReturn = true;
             Box.ScrollBars = ScrollBars.Vertical;
         }
+
+        public bool UseOptimizedRendering { get; set; }
     }
 
     /// <summary>Text box with buttons (Properties.Buttons) on its right.</summary>

@@ -227,6 +227,18 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
+    public class GridCell
+    {
+        public GridCell(int rowHandle, GridColumn column)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+    }
+
     public class RowIndicatorCustomDrawEventArgs : CustomDrawEventArgs
     {
         public RowIndicatorCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, IndicatorObjectInfoArgs info)
@@ -268,6 +280,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event MouseEventHandler MouseDown;
+        public event EventHandler DoubleClick;
 
         private DataGridView Inner
         {
@@ -285,6 +298,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Inner.Paint += Inner_Paint;
                 Inner.SelectionChanged += (s, e) => { if (grid.ShownView == this) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
                 Inner.MouseDown += (s, e) => { if (grid.ShownView == this) MouseDown?.Invoke(this, e); };
+                Inner.DoubleClick += (s, e) => { if (grid.ShownView == this) DoubleClick?.Invoke(this, e); };
             }
         }
 
@@ -394,6 +408,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.Column = column;
             }
             return info;
+        }
+
+        /// <summary>The selected cells, row by row.</summary>
+        public GridCell[] GetSelectedCells()
+        {
+            return Inner.SelectedCells.Cast<DataGridViewCell>().OrderBy(c => c.RowIndex).ThenBy(c => c.ColumnIndex).Select(c => new GridCell(c.RowIndex, (GridColumn)Inner.Columns[c.ColumnIndex].Tag)).ToArray();
         }
 
         public void ClearSelection()

@@ -45,6 +45,9 @@ namespace FeeApi
             ["EasSfyFeeBalance/GetReportData"] = c => Report(c, "EasSfyFeeBalance"),
             ["ForegiftVillageSummary/GetReportData"] = c => Report(c, "VillagForegiftSummary"),
             ["ForegiftVillageSummary/GetGroupReportData"] = c => Report(c, "QueryGroupFS"),
+            ["SysDicItem/GetDataSource"] = DicItemGrid,
+            ["SysDicItem/GetSysDicItemsByDicId"] = c => new JArray(Rows("SysDicItem").Where(i => Same(i["DicId"], c.Query["dicID"]) && !Same(i["ID"], c.Query["dicItemID"]))),
+            ["SysLog/GetDataSource"] = LogGrid,
         };
 
         public static bool Try(Call c, out JToken data)

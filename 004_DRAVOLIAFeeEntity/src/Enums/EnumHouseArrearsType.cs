@@ -539,7 +539,12 @@ namespace DRAVOLIA.Fee.Entity.Enums
         /// 推送成功
         /// </summary>
         [Description("推送成功")]
-        PushSuccess = 2
+        PushSuccess = 2,
+        /// <summary>
+        /// 更新已读
+        /// </summary>
+        [Description("更新已读")]
+        UpdateRead = 3
     }
 
     /// <summary>

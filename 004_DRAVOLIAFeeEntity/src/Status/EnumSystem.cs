@@ -8,5 +8,6 @@ namespace DRAVOLIA.Fee.Entity.Status
     {
         SFY,
         MDM,
+        Changfang,
     }
 }

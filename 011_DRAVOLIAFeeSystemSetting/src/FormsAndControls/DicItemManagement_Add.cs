@@ -8,16 +8,12 @@ using arvato.WebFrame.Infrastructure.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using CYLEREL.UI.Components;
-using CYLEREL.UI.Components.Extensions;
 using Winforms.Plugins.Shared.Classes;
 using DRAVOLIA.Fee.Entity.System;
-using DRAVOLIA.Fee.Entity.MemberCenter;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.IBusiness.System;
 using arvato.WebFrame.Infrastructure.Unity;
-using DRAVOLIA.Fee.IBusiness.MemberCenter;
 using DRAVOLIA.Fee.Common;
-using DRAVOLIA.Fee.Entity.Dealings;
 using DevExpress.XtraEditors.Controls;
 namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
 {
@@ -109,7 +105,7 @@ namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
             if (!_editMode)//新增
             {
                 // New items default to enabled, which overrides the index 0 chosen above.
-                cb_IsUing.SelectedItem = dicItemStatus.SingleOrDefault(va => va.Value == (int)EnumSysDicItemStatus.启用);
+                cb_IsUing.SelectedItem = dicItemStatus.SingleOrDefault(va => va.Value == (int)EnumSysDicItemStatus.Enabled);
                 tb_Key.Enabled = true;
                 BindCbList(this.cb_DicName, dicList);
             }
@@ -134,7 +130,7 @@ namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
                 tb_Key.Text = Edit_Dicitem.Key;
                 tb_Name.Text = Edit_Dicitem.Name;
                 // Maps the stored bool back to the matching status entry.
-                int isusing = Edit_Dicitem.IsEnabled ? (int)EnumSysDicItemStatus.启用 : (int)EnumSysDicItemStatus.禁用;
+                int isusing = Edit_Dicitem.IsEnabled ? (int)EnumSysDicItemStatus.Enabled : (int)EnumSysDicItemStatus.Disabled;
                 cb_IsUing.SelectedItem = dicItemStatus.SingleOrDefault(va => va.Value == isusing);
                 rtb_Description.Text = Edit_Dicitem.Description;
             }
@@ -185,7 +181,7 @@ namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
                 Name = name,
                 DicId = dicId,
                 Description = description,
-                IsEnabled = (cb_IsUing.SelectedItem as NameValue<int?>).Value == (int)EnumSysDicItemStatus.启用 ? true : false
+                IsEnabled = (cb_IsUing.SelectedItem as NameValue<int?>).Value == (int)EnumSysDicItemStatus.Enabled ? true : false
             };
             // Guid.Empty means no parent, so ParentID stays unset.
             if (parentId != Guid.Empty)

@@ -8,7 +8,6 @@ using DRAVOLIA.Fee.Entity.System;
 using DRAVOLIA.Fee.Entity.Enums;
 using arvato.WebFrame.Infrastructure.Util;
 using CYLEREL.UI.Components;
-using DRAVOLIA.Fee.Entity.Basic;
 
 namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
 {

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Entity.Enums;
-using arvato.WebFrame.Infrastructure.Example.AutoMapperTest;
 using System.Runtime.InteropServices;
 using CYLEREL.UI.Components;
 using arvato.WebFrame.Infrastructure.Unity;
@@ -292,13 +291,13 @@ namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
                     XtraMessage.Show(@"该节点下已存在管理处，修改失败！");
                     return;
                 }
-                // A status value of 1 maps to On and every other value maps to Off.
-                SysOrg.OrgStatus = ((NameValue<int?>)cb_OrgStatus.SelectedItem).Value == 1 ? EnumOrgStatus.On : EnumOrgStatus.Off;
+                // A status value of 1 maps to Enabled and every other value maps to Disabled.
+                SysOrg.OrgStatus = ((NameValue<int?>)cb_OrgStatus.SelectedItem).Value == 1 ? EnumOrgStatus.Enabled : EnumOrgStatus.Disabled;
             }
             else
             {
-                // Units that are not management offices are always saved as On.
-                SysOrg.OrgStatus = EnumOrgStatus.On;
+                // Units that are not management offices are always saved as Enabled.
+                SysOrg.OrgStatus = EnumOrgStatus.Enabled;
             }
             SysOrg.OrgCode = tb_OrgCode.Text.Trim();
             // The value starts from 0, so only the Changfang UpdateRead flag is set and any
