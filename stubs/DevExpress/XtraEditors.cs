@@ -207,6 +207,8 @@ namespace DevExpress.XtraEditors
             Box.Multiline = true;
             Box.AcceptsReturn = true;
             Box.ScrollBars = ScrollBars.Vertical;
+            // Mono puts a text box back to its first height when its window is made: lay it out again afterwards.
+            Box.HandleCreated += (s, e) => BeginInvoke((Action)PerformLayout);
         }
 
         public bool UseOptimizedRendering { get; set; }
