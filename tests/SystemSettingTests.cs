@@ -20,6 +20,7 @@ using Xunit;
 namespace FeeProgram.Tests
 {
     // The system settings' screens as the main window opens them: container -> plugin -> screen -> 009 business -> HTTP -> FeeApi.
+    [Collection("FeeApi")]
     public class SystemSettingTests : IClassFixture<FeeApiServer>, IDisposable
     {
         private static readonly Guid PaymentDic = Guid.Parse("00000009-0000-0000-0000-000000000001");
