@@ -233,7 +233,7 @@ namespace DevExpress.XtraLayout
                 if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
                 {
                     var caption = Caption(item);
-                    textWidth = control == null ? area.Width : item.TextSize.Width > 0 ? item.TextSize.Width : TextRenderer.MeasureText(item.Text, caption.Font).Width;
+                    textWidth = control == null ? area.Width : Math.Max(item.TextSize.Width, TextRenderer.MeasureText(item.Text, caption.Font).Width);
                     caption.Bounds = new Rectangle(area.X, area.Y, textWidth, Math.Max(height, caption.PreferredHeight));
                     caption.Visible = shown;
                     if (control != null)
