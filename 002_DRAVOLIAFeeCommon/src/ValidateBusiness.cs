@@ -30,5 +30,13 @@ namespace DRAVOLIA.Fee.Common
         {
             return Regex.IsMatch(text ?? "", @"^\d+(\.\d{1,2})?$");
         }
+
+        /// <summary>
+        /// 金额：不带符号的整数或小数
+        /// </summary>
+        public static bool ValidateDouble(string value)
+        {
+            return Regex.IsMatch(value ?? "", @"^\d+(\.\d+)?$");
+        }
     }
 }

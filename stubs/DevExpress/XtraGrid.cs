@@ -421,6 +421,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             Inner.ClearSelection();
         }
 
+        public void SelectAll()
+        {
+            Inner.SelectAll();
+        }
+
         public void BeginSort()
         {
             Inner.SuspendLayout();

@@ -48,6 +48,14 @@ namespace FeeApi
             ["SysDicItem/GetDataSource"] = DicItemGrid,
             ["SysDicItem/GetSysDicItemsByDicId"] = c => new JArray(Rows("SysDicItem").Where(i => Same(i["DicId"], c.Query["dicID"]) && !Same(i["ID"], c.Query["dicItemID"]))),
             ["SysLog/GetDataSource"] = LogGrid,
+            ["ChargItem/GetAllChargItems"] = ChargItemsFor,
+            ["CommissionReceivable/CreatedReceivable"] = CreateReceivables,
+            ["CommissionReceivable/GetBill"] = Bill,
+            ["CommissionAdjustment/CreatedAdjustmentInfo"] = CreateAdjustment,
+            ["CommissionAdjustment/ReviewAdjustment"] = ReviewAdjustments,
+            ["CommissionAdjustment/DeleteAdjustment"] = DeleteCounted("CommissionAdjustment"),
+            ["CommissionPayment/CreateCommissionPayment"] = Pay,
+            ["CommissionPayment/DeletePayment"] = DeleteCounted("CommissionPayment"),
         };
 
         public static bool Try(Call c, out JToken data)

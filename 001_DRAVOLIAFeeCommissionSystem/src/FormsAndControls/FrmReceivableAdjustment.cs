@@ -114,7 +114,7 @@ namespace DRAVOLIA.Fee.CommissionSystem.FormsAndControls
 						return;
 					}
 
-					commissionAdjustmentModel.AdjustMode = this.cb_Fixed.Checked ? EnumAdjustMode.Fixed : EnumAdjustMode.Percent;
+					commissionAdjustmentModel.AdjustMode = this.cb_Fixed.Checked ? EnumAdjustMode.FixedValue : EnumAdjustMode.Percent;
 					commissionAdjustmentModel.Remark = this.rtbReason.Text.Trim();
 
 					#endregion

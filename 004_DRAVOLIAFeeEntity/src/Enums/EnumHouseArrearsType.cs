@@ -334,6 +334,11 @@ namespace DRAVOLIA.Fee.Entity.Enums
     public enum EnumUsedFor
     {
         /// <summary>
+        /// 显示
+        /// </summary>
+        [Description("显示")]
+        Show = 0,
+        /// <summary>
         /// 房产
         /// </summary>
         [Description("房产")]
