@@ -921,7 +921,7 @@ namespace DevExpress.XtraEditors
                 : new[] { DialogResult.OK };
             using (var form = new Form { Text = caption, FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, Padding = new Padding(16) })
             {
-                var row = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft };
+                var row = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, WrapContents = false };
                 foreach (var result in results.AsEnumerable().Reverse())
                 {
                     var id = (StringId)Enum.Parse(typeof(StringId), "XtraMessageBox" + result + "ButtonText", true);

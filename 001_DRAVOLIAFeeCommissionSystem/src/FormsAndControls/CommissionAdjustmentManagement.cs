@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Unity;
 using CYLEREL.UI.Components;
+using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -237,9 +238,9 @@ namespace DRAVOLIA.Fee.CommissionSystem.FormsAndControls
             // 
             // btn_Select
             // 
-            this.btn_Select.Location = new Point(510, 14);
+            this.btn_Select.Location = new Point(510, 11);
             this.btn_Select.Name = "btn_Select";
-            this.btn_Select.Size = new Size(60, 22);
+            this.btn_Select.Size = new Size(70, 28);
             this.btn_Select.Text = "查询";
             this.btn_Select.Click += new EventHandler(this.btn_Select_Click);
             // 
@@ -264,13 +265,13 @@ namespace DRAVOLIA.Fee.CommissionSystem.FormsAndControls
             new GridColumn { Caption = "应收金额", FieldName = "Receivable", Visible = true, VisibleIndex = 3 },
             new GridColumn { Caption = "调整金额", FieldName = "AdjustmentValue", Visible = true, VisibleIndex = 4 },
             new GridColumn { Caption = "调整账期", FieldName = "CostPeriod", Visible = true, VisibleIndex = 5 },
-            new GridColumn { Caption = "调整日期", FieldName = "AdjustmentTime", Visible = true, VisibleIndex = 6 },
+            new GridColumn { Caption = "调整日期", FieldName = "AdjustmentTime", Visible = true, VisibleIndex = 6, DisplayFormat = { FormatType = FormatType.DateTime, FormatString = "yyyy-MM-dd" } },
             new GridColumn { Caption = "发起人", FieldName = "AdjustmentPerson", Visible = true, VisibleIndex = 7 },
             new GridColumn { Caption = "调整原因", FieldName = "Remark", Visible = true, VisibleIndex = 8 },
             new GridColumn { Caption = "审核状态", FieldName = "ReviewStatusText", Visible = true, VisibleIndex = 9 },
             new GridColumn { Caption = "审核人", FieldName = "ReviewPerson", Visible = true, VisibleIndex = 10 },
             new GridColumn { Caption = "通过账期", FieldName = "PassCostPeriod", Visible = true, VisibleIndex = 11 },
-            new GridColumn { Caption = "审核日期", FieldName = "PassTime", Visible = true, VisibleIndex = 12 }});
+            new GridColumn { Caption = "审核日期", FieldName = "PassTime", Visible = true, VisibleIndex = 12, DisplayFormat = { FormatType = FormatType.DateTime, FormatString = "yyyy-MM-dd" } }});
             this.gridView1.GridControl = this.gridControl1;
             this.gridView1.Name = "gridView1";
             this.gridView1.OptionsView.ShowGroupPanel = false;

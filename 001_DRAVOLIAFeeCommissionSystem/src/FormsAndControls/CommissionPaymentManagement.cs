@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Unity;
 using CYLEREL.UI.Components;
+using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -209,9 +210,9 @@ namespace DRAVOLIA.Fee.CommissionSystem.FormsAndControls
             // 
             // btn_Select
             // 
-            this.btn_Select.Location = new Point(510, 14);
+            this.btn_Select.Location = new Point(510, 11);
             this.btn_Select.Name = "btn_Select";
-            this.btn_Select.Size = new Size(60, 22);
+            this.btn_Select.Size = new Size(70, 28);
             this.btn_Select.Text = "查询";
             this.btn_Select.Click += new EventHandler(this.btn_Select_Click);
             // 
@@ -237,7 +238,7 @@ namespace DRAVOLIA.Fee.CommissionSystem.FormsAndControls
             new GridColumn { Caption = "支付方式", FieldName = "PaymentMethodName", Visible = true, VisibleIndex = 4 },
             new GridColumn { Caption = "付款人", FieldName = "Payer", Visible = true, VisibleIndex = 5 },
             new GridColumn { Caption = "收款人", FieldName = "Payee", Visible = true, VisibleIndex = 6 },
-            new GridColumn { Caption = "付款日期", FieldName = "PayDate", Visible = true, VisibleIndex = 7 },
+            new GridColumn { Caption = "付款日期", FieldName = "PayDate", Visible = true, VisibleIndex = 7, DisplayFormat = { FormatType = FormatType.DateTime, FormatString = "yyyy-MM-dd" } },
             new GridColumn { Caption = "账期", FieldName = "CostPeriod", Visible = true, VisibleIndex = 8 },
             new GridColumn { Caption = "备注", FieldName = "Remark", Visible = true, VisibleIndex = 9 }});
             this.gridView1.GridControl = this.gridControl1;

@@ -1,10 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Unity;
 using CYLEREL.UI.Components;
@@ -13,10 +9,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DRAVOLIA.Fee.Entity.Enums;
-using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.Commission;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.IBusiness.UnitOfWorks;
@@ -258,9 +252,9 @@ namespace DRAVOLIA.Fee.CommissionSystem.FormsAndControls
             // 
             // btn_Select
             // 
-            this.btn_Select.Location = new Point(510, 14);
+            this.btn_Select.Location = new Point(510, 11);
             this.btn_Select.Name = "btn_Select";
-            this.btn_Select.Size = new Size(60, 22);
+            this.btn_Select.Size = new Size(70, 28);
             this.btn_Select.Text = "查询";
             this.btn_Select.Click += new EventHandler(this.btn_Select_Click);
             // 
