@@ -18,12 +18,17 @@ using DRAVOLIA.Fee.Model.Commission;
 using Winforms.Plugins.Shared;
 using Xunit;
 
-// Forms drawn from several test threads at once crash Mono's GDI+, and the client's ApiHost and FormHost are process-wide.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace FeeProgram.Tests
 {
+    // Forms drawn from several test threads at once crash Mono's GDI+, and ApiHost and FormHost are process-wide: these
+    // tests run alone, after the other classes.
+    [CollectionDefinition("Commission", DisableParallelization = true)]
+    public class CommissionCollection
+    {
+    }
+
     /// <summary>The commission screens as FormHost opens them (plugin -> screen -> dialogs -> 009 business -> FeeApi), each test on a freshly seeded FeeApi.</summary>
+    [Collection("Commission")]
     public class CommissionTests : IDisposable
     {
         private static readonly Guid Cuihu = new Guid("00000003-0000-0000-0000-000000000002");

@@ -210,8 +210,6 @@ namespace DevExpress.XtraEditors
             // Mono puts a text box back to its first height when its window is made: lay it out again afterwards.
             Box.HandleCreated += (s, e) => BeginInvoke((Action)PerformLayout);
         }
-
-        public bool UseOptimizedRendering { get; set; }
     }
 
     /// <summary>Text box with buttons (Properties.Buttons) on its right.</summary>
