@@ -11,7 +11,7 @@ using DRAVOLIA.Plugins.Host;
 
 namespace DRAVOLIA.Dev.Demo
 {
-    class LocalizationCHS : DevExpress.XtraEditors.Controls.Localizer
+    public class LocalizationCHS : DevExpress.XtraEditors.Controls.Localizer
     {
         public override string GetLocalizedString(DevExpress.XtraEditors.Controls.StringId id)
         {
