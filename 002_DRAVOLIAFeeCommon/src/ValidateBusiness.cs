@@ -1,3 +1,4 @@
+using System;
 using System.Text.RegularExpressions;
 
 namespace DRAVOLIA.Fee.Common
@@ -37,6 +38,15 @@ namespace DRAVOLIA.Fee.Common
         public static bool ValidateDouble(string value)
         {
             return Regex.IsMatch(value ?? "", @"^\d+(\.\d+)?$");
+        }
+
+        /// <summary>
+        /// 日期：能按日期解析的文本
+        /// </summary>
+        public static bool IsDateString(string value)
+        {
+            DateTime date;
+            return DateTime.TryParse(value, out date);
         }
     }
 }

@@ -11,7 +11,6 @@ using DRAVOLIA.Fee.IBusiness.System.Classes;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 using arvato.WebFrame.Infrastructure.Unity;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -530,7 +529,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                             // note box.
                             foregiftInfo.Note = rtb_Note.Text;
                             //2018年05月27日（新扩展的退款赋值）
-                            foregiftInfo.ReturnWay = DRAVOLIA.Fee.Entity.Enums.EnumReturnWay.ReturnBackStage;
+                            foregiftInfo.ReturnWay = DRAVOLIA.Fee.Entity.Enums.EnumReturnWay.SystemFefund;
 
                             _foregiftInfoBusiness.Value.Update(foregiftInfo);
 

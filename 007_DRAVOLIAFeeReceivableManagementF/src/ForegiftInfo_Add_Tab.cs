@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using CYLEREL.UI.Components;
@@ -16,12 +15,9 @@ using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Entity;
-using DRAVOLIA.Fee.Entity.Business;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.Entity.Base;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
-using DevExpress.XtraLayout.Customization;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation;
@@ -31,9 +27,7 @@ using DRAVOLIA.Fee.IBusiness.Print;
 using DRAVOLIA.Fee.Entity.Print;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using Newtonsoft.Json;
-using BriroVan.International.Chinese.Formatting;
 using DRAVOLIA.Fee.Redis.Model;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 {
@@ -345,7 +339,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                              foregiftInfo.ReturnCostPeriod = _villageCostPeriodBusiness.Value.GetCurrentCostPeriodByHouseId(houseId);
                              foregiftInfo.Note = rtb_Note.Text;
                              foregiftInfo.ReturnPerson = AppLoginInfo.SysUser.LoginName;
-                             foregiftInfo.ReturnWay = EnumReturnWay.Cash;
+                             foregiftInfo.ReturnWay = EnumReturnWay.SystemFefund;
                              _foregiftInfoBusiness.Value.Update(foregiftInfo);
                              XtraMessage.Show("退款成功!");
                              this.Close();
@@ -460,7 +454,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                          // Only a newly taken deposit gets receipt print data. Edits and refunds
                          // record none.
                          List<ReceiptModel> printData = _printMainBusiness.Value.GetForegiftPrintDataSource(foregifinfo.ID, "");
-                         string businessType = EnumPrintType.ForegiftReceipt.ToString();
+                         string businessType = EnumPrintType.Foregift.ToString();
 
                          //保存维护打印
                          PrintMain printMain = new PrintMain();

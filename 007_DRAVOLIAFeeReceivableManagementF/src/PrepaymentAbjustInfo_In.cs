@@ -8,28 +8,22 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
-using DRAVOLIA.Fee.Entity.Common;
 using DRAVOLIA.Fee.Common;
 using Winforms.Plugins.Shared.Classes;
 using CYLEREL.UI.Components;
-using zenrizo.WebFrame.Infrastructure.IoC;
 using DRAVOLIA.Fee.IBusiness.System;
-using DRAVOLIA.Fee.Model.EnumExtend.PaymentModeExtend;
 using DRAVOLIA.Fee.IBusiness.Print;
 using DRAVOLIA.Fee.Entity.Print;
 using Newtonsoft.Json;
-using DRAVOLIA.Fee.Model.EnumExtend.PrintTypeExtend;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using BriroVan;
-using DRAVOLIA.Fee.Redis.Model.Common;
 using DRAVOLIA.Fee.IBusiness;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
@@ -474,7 +468,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                     // that same value as its index. PrintData holds the print data source
                     // serialized to JSON.
                     HouseInfo _house = houseInfoBusiness.Value.GetDtoById(houseId);
-                    string _blankType = DRAVOLIA.Fee.Entity.EnumPrintType.预收款.ToString();
+                    string _blankType = DRAVOLIA.Fee.Entity.EnumPrintType.PrePayment.ToString();
                     PrintMain _printMain = new PrintMain();
                     _printMain.BuildingID = _house.BuildingId;
                     _printMain.BusinessKey = prepaymentId;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DRAVOLIA.Fee.Common;
-using DRAVOLIA.Fee.ReceivableManagement.Service;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
-using DRAVOLIA.Fee.IBusiness.ReceivableManagement;
 using CYLEREL.UI.Components;
 using DevExpress.XtraEditors;
 

@@ -4,7 +4,7 @@ using DevExpress.XtraBars;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using CYLEREL.UI.Components;
 using Winforms.Plugins.Shared.Classes;
 using DRAVOLIA.Fee.Common;
@@ -870,7 +870,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 // The building and community for the print record come from the house entity, not
                 // from the public VillageId and BuildingId fields.
                 var houseEntity = this.houseInfoBusiness.Value.GetDtoById(houseId);
-                string printbusiness = EnumPrintType.PrepaymentIn.ToString();
+                string printbusiness = EnumPrintType.PrePayment.ToString();
                 // The print record starts with PrintCount 0, and the first history entry takes
                 // that as its PrintIndex.
                 PrintMain printmain = new PrintMain()

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
+using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.IBusiness.Print;
@@ -11,21 +12,15 @@ using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.Charges;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using CYLEREL.UI.Components;
 using Winforms.Plugins.Shared.Classes;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraEditors.Filtering.Templates;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
 using DRAVOLIA.Fee.Entity.Charges;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.ChargesManagement;
-using DRAVOLIA.Fee.Entity.ReceivableManagement;
-using DRAVOLIA.Fee.Common.Request;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 {

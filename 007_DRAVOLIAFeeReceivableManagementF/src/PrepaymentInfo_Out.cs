@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using Winforms.Plugins.Shared.Classes;
 using CYLEREL.UI.Components;
-using DRAVOLIA.Fee.Model.Authentication;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.Charges;
-using DRAVOLIA.Fee.Entity.ReceivableManagement;
 using DRAVOLIA.Fee.Entity.Enums;
 using System.Data;
 using System.Data.SqlClient;
@@ -147,7 +145,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                             out1.Note = this.rtb_Note.Text;
                             out1.ReturnMan = AppLoginInfo.SysUser.LoginName;
                             out1.CostPeriod = _costperiodBusiness.Value.GetCurrentCostPeriodByHouseId(item.HouseId);
-                            out1.ReturnWay = EnumReturnWay.Money;
+                            out1.ReturnWay = EnumReturnWay.SystemFefund;
 
                             // Each refund is created separately. If one call throws, the refunds
                             // already created stay recorded and the success message is not shown.

@@ -21,7 +21,6 @@ using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.IBusiness.System;
 using System.Text;
 
-using arvato.WebFrame.Infrastructure.Utility;
 using DRAVOLIA.Fee.DataBase;
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 { /// <summary>

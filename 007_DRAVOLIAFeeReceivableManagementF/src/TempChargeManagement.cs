@@ -13,7 +13,7 @@ using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.IBusiness.Print;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.DataBase;
@@ -23,18 +23,16 @@ using DRAVOLIA.Fee.Entity.System;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagement;
 using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.Entity.Enums;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RefundNote;
-using zenrizo.WebFrame.Infrastructure.IO;
-using zenrizo.WebFrame.Infrastructure.Util;
+using arvato.WebFrame.Infrastructure.Util;
 using DRAVOLIA.Fee.DataBase.FormsAndControls;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using DRAVOLIA.Fee.IBusiness.System;
 using Newtonsoft.Json;
-using DRAVOLIA.Fee.Model.PreArrearage;
 using Microsoft.Reporting.WinForms;
 using MyNPOI.Excel;
+using BriroVan.IO;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 {
@@ -725,7 +723,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 {
                     // The import form is given the template name, the template file and the import
                     // type. It is rebuilt on every click.
-                    frmImport = new FrmImport("临时收费上传模板", "ExcelTempChargeModel.xls", EnumImportType.临时收费管理, "导入临时收费");
+                    frmImport = new FrmImport("临时收费上传模板", "ExcelTempChargeModel.xls", EnumImportType.TempCharge, "导入临时收费");
                     frmImport.ShowDialog();
                 }
             });
@@ -760,7 +758,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         {
                             // The JSON file read from the Temps folder is passed to ExportToLocal
                             // together with the column list.
-                            string strJosn = IOUtility.ReadAsString(zenrizo.WebFrame.Infrastructure.Util.DirectoryUtils.RootDirectory() + "/Temps/TempChargeInfoTemp.json");
+                            string strJosn = IOUtility.ReadAsString(arvato.WebFrame.Infrastructure.Util.DirectoryUtils.RootDirectory() + "/Temps/TempChargeInfoTemp.json");
                             new ExportBuilder<TempChargeInfoModel>().Column(x => x.VillageNO)
                             .Column(x => x.BuildingNO).Column(x => x.HouseNO)
                             .Column(x => x.Periods).Column(x => x.ChargItem)

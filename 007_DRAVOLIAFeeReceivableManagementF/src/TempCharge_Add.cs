@@ -7,26 +7,17 @@ using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.IBusiness;
-using DRAVOLIA.Fee.Model.PageSearch.Charge;
 using arvato.WebFrame.Infrastructure.Data;
-using arvato.WebFrame.Infrastructure.JQueryBootStrap.DTO;
 using DRAVOLIA.Fee.Common;
 using DevExpress.XtraGrid.Views.Grid;
 using arvato.WebFrame.Infrastructure.Unity;
 using DevExpress.Utils;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
-using DevExpress.XtraPrinting;
 using DRAVOLIA.Fee.Entity.Enums;
-using DevExpress.XtraReports.UI;
 using DRAVOLIA.Fee.Model.RdlcModels;
-using DRAVOLIA.Fee.Entity.ReceivableManagement;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DevExpress.XtraBars;
 using Winforms.Plugins.Shared.Classes;
-using Winforms.Plugins.Shared.Interfaces;
-using DevExpress.XtraBars.Docking;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
-using DRAVOLIA.Fee.Common.Const;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using CYLEREL.UI.Components;
 using System.Runtime.InteropServices;
@@ -38,10 +29,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.LookAndFeel;
 using Newtonsoft.Json;
-using DRAVOLIA.Fee.Model.ResidentsManagement;
 using System.Windows.Forms.Design;
-using static DRAVOLIA.Fee.Common.JsonHelper;
-using static DRAVOLIA.Fee.Entity.Base.EnumSys;
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 {
     public partial class TempCharge_Add : BasePopForm
@@ -674,7 +662,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                             tempCharge.ReturnCostPeriod = periods;
                             tempCharge.Note = rtb_Note.Text;
                             tempCharge.ReturnPerson = txtPayee.Text;
-                            tempCharge.ReturnWay = EnumReturnWay.退款;
+                            tempCharge.ReturnWay = EnumReturnWay.SystemFefund;
                             // The loaded entity itself is updated, unlike Save, which builds a new
                             // TempChargeInfo.
                             _tempChargeBusiness.Value.Update(tempCharge);
@@ -911,7 +899,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         PrintMain masmain = new PrintMain();
                         masmain.BuildingID = houseTemp.BuildingId;
                         masmain.BusinessKey = dto.ID;
-                        masmain.BusinessType = EnumPrintType.addChargeReceipt.ToString();
+                        masmain.BusinessType = EnumPrintType.TempCharge.ToString();
                         masmain.HouseID = houseTemp.ID;
                         // A new receipt record starts at print count 0, and its history entry
                         // takes the same index.

@@ -13,17 +13,15 @@ using DevExpress.Utils;
 using CYLEREL.UI.Components;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using zenrizo.WebFrame.Infrastructure.Data;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Data;
+using arvato.WebFrame.Infrastructure.Unity;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using BriroVan.International.Chinese.Formatting;
 using Winforms.Plugins.Shared.Classes;
 using System.Windows.Forms;
-using BriroVan.International.Files;
 using Microsoft.Reporting.WinForms;
 using DRAVOLIA.Fee.Common;
 
@@ -331,7 +329,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         string Receivable = BriroVan.International.Chinese.Formatting.NumericConverter.DaXie2(decimal.Parse(this.txt_ChargeAmount.Text));
                         Dictionary<string, object> dic = new Dictionary<string, object>();
                         List<ReceiptModel> DataSource = this._printMainBusiness.Value.GetTempChargePrintDataSource(temptemp.ID, "");
-                        string enumType = EnumPrintType.TempCost.ToString();
+                        string enumType = EnumPrintType.TempCharge.ToString();
                         PrintMain print = new PrintMain()
                         {
                             BuildingID = house.BuildingId,

@@ -5,17 +5,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using arvato.WebFrame.Infrastructure.Utilities;
 using DRAVOLIA.Fee.Business.ReceivableManagement.Json;
 using DRAVOLIA.Fee.Common;
-using DRAVOLIA.Fee.Common.Mapper;
 using DRAVOLIA.Fee.Entity;
-using DRAVOLIA.Fee.Entity.FeeManage;
-using DRAVOLIA.Fee.Entity.Inquiry;
 using DRAVOLIA.Fee.Entity.Log;
-using DRAVOLIA.Fee.Entity.Rule;
 using DRAVOLIA.Fee.IBusiness.Log;
-using DRAVOLIA.Fee.IBusiness.ReceivableManagement.DTOBPO;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraBars;
@@ -25,13 +19,8 @@ using CYLEREL.UI.Components;
 using DRAVOLIA.Fee.Model.DataTransfer;
 using arvato.WebFrame.Infrastructure;
 using DevExpress.XtraGrid.Columns;
-using DRAVOLIA.Fee.Entity.Enum;
-using DRAVOLIA.Fee.Model.ReceivableQuery;
-using DevExpress.XtraPrinting;
-using DRAVOLIA.Fee.Entity.External;
 using Newtonsoft.Json;
 using System.Net.Http;
-using arvato.WebFrame.Infrastructure.Data.LogData;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 {

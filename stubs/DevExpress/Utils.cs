@@ -185,6 +185,8 @@ namespace DevExpress.UserSkins
 
 namespace DevExpress.Data
 {
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 
     public class SelectionChangedEventArgs : EventArgs

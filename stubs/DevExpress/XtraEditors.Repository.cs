@@ -95,7 +95,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public string NullText { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
         public Mask.MaskProperties Mask { get; } = new Mask.MaskProperties();
     }
 
@@ -141,6 +141,17 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
         public CalendarView CalendarView { get; set; }
         public DefaultBoolean VistaDisplayMode { get; set; }
+    }
+
+    /// <summary>A grid cell shown as a link; clicking it raises Click.</summary>
+    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
+    {
+        public event EventHandler Click;
+
+        internal void OnClick(object sender)
+        {
+            Click?.Invoke(sender, EventArgs.Empty);
+        }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -495,6 +506,21 @@ namespace DevExpress.XtraEditors.Controls
         }
 
         public EditorButton Button { get; }
+    }
+
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+
+    /// <summary>The value typed into a grid cell; Valid false keeps the editor open.</summary>
+    public class BaseContainerValidateEditorEventArgs : EventArgs
+    {
+        public BaseContainerValidateEditorEventArgs(object value)
+        {
+            Value = value;
+        }
+
+        public object Value { get; set; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
     }
 
     public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);

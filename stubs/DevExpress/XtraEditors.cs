@@ -384,6 +384,13 @@ namespace DevExpress.XtraEditors
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
 
+        /// <summary>The selected part of the text; setting it replaces that part.</summary>
+        public string SelectedText
+        {
+            get { return Box.SelectedText; }
+            set { Box.SelectedText = value; }
+        }
+
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();
@@ -649,6 +656,15 @@ namespace DevExpress.XtraEditors
         public SimpleButton()
         {
             Padding = new Padding(0, -2, 0, -2);
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
+            if (Appearance.Font != null) Font = Appearance.Font;
         }
 
         public IStyleController StyleController { get; set; }

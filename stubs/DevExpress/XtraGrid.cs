@@ -9,6 +9,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -40,6 +42,14 @@ namespace DevExpress.XtraGrid
 
         public ViewRepositoryCollection ViewCollection { get; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+
+        /// <summary>Key presses in the cell being edited.</summary>
+        public event KeyPressEventHandler EditorKeyPress
+        {
+            add { Inner.EditingControlShowing += (s, e) => { e.Control.KeyPress -= value; e.Control.KeyPress += value; }; }
+            remove { }
+        }
 
         /// <summary>The view that shows the data; a grid view is made on first use when none was set.</summary>
         public BaseView MainView
@@ -109,6 +119,42 @@ namespace DevExpress.XtraGrid
         }
     }
 
+    public class RepositoryItemCollection : Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items)
+        {
+            foreach (var i in items) Add(i);
+        }
+    }
+
+    public enum SummaryMode { AllRows, Selection, Mixed }
+
+    /// <summary>A summary line's settings; the stand-in does not group rows, so nothing shows them.</summary>
+    public class GridSummaryItem
+    {
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem(DevExpress.Data.SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat)
+        {
+            SummaryType = summaryType;
+            FieldName = fieldName;
+            DisplayFormat = displayFormat;
+        }
+    }
+
+    public class GridGroupSummaryItemCollection : Collection<GridSummaryItem>
+    {
+        public void AddRange(GridSummaryItem[] items)
+        {
+            foreach (var i in items) Add(i);
+        }
+    }
+
     public class ViewRepositoryCollection : Collection<BaseView>
     {
         private readonly GridControl grid;
@@ -171,6 +217,22 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool Handled { get; set; }
     }
 
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
     public class CustomColumnSortEventArgs : EventArgs
     {
         public bool Handled { get; set; }
@@ -204,6 +266,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool EnableAppearanceHideSelection { get; set; } = true;
+        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class GridOptionsCustomization
@@ -223,6 +286,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool IsRowIndicator { get; set; }
         public string DisplayText { get; set; }
         public int ImageIndex { get; set; }
+    }
+
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    /// <summary>Colours of one row: a BackColor or ForeColor set here paints the row.</summary>
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
@@ -275,8 +352,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public int IndicatorWidth { get; set; } = -1;
+        public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
 
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event RowStyleEventHandler RowStyle;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event CancelEventHandler ShowingEditor;
         public event CustomDrawEventHandler CustomDrawEmptyForeground;
         public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
         public event MouseEventHandler MouseDown;
@@ -299,7 +381,87 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Inner.SelectionChanged += (s, e) => { if (grid.ShownView == this) SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs(CollectionChangeAction.Refresh, FocusedRowHandle)); };
                 Inner.MouseDown += (s, e) => { if (grid.ShownView == this) MouseDown?.Invoke(this, e); };
                 Inner.DoubleClick += (s, e) => { if (grid.ShownView == this) DoubleClick?.Invoke(this, e); };
+                Inner.RowPrePaint += Inner_RowPrePaint;
+                Inner.CellContentClick += Inner_CellContentClick;
+                Inner.CellFormatting += Inner_CellFormatting;
+                Inner.CellBeginEdit += (s, e) => { var c = new CancelEventArgs(); if (grid.ShownView == this) ShowingEditor?.Invoke(this, c); e.Cancel = c.Cancel; };
+                Inner.CellValidating += Inner_CellValidating;
+                Inner.CellValueChanged += (s, e) => { if (grid.ShownView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, ColumnAt(e.ColumnIndex), Inner[e.ColumnIndex, e.RowIndex].Value)); };
+                Inner.CurrentCellDirtyStateChanged += (s, e) => { if (Inner.CurrentCell is DataGridViewCheckBoxCell) Inner.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+                Inner.DataError += (s, e) => { e.ThrowException = false; };
             }
+        }
+
+        /// <summary>The column shown at the DataGridView column index.</summary>
+        private GridColumn ColumnAt(int index)
+        {
+            return index >= 0 && index < Inner.Columns.Count ? Inner.Columns[index].Tag as GridColumn : null;
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return Inner.CurrentCell == null ? null : ColumnAt(Inner.CurrentCell.ColumnIndex); }
+        }
+
+        /// <summary>Rows are shown in the order of the bound list, so the handle is the list index.</summary>
+        public int GetFocusedDataSourceRowIndex()
+        {
+            return FocusedRowHandle;
+        }
+
+        public object GetFocusedValue()
+        {
+            var c = FocusedColumn;
+            return c == null ? null : GetRowCellValue(FocusedRowHandle, c.FieldName);
+        }
+
+        /// <summary>Shows the bound rows' current values again.</summary>
+        public void RefreshData()
+        {
+            Inner.Invalidate();
+        }
+
+        public void BestFitColumns()
+        {
+            Inner.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        }
+
+        private void Inner_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            if (grid.ShownView != this || RowStyle == null || e.RowIndex < 0) return;
+            var args = new RowStyleEventArgs(e.RowIndex);
+            RowStyle(this, args);
+            var style = Inner.Rows[e.RowIndex].DefaultCellStyle;
+            style.BackColor = args.Appearance.BackColor;
+            style.ForeColor = args.Appearance.ForeColor;
+        }
+
+        /// <summary>A look-up column shows the look-up's text for the key in the cell.</summary>
+        private void Inner_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var look = ColumnAt(e.ColumnIndex)?.ColumnEdit as RepositoryItemLookUpEditBase;
+            if (grid.ShownView != this || look == null || e.RowIndex < 0) return;
+            e.Value = look.GetDisplayTextByKeyValue(e.Value);
+            e.FormattingApplied = true;
+        }
+
+        /// <summary>A click on a link cell focuses its row and raises the link's Click.</summary>
+        private void Inner_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var link = ColumnAt(e.ColumnIndex)?.ColumnEdit as RepositoryItemHyperLinkEdit;
+            if (grid.ShownView != this || link == null || e.RowIndex < 0) return;
+            FocusedRowHandle = e.RowIndex;
+            Inner.CurrentCell = Inner[e.ColumnIndex, e.RowIndex];
+            link.OnClick(this);
+        }
+
+        private void Inner_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (grid.ShownView != this || ValidatingEditor == null || !Inner.IsCurrentCellInEditMode) return;
+            var args = new BaseContainerValidateEditorEventArgs(e.FormattedValue);
+            ValidatingEditor(this, args);
+            Inner.Rows[e.RowIndex].ErrorText = args.Valid ? "" : args.ErrorText ?? "";
+            e.Cancel = !args.Valid;
         }
 
         public object DataSource
@@ -319,7 +481,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     Columns.AddVisible(p.Name, p.DisplayName);
             foreach (var c in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
-                var col = new DataGridViewTextBoxColumn { Name = c.Name ?? c.FieldName, DataPropertyName = c.FieldName, HeaderText = c.Caption ?? c.FieldName, Tag = c };
+                DataGridViewColumn col = c.ColumnEdit is RepositoryItemHyperLinkEdit ? new DataGridViewLinkColumn { TrackVisitedState = false }
+                    : c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                col.Name = c.Name ?? c.FieldName;
+                col.DataPropertyName = c.FieldName;
+                col.HeaderText = c.Caption ?? c.FieldName;
+                col.Tag = c;
+                if (c.MinWidth > 0) col.MinimumWidth = c.MinWidth;
                 col.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
                 col.SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 col.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
@@ -511,6 +679,9 @@ namespace DevExpress.XtraGrid.Columns
         {
             return string.IsNullOrEmpty(Caption) ? FieldName : Caption;
         }
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get; set; }
+        public int MinWidth { get; set; }
     }
 
     /// <summary>Columns of a view; changing them rebuilds the shown columns.</summary>

@@ -7,7 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CYLEREL.UI.Components;
 using Winforms.Plugins.Shared.Classes;
 

@@ -12,14 +12,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using CYLEREL.UI.Components;
 using DRAVOLIA.Fee.Model.DataBase;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.ChargesManagement;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Entity.Enums;
 using System.Linq;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation.HouseInfo;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
 using arvato.WebFrame.Infrastructure.Unity;
 using arvato.WebFrame.Infrastructure.Data;
@@ -27,7 +25,6 @@ using DRAVOLIA.Fee.Entity.System;
 using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
-using DRAVOLIA.Fee.Entity.OData;
 using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Model.Charges;
@@ -36,7 +33,6 @@ using DRAVOLIA.Fee.Redis.Model;
 using Newtonsoft.Json;
 using DRAVOLIA.Fee.Entity.Print;
 using Microsoft.Reporting.WinForms;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RdlcPrinting;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.IBusiness.Print;
@@ -1086,7 +1082,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                     paymentRecordModel.DataSource = incomeModel.DataSource;
                     paymentRecordModel.RefundPay = payModel.Payment.Value + payModel.LateFee.Value;
                     paymentRecordModel.RefundRemark = "历史账单费用退款,把退款费用金额,调整为新的:应收账单费用";
-                    paymentRecordModel.RefundStatus = EnumRefund.Returned;
+                    paymentRecordModel.RefundStatus = EnumRefund.Refund;
                     paymentRecordModel.HouseName = houseModel.BillAddress;
                     paymentRecordModel.HouseId = incomeModel.HouseID;
 
@@ -1384,7 +1380,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                 PrintMain objPrintMain = new PrintMain();
                 objPrintMain.BuildingID = buidingInfo.BuildingId;
                 objPrintMain.BusinessKey = incomeInfoModel.ID;
-                objPrintMain.BusinessType = EnumPrintType.IncomeInfo.ToString();
+                objPrintMain.BusinessType = EnumPrintType.RecPayment.ToString();
                 objPrintMain.HouseID = buidingInfo.ID;
                 objPrintMain.PrintCount = 0;
                 objPrintMain.VillageID = buidingInfo.VillageId;
@@ -1478,13 +1474,13 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
 
             if (model.Year != _villageCostPeriodBusiness.Value.GetCurrentCostPeriodByHouseId(_houseId)) //20160120 比如当前账期与已缴费账单账期月份比如相等，是不允许调整的。比如账单账期2015.01（20150101-20150131）。客户问题修改，
             {
-                if (model.Status == EnumBillPaymentStatus.Paid)
+                if (model.Status == EnumBillPaymentStatus.AlreadyPayment)
                 {
                     XtraMessage.Show("已缴清费用的月结收费项目无法进行费用调整！");
                     return;
                 }
             }
-            if (model.State == EnumCollectionState.BankCollecting)
+            if (model.State == EnumCollectionState.HaveCollection)
             {
                 XtraMessage.Show("项目正在进行银行托收,无法进行调整！");
                 return;
@@ -1593,7 +1589,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
 
             if (model.Year != _villageCostPeriodBusiness.Value.GetCurrentCostPeriodByHouseId(_houseId)) //20160120 比如当前账期与已缴费账单账期月份比如相等，是不允许调整的。比如账单账期2015.01（20150101-20150131）。客户问题修改，
             {
-                if (model.Status == EnumBillPaymentStatus.Paid)
+                if (model.Status == EnumBillPaymentStatus.AlreadyPayment)
                 {
                     XtraMessage.Show("已缴清费用的月结收费项目无法进行费用确认！");
                     return;
@@ -1607,7 +1603,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                 return;
             }
 
-            if (model.State == EnumCollectionState.BankCollecting)
+            if (model.State == EnumCollectionState.HaveCollection)
             {
                 XtraMessage.Show("项目正在进行银行托收,无法进行确认！");
                 return;
@@ -1647,7 +1643,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
 
             if (model.Year != _villageCostPeriodBusiness.Value.GetCurrentCostPeriodByHouseId(_houseId)) //20160120 比如当前账期与已缴费账单账期月份比如相等，是不允许调整的。比如账单账期2015.01（20150101-20150131）。客户问题修改，
             {
-                if (model.Status == EnumBillPaymentStatus.Paid)
+                if (model.Status == EnumBillPaymentStatus.AlreadyPayment)
                 {
                     XtraMessage.Show("已缴清费用的月结收费项目无法进行费用确认！");
                     return;
@@ -1660,7 +1656,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                 return;
             }
 
-            if (model.State == EnumCollectionState.BankCollecting)
+            if (model.State == EnumCollectionState.HaveCollection)
             {
                 XtraMessage.Show("项目正在进行银行托收,无法进行确认！");
                 return;

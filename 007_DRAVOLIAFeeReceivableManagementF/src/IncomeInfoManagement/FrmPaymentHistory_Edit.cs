@@ -16,23 +16,13 @@ using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.IBusiness.DataBase;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation;
 using DRAVOLIA.Fee.IBusiness.Print;
-using BriroVan.SignalR.Client;
 using DRAVOLIA.Fee.Common;
-using DRAVOLIA.Fee.Redis.Model.ChargesManagement;
-using DevExpress.XtraPrinting;
 using DRAVOLIA.Fee.Model.Print;
 using MyNPOI;
 
-using DRAVOLIA.Fee.Redis.Model.System;
-using DevExpress.XtraReports.UI;
-using DRAVOLIA.Fee.Common.Print;
 using DevExpress.XtraEditors.Repository;
-using DRAVOLIA.Fee.IBusiness.IServices;
-using DRAVOLIA.Fee.IBusiness.Common;
-using DevExpress.XtraPrinting.BarCode;
 using DRAVOLIA.Fee.Entity.Print;
 using DRAVOLIA.Fee.Entity.DataBase;
-using DRAVOLIA.Fee.Model.ReceivableManagement.Print;
 using DRAVOLIA.Fee.Entity.Charges;
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagement
 {

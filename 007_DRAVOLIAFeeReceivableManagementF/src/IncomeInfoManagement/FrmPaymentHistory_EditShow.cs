@@ -1,21 +1,18 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using zenrizo.WebFrame.Infrastructure.Logging;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.Model.Charges;
-using DRAVOLIA.Fee.Entity.ReceivableManagement;
 using Winforms.Plugins.Shared.Classes;
 using DevExpress.XtraBars;
 using CYLEREL.UI.Components;
 using DRAVOLIA.Fee.Common;
-using zenrizo.WebFrame.Infrastructure.ComboBoxModel;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.IBusiness;
-using zenrizo.WebFrame.Infrastructure.Unity;
-using zenrizo.WebFrame.Infrastructure;
+using arvato.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagement
 {

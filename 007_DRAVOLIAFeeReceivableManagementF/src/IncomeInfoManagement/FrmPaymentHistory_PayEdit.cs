@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Data;
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Common;
-using DRAVOLIA.Fee.Common.Globalization;
-using DRAVOLIA.Fee.Common.SpServices;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity.Enums;
@@ -444,11 +442,11 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
             refundModel.DataSource = this.incomeModel.DataSource;
             refundModel.RefundPay = payMent;
             refundModel.RefundRemark = "历史账单费用退款,把退款费用金额,调整为新的:支付方式,amt:" + payMent.ToString();
-            refundModel.RefundStatus = EnumRefund.已退款;
+            refundModel.RefundStatus = EnumRefund.Refund;
             refundModel.HouseName = houseInfo.BillAddress;
             refundModel.HouseId = this.incomeModel.HouseID;
             refundModel.ReceivableNewId = this.payModel.ReceivableNewId;
-            refundModel.ReturnWay = EnumReturnWay.历史原路退回;
+            refundModel.ReturnWay = EnumReturnWay.AbjustFefund;
             // The refund reuses the payment's own ID and its original method. It is marked as
             // already refunded by the original route, so the old entry is cancelled before the
             // same amount is booked again below.

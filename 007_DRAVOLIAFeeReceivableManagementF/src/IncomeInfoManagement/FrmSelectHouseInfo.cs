@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLEREL.UI.Components;
 using DevExpress.XtraEditors;
-using zenrizo.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.DataBase.FormsAndControls;
 using DRAVOLIA.Fee.Model.DataBase;
 using Winforms.Plugins.Shared.Classes;

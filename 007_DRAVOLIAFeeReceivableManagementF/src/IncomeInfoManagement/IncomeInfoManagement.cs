@@ -1,7 +1,4 @@
-using zenrizo.WebFrame.Infrastructure.Caches;
-using zenrizo.WebFrame.Infrastructure.Security;
-using zenrizo.WebFrame.Infrastructure.Unity;
-using DRAVOLIA.Fee.Entity.Base;
+using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Entity.DataBase;
 using DRAVOLIA.Fee.Entity.Enums;
@@ -14,13 +11,10 @@ using DRAVOLIA.Fee.IBusiness.Print;
 using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.RdlcModels;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.Communication;
-using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MateialManagement;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using CYLEREL.UI.Components;
-using CYLEREL.UI.Components.DevUtils;
 using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json;
 using System;
@@ -213,10 +207,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                 switch (this.ccb_PaymentChannel.Text)
                 {
                     case "线下收费":
-                        requestParameters.DataSource = EnumDataSource.线下收费;
+                        requestParameters.DataSource = EnumDataSource.Offline;
                         break;
                     case "线上（社商云）":
-                        requestParameters.DataSource = EnumDataSource.社商云;
+                        requestParameters.DataSource = EnumDataSource.Agency;
                         break;
                     case "OCRM":
                         requestParameters.DataSource = EnumDataSource.OCRM;
@@ -225,10 +219,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                         requestParameters.DataSource = EnumDataSource.EAS;
                         break;
                     case "线上缴费（App）":
-                        requestParameters.DataSource = EnumDataSource.App;
+                        requestParameters.DataSource = EnumDataSource.Online_App;
                         break;
                     case "线上缴费（小程序）":
-                        requestParameters.DataSource = EnumDataSource.小程序;
+                        requestParameters.DataSource = EnumDataSource.Online_MiniPro;
                         break;
                     default:
                         break;
@@ -422,10 +416,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                 switch (this.ccb_PaymentChannel.Text)
                 {
                     case "线下收费":
-                        requestParameters.DataSource = EnumDataSource.线下收费;
+                        requestParameters.DataSource = EnumDataSource.Offline;
                         break;
                     case "线上（社商云）":
-                        requestParameters.DataSource = EnumDataSource.社商云;
+                        requestParameters.DataSource = EnumDataSource.Agency;
                         break;
                     case "OCRM":
                         requestParameters.DataSource = EnumDataSource.OCRM;
@@ -434,10 +428,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                         requestParameters.DataSource = EnumDataSource.EAS;
                         break;
                     case "线上缴费（App）":
-                        requestParameters.DataSource = EnumDataSource.App;
+                        requestParameters.DataSource = EnumDataSource.Online_App;
                         break;
                     case "线上缴费（小程序）":
-                        requestParameters.DataSource = EnumDataSource.小程序;
+                        requestParameters.DataSource = EnumDataSource.Online_MiniPro;
                         break;
                     default:
                         break;
@@ -460,7 +454,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
             {
                 if (item.DataSource != null)
                 {
-                    item.PayMentChannel = item.DataSource.Value == EnumDataSource.线下收费 ? "线下收费" : item.DataSource.Value == EnumDataSource.社商云 ? "社商云" : (item.DataSource.Value == EnumDataSource.App ? "线上缴费（APP）" : (item.DataSource.Value == EnumDataSource.小程序 ? "线上缴费（小程序）" : item.DataSource.ToString()));
+                    item.PayMentChannel = item.DataSource.Value == EnumDataSource.Offline ? "线下收费" : item.DataSource.Value == EnumDataSource.Agency ? "社商云" : (item.DataSource.Value == EnumDataSource.Online_App ? "线上缴费（APP）" : (item.DataSource.Value == EnumDataSource.Online_MiniPro ? "线上缴费（小程序）" : item.DataSource.ToString()));
                 }
 
             }
@@ -512,7 +506,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                         }
 
                         //要打印的票据
-                        string printType = DRAVOLIA.Fee.Entity.EnumPrintType.收据.ToString();
+                        string printType = DRAVOLIA.Fee.Entity.EnumPrintType.RecPayment.ToString();
 
                         PrintMain objPrintMain = _printMainBusiness.Value.CheckPrinted(printType, list[0].ID);
                         int intPrintCount = 1;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using CYLEREL.UI.Components;
@@ -16,7 +15,6 @@ using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Model.Charges;
 using DRAVOLIA.Fee.Model.DataBase;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
-using DRAVOLIA.Fee.ReceivableManagement.Classes;
 using arvato.WebFrame.Infrastructure.Data;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
@@ -33,7 +31,6 @@ using DRAVOLIA.Fee.Entity.Print;
 using DRAVOLIA.Fee.IBusiness.Print;
 using DRAVOLIA.Fee.IBusiness.System.Classes;
 using DRAVOLIA.Fee.Model;
-using DRAVOLIA.Fee.IBusiness.ReceivableManagement;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RefundOrder
 {
