@@ -11,6 +11,7 @@ using DRAVOLIA.Fee.IBusiness.System.Classes;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
+using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 using arvato.WebFrame.Infrastructure.Unity;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -28,6 +28,7 @@ using DRAVOLIA.Fee.Entity.Print;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using Newtonsoft.Json;
 using DRAVOLIA.Fee.Redis.Model;
+using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 
 namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 {

@@ -15,6 +15,7 @@ using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation;
+using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 using DRAVOLIA.Fee.Common;
 using Winforms.Plugins.Shared.Classes;
 using CYLEREL.UI.Components;

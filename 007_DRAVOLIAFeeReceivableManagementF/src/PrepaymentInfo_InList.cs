@@ -12,6 +12,7 @@ using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.Charges;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
+using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using CYLEREL.UI.Components;

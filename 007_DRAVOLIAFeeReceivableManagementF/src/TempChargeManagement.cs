@@ -564,7 +564,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
            {
                // Selected rows are keyed by ID, with HouseId as the value. Two rows with the same
                // ID would make ToDictionary throw.
-               var deleteIds = this.grid.GetSelectedRows(gridView1).ToList().ToDictionary(x => x.ID, x => x.HouseId);
+               var deleteIds = this.grid.GetSelectedRows<TempChargeInfoModel>(gridView1).ToList().ToDictionary(x => x.ID, x => x.HouseId);
                if (deleteIds.Count == 0)
                {
                    XtraMessage.Show("请先选择删除行!");
@@ -724,6 +724,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                     // The import form is given the template name, the template file and the import
                     // type. It is rebuilt on every click.
                     frmImport = new FrmImport("临时收费上传模板", "ExcelTempChargeModel.xls", EnumImportType.TempCharge, "导入临时收费");
+                    frmImport.ImportRow = VerifyAndAddRecord;
                     frmImport.ShowDialog();
                 }
             });

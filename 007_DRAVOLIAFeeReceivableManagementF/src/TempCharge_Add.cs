@@ -18,6 +18,7 @@ using DRAVOLIA.Fee.Model.RdlcModels;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DevExpress.XtraBars;
 using Winforms.Plugins.Shared.Classes;
+using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.MeterReadingRecord;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using CYLEREL.UI.Components;
 using System.Runtime.InteropServices;

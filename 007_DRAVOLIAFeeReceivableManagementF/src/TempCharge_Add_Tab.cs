@@ -325,7 +325,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         temptemp = this._tempChargeBusiness.Value.Create(temptemp);
                         XtraMessageBox.Show("临时费用收取成功,请再次确认收取临时费用数据的准确无误", "温馨提示");
                         HouseInfo house = this.houseInfoBusiness.Value.GetDtoById(houseId);
-                        decimal areasNum = house.Area;
+                        decimal areasNum = house.Area ?? 0;
                         string Receivable = BriroVan.International.Chinese.Formatting.NumericConverter.DaXie2(decimal.Parse(this.txt_ChargeAmount.Text));
                         Dictionary<string, object> dic = new Dictionary<string, object>();
                         List<ReceiptModel> DataSource = this._printMainBusiness.Value.GetTempChargePrintDataSource(temptemp.ID, "");

@@ -10,6 +10,7 @@ using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.Log;
 using DRAVOLIA.Fee.IBusiness.Log;
+using arvato.WebFrame.Infrastructure.Data.LogData;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraBars;

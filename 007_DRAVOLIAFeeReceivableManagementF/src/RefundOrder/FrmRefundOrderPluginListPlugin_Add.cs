@@ -665,7 +665,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RefundOrder
         /// </summary>
         private void cboCashier_Bank_Click(object sender, EventArgs e)
         {
-            var bank_V_InfoForm = new FrmSelectAccountInfo(bankNo);
+            var bank_V_InfoForm = new CorrectionListSh.FrmSelectShAccountInfo(bankNo);
             bank_V_InfoForm.ShowDialog();
             if (bank_V_InfoForm.DialogResult == DialogResult.Cancel)
                 return;

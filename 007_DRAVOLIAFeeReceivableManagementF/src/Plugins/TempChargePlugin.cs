@@ -1,0 +1,27 @@
+using arvato.WebFrame.Infrastructure.Unity;
+using Winforms.Plugins.Shared;
+namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.Plugins
+{
+    /// <summary>
+    /// Registered by name as an IPlugin, so the host discovers this screen through the container
+    /// rather than by direct reference.
+    /// </summary>
+    [Regist(NameType = EnumNameType.Name, Type = typeof(IPlugin))]
+    public class TempChargePlugin : IPlugin
+    {
+        public TempChargeManagement _TempChargeManagement;
+        public TempChargePlugin(TempChargeManagement TempChargeManagement)
+        {
+            _TempChargeManagement = TempChargeManagement;
+        }
+        public string Name()
+        {
+            // The same string serves as the screen's title in the ControlTemplate.
+            return "临时收费";
+        }
+        public ControlTemplate PluginControls()
+        {
+            return new ControlTemplate(Name(), null, _TempChargeManagement);
+        }
+    }
+}
