@@ -481,7 +481,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     Columns.AddVisible(p.Name, p.DisplayName);
             foreach (var c in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
-                DataGridViewColumn col = c.ColumnEdit is RepositoryItemHyperLinkEdit ? new DataGridViewLinkColumn { TrackVisitedState = false }
+                DataGridViewColumn col = c.ColumnEdit is RepositoryItemHyperLinkEdit ? new DataGridViewLinkColumn()
                     : c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 col.Name = c.Name ?? c.FieldName;
                 col.DataPropertyName = c.FieldName;
@@ -491,7 +491,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 col.DefaultCellStyle.Format = c.DisplayFormat.FormatString;
                 col.SortMode = OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                 col.ReadOnly = !c.OptionsColumn.AllowEdit || c.OptionsColumn.ReadOnly;
-                if (c.Width > 0) col.Width = c.Width;
+                if (c.Width > 0) col.Width = Math.Max(c.Width, col.MinimumWidth);
                 Inner.Columns.Add(col);
             }
             Inner.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;

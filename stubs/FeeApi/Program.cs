@@ -53,6 +53,8 @@ namespace FeeApi
                     Reply(ctx, 200, "text/plain", "sent to " + Push.Send("system", "notice", body) + " connection(s)");
                 else if (path.StartsWith("/files/", StringComparison.OrdinalIgnoreCase))
                     SendFile(ctx, Path.Combine(DataDir, "files", path.Substring(7).Replace('\\', '/')));
+                else if (path.Equals("/Upload/DownloadRdlcFileFromSever", StringComparison.OrdinalIgnoreCase))
+                    SendFile(ctx, Path.Combine(DataDir, "files", req.QueryString["rdlcurl"] ?? ""));
                 else if (path.StartsWith("/records/", StringComparison.OrdinalIgnoreCase))
                     Reply(ctx, 200, "application/json", Store.Records(path.Substring(9)).ToString(Formatting.Indented));
                 else

@@ -69,7 +69,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // The bill number is filled into the {0} placeholder of the query string. A null
             // number gives an empty value.
-            return Request<List<TF_CorrectionList>>("GetListCorrectionListByNo?bilNo={0}", bilNo);
+            return Request<List<TF_CorrectionList>>(string.Format("GetListCorrectionListByNo?bilNo={0}", bilNo));
         }
 
         #endregion
@@ -83,7 +83,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         public CorrectionListModel GetCorrectionListModelModelById(Guid id)
         {
             // The Guid fills the {0} placeholder using its default string form.
-            return Request<CorrectionListModel>("GetCorrectionListModelModelById?id={0}", id);
+            return Request<CorrectionListModel>(string.Format("GetCorrectionListModelModelById?id={0}", id));
         }
         #endregion
 
@@ -98,7 +98,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // This call uses the same bilNo parameter name as GetListCorrectionListByNo, but
             // returns the income-view rows.
-            return Request<List<IncomeInfoCorrectionListModel>>("GetIncomeInfoCorrectionListByNo?bilNo={0}", bilNo);
+            return Request<List<IncomeInfoCorrectionListModel>>(string.Format("GetIncomeInfoCorrectionListByNo?bilNo={0}", bilNo));
         }
         #endregion
 
