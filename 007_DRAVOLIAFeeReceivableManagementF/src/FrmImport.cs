@@ -112,8 +112,6 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                     errors.AppendLine(error);
             }
             memoResult.Text = string.Format("导入完成：成功{0}条，失败{1}条。", ok, table.Rows.Count - ok) + Environment.NewLine + errors;
-            if (ok > 0)
-                DialogResult = DialogResult.OK;
         }
 
         private void InitializeComponent()

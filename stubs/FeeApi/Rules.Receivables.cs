@@ -341,6 +341,19 @@ namespace FeeApi
                 && Contains(x, "ReturnPerson", Filter(m, "ReturnPerson"))).Select(TempChargeModel).Where(x => Contains(x, "HouseNO", Filter(m, "HouseNO")));
         }
 
+        /// <summary>A new charge: the village and building are those of its house.</summary>
+        static JToken CreateTempCharge(Call c)
+        {
+            var charge = (JObject)c.Body;
+            var house = ById("HouseInfo", charge["HouseId"]);
+            if (house != null)
+            {
+                charge["VillageId"] = house["VillageId"];
+                charge["BuildingId"] = house["BuildingId"];
+            }
+            return Store.Save("TempCharge", charge);
+        }
+
         static JToken TempChargePage(Call c)
         {
             return Page(c, TempCharges(Posted(c)), "ChargeTime");

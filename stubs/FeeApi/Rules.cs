@@ -81,6 +81,7 @@ namespace FeeApi
             ["PrintMain/GetTempChargePrintDataSource"] = TempChargeReceipt,
             ["PrintInfo/GetUrl"] = TemplateUrl,
             ["UDF_NOInfo/GetUdfNo"] = NextNumber,
+            ["TempCharge/Create"] = CreateTempCharge,
             ["TempCharge/GetDataSource"] = TempChargePage,
             ["TempCharge/GetExportDataSource"] = TempChargeExport,
             ["TempCharge/GetTempChargeInfoModelById"] = TempChargeById,

@@ -306,6 +306,20 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CorrectionListSh
 		private void InitOperations()
 		{
 			var currentVillageId = Guid.Empty;
+			//新增
+			Operators.Add(new Operator
+			{
+				Name = "新增",
+				Icon = OperationIcon.Add,
+				SortIndex = 0,
+				Click = (sender, e) =>
+				{
+					DicItem item = cboVillage.SelectedItem as DicItem;
+					var vchForm = new FrmCorrectionListShPlugin_Add(0, null, 0, 0, item != null ? item.ID.Value : Guid.Empty);
+					if (vchForm.ShowDialog() == DialogResult.OK)
+						grid.Reload(true);
+				}
+			});
 			//第一审批 
 			Operators.Add(new Operator
 			{
