@@ -369,16 +369,23 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemComboBox();
         }
 
+        /// <summary>The chosen item; choosing one selects the whole text, as after a pick from the list.</summary>
         public object SelectedItem
         {
             get { return Properties.Items.Contains(EditValue) ? EditValue : null; }
-            set { EditValue = value; }
+            set { Choose(value); }
         }
 
         public int SelectedIndex
         {
             get { return Properties.Items.IndexOf(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
+            set { Choose(value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null); }
+        }
+
+        private void Choose(object item)
+        {
+            EditValue = item;
+            Box.SelectAll();
         }
 
         public event EventHandler SelectedIndexChanged;
@@ -409,7 +416,7 @@ namespace DevExpress.XtraEditors
             list.Items.AddRange(Properties.Items.Cast<object>().ToArray());
             list.Height = Math.Min(Math.Max(list.Items.Count, 1), Properties.DropDownRows) * Math.Max(list.ItemHeight, list.Font.Height + 3) + 6;
             list.SelectedItem = SelectedItem;
-            list.MouseClick += (s, e) => { if (list.SelectedItem != null) { EditValue = list.SelectedItem; ClosePopup(); } };
+            list.MouseClick += (s, e) => { if (list.SelectedItem != null) { Choose(list.SelectedItem); ClosePopup(); } };
             return list;
         }
     }

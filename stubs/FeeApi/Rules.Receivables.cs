@@ -85,10 +85,29 @@ namespace FeeApi
             return new JArray(Rows("BuildingInfo").Where(x => Same(x["VillageId"], village)).Select(x => new JObject { ["ID"] = x["ID"], ["Name"] = x["BuildingName"] }));
         }
 
-        /// <summary>The temporary charge items (IsTemp) as items.</summary>
+        private const string Foregift = "0000000a-0000-0000-0000-000000000205";
+
+        static JToken Items(Func<JObject, bool> which)
+        {
+            return new JArray(Rows("ChargItem").Where(which).Select(x => new JObject { ["ID"] = x["ID"], ["Key"] = x["ItemCode"], ["Name"] = x["ItemName"] }));
+        }
+
+        /// <summary>The temporary charge items (IsTemp, other than deposits) as items.</summary>
         static JToken TempChargeItems(Call c)
         {
-            return new JArray(Rows("ChargItem").Where(x => (bool?)x["IsTemp"] == true).Select(x => new JObject { ["ID"] = x["ID"], ["Key"] = x["ItemCode"], ["Name"] = x["ItemName"] }));
+            return Items(x => (bool?)x["IsTemp"] == true && !Same(x["ChargeCategory"], Foregift));
+        }
+
+        /// <summary>The deposit items as items.</summary>
+        static JToken ForegiftItems(Call c)
+        {
+            return Items(x => Same(x["ChargeCategory"], Foregift));
+        }
+
+        /// <summary>The items that can be paid in advance (the periodic ones) as items.</summary>
+        static JToken PrepayItems(Call c)
+        {
+            return Items(x => (bool?)x["IsTemp"] != true);
         }
 
         /// <summary>A house with the names of its village and building.</summary>
@@ -424,15 +443,52 @@ namespace FeeApi
         static JToken TempChargeFromTempCharge(Call c)
         {
             var created = Store.Save("TempCharge", (JObject)c.Field("tempChargeInfo"));
-            var source = ById("TempCharge", c.Field("tempChargeInfomodel")?["ID"]);
-            if (source != null)
-            {
-                source["IsCreateNew"] = "F";
-                source["IsAbjust"] = "是";
-                source["Abjust_Str"] = "4-4";
-                source["TemporaryChageId"] = created["ID"];
-            }
+            Adjusted(c.Field("tempChargeInfomodel"), "4-4", "TemporaryChageId", created);
             return created;
+        }
+
+        /// <summary>An adjustment of a temporary charge into a deposit.</summary>
+        static JToken ForegiftFromTempCharge(Call c)
+        {
+            var created = Store.Save("ForegiftInfo", (JObject)c.Field("_foregiftInfo"));
+            Adjusted(c.Field("_tempChargeInfomodel"), "4-3", "ForegiftId", created);
+            return created;
+        }
+
+        /// <summary>An adjustment of a temporary charge into a prepayment: one prepayment record per month paid, with its fee.</summary>
+        static JToken PrepayInFromTempCharge(Call c)
+        {
+            var model = (JObject)c.Field("_prepayInModel");
+            var periods = (model["Periods"] as JArray ?? new JArray()).ToList();
+            var fees = (model["Fee"] as JArray ?? new JArray()).ToList();
+            JObject first = null;
+            for (int i = 0; i < periods.Count; i++)
+            {
+                var record = new JObject
+                {
+                    ["HouseId"] = model["HouseId"], ["ItemId"] = model["ItemId"], ["PrepaymentId"] = model["PrepaymentId"], ["Year"] = model["Year"],
+                    ["Periods"] = periods[i], ["Fee"] = i < fees.Count ? fees[i] : 0, ["RemainValue"] = i < fees.Count ? fees[i] : 0, ["PaymentMode"] = model["PaymentMode"],
+                    ["OperateTime"] = DateTime.Now, ["OperatorID"] = model["OperatorID"], ["Note"] = model["Note"], ["payee"] = model["Payee"], ["SerialNumber"] = model["SerialNumber"],
+                    ["IsCreateNew"] = "T", ["IsAbjust"] = "T", ["Abjust_Str"] = "4-2", ["TemporaryChageId"] = c.Field("_tempChargeInfomodel")?["ID"],
+                };
+                var saved = Store.Save("PrepayIn", record);
+                first = first ?? saved;
+            }
+            if (first != null)
+                Adjusted(c.Field("_tempChargeInfomodel"), "4-2", "PrePayId", first);
+            return first;
+        }
+
+        /// <summary>Marks the temporary charge an adjustment came from: adjusted, its code, and the record it became.</summary>
+        static void Adjusted(JToken source, string code, string field, JObject created)
+        {
+            var charge = ById("TempCharge", source?["ID"]);
+            if (charge == null)
+                return;
+            charge["IsCreateNew"] = "F";
+            charge["IsAbjust"] = "是";
+            charge["Abjust_Str"] = code;
+            charge[field] = created["ID"];
         }
 
         // ---- corrections ----

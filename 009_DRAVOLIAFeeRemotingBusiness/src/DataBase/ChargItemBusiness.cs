@@ -87,9 +87,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 
         public List<DicItem> GetTemporaryChargItems(Guid id)
         {
-            // The id goes as a separate argument next to the "{0}" template instead of being
-            // formatted into it first.
-            return Request<List<DicItem>>("GetTemporaryChargItems?id={0}", id);
+            // The id goes in the query string.
+            return Request<List<DicItem>>(string.Format("GetTemporaryChargItems?id={0}", id));
         }
 
         public List<ChargItemInfo> GetExportDataSource(ChargItem dto)
