@@ -50,6 +50,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
         {
             Operators.Add(new Operator { Name = "导入", SortIndex = 0, Click = (sender, e) => Import() });
             Operators.Add(new Operator { Name = "下载模板", SortIndex = 1, Click = (sender, e) => SaveTemplate() });
+            Operators.Add(new Operator { Name = "关闭", SortIndex = 2, Click = (sender, e) => Close() });
         }
 
         /// <summary>

@@ -210,6 +210,14 @@ namespace DevExpress.XtraEditors
             // Mono puts a text box back to its first height when its window is made: lay it out again afterwards.
             Box.HandleCreated += (s, e) => BeginInvoke((Action)PerformLayout);
         }
+
+        /// <summary>The docked text box keeps one line's height under Mono: it is given the whole editor.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            Box.Bounds = ClientRectangle;
+        }
+
     }
 
     /// <summary>Text box with buttons (Properties.Buttons) on its right.</summary>
@@ -953,6 +961,7 @@ namespace DevExpress.XtraEditors
                 form.Controls.Add(label);
                 form.ClientSize = new Size(Math.Max(label.PreferredSize.Width, row.PreferredSize.Width) + 32, label.PreferredSize.Height + row.PreferredSize.Height + 48);
                 form.AcceptButton = (IButtonControl)row.Controls[results.Length - 1];
+                form.ActiveControl = row.Controls[results.Length - 1];
                 form.CancelButton = (IButtonControl)row.Controls[0];
                 return form.ShowDialog();
             }

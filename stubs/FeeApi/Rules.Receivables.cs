@@ -104,6 +104,12 @@ namespace FeeApi
             return Items(x => Same(x["ChargeCategory"], Foregift));
         }
 
+        /// <summary>The item asked for (itemId) as an item.</summary>
+        static JToken ItemById(Call c)
+        {
+            return Items(x => Same(x["ID"], c.Query["itemId"]));
+        }
+
         /// <summary>The items that can be paid in advance (the periodic ones) as items.</summary>
         static JToken PrepayItems(Call c)
         {

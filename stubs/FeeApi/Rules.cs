@@ -70,6 +70,7 @@ namespace FeeApi
             ["ForegiftInfo/BindListItemForegiftWithChoose"] = ForegiftItems,
             ["ForegiftInfo/BindListRefundItemForegift"] = ForegiftItems,
             ["ForegiftInfo/GetItemsByIn"] = PrepayItems,
+            ["ForegiftInfo/BindListEditItem"] = ItemById,
             ["ForegiftInfo/GetOwnerBy"] = OwnerOfHouse,
             ["ForegiftInfo/CreateForegiftInfoFromTempChargeInfo"] = ForegiftFromTempCharge,
             ["PrepayIn/CreatePrepaymentInAbjustFormTempChargeInfo"] = PrepayInFromTempCharge,

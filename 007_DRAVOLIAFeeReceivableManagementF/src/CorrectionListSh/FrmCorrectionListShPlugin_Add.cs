@@ -94,10 +94,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CorrectionListSh
                 Operators.Add(new Operator { Name = "审核通过", Icon = null, SortIndex = 0, Click = (sender, e) => Approve("审核通过") });
             }
             else
-            {
                 txtShReason.Properties.ReadOnly = true;
-                Operators.Add(new Operator { Name = "关闭", Icon = null, SortIndex = 0, Click = (sender, e) => Close() });
-            }
+            Operators.Add(new Operator { Name = "关闭", Icon = null, SortIndex = 2, Click = (sender, e) => Close() });
         }
 
         /// <summary>
@@ -267,13 +265,14 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CorrectionListSh
 
         private void InitializeComponent()
         {
+            var top = new Panel { Dock = DockStyle.Top };
             int y = 12;
             Func<string, int, Control, Control> place = (caption, x, edit) =>
             {
-                Controls.Add(new LabelControl { Text = caption, Location = new Point(x, y + 3) });
+                top.Controls.Add(new LabelControl { Text = caption, Location = new Point(x, y + 3) });
                 edit.Location = new Point(x + 90, y);
                 edit.Size = new Size(200, 20);
-                Controls.Add(edit);
+                top.Controls.Add(edit);
                 return edit;
             };
             txtBilNo = (TextEdit)place("更正单号：", 12, new TextEdit());
@@ -295,10 +294,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CorrectionListSh
             btnRemove = new SimpleButton { Text = "移除", Location = new Point(748, y), Size = new Size(70, 24) };
             btnAddFree.Click += (s, e) => AddFree();
             btnRemove.Click += (s, e) => RemoveFree();
-            Controls.Add(btnAddFree);
-            Controls.Add(btnRemove);
-            y += 60;
-            gridControl1 = new GridControl { Location = new Point(12, y), Size = new Size(900, 300), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
+            top.Controls.Add(btnAddFree);
+            top.Controls.Add(btnRemove);
+            top.Height = y + 60;
+            gridControl1 = new GridControl { Dock = DockStyle.Fill };
             gridView1 = new GridView();
             gridView1.Columns.AddRange(new[]
             {
@@ -316,7 +315,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CorrectionListSh
             gridView1.OptionsBehavior.Editable = false;
             gridControl1.MainView = gridView1;
             Controls.Add(gridControl1);
-            ClientSize = new Size(924, y + 312);
+            Controls.Add(top);
+            ClientSize = new Size(924, top.Height + 300);
             Name = "FrmCorrectionListShPlugin_Add";
             Text = "新增更正单";
         }
