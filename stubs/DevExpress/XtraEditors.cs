@@ -684,11 +684,11 @@ namespace DevExpress.XtraEditors
 
         public IStyleController StyleController { get; set; }
 
-        /// <summary>Mono draws no caption on a button too low for the caption's line inside its frame: it is drawn here then.</summary>
+        /// <summary>Mono draws no caption on a button too low for the caption's line inside its frame and padding: it is drawn here then.</summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (ClientSize.Height - 8 < TextRenderer.MeasureText(Text, Font).Height)
+            if (ClientSize.Height - 8 - Padding.Vertical < TextRenderer.MeasureText(Text, Font).Height)
                 TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
