@@ -210,14 +210,6 @@ namespace DevExpress.XtraEditors
             // Mono puts a text box back to its first height when its window is made: lay it out again afterwards.
             Box.HandleCreated += (s, e) => BeginInvoke((Action)PerformLayout);
         }
-
-        /// <summary>The docked text box keeps one line's height under Mono: it is given the whole editor.</summary>
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-            Box.Bounds = ClientRectangle;
-        }
-
     }
 
     /// <summary>Text box with buttons (Properties.Buttons) on its right.</summary>
