@@ -30,7 +30,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
         public FrmOwner(int state, Guid id)
         {
             Text = state == (int)StandardState.Change ? "修改业主" : "新增业主";
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(20) };
+            var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(20) };
             AddRow(table, "业主编号：", tb_OwnerNo);
             AddRow(table, "业主姓名：", tb_OwnerName);
             AddRow(table, "证件号码：", tb_CredentialsNo);

@@ -29,7 +29,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
         public FrmParking(int state, Guid id)
         {
             Text = state == (int)StandardState.Change ? "修改车位" : "新增车位";
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, Padding = new Padding(20) };
+            var table = new TableLayoutPanel { Dock = DockStyle.Top, AutoSize = true, ColumnCount = 2, Padding = new Padding(20) };
             AddRow(table, "所属社区：", cb_Village);
             AddRow(table, "车位编号：", tb_ParkingNo);
             AddRow(table, "面积：", tb_Area);

@@ -73,8 +73,16 @@ namespace OpenDialog
                 Console.WriteLine(className + " has no constructor with " + json.Length + " parameter(s)");
                 return 2;
             }
+            // The main window, which grids that page on the UI thread look for (XtraGrid2): a window of this thread.
+            var host = new Form();
+            IntPtr window = host.Handle;
+            System.Web.HttpRuntime.Cache["FormHost"] = host;
             var values = ctor.GetParameters().Select((p, i) => JsonConvert.DeserializeObject(json[i], p.ParameterType)).ToArray();
             var control = (Control)ctor.Invoke(values);
+            // What the opening screen does when a dialog reports a save through CommitEvent: it reloads its list.
+            var pop = control as BasePopForm;
+            if (pop != null && pop.CommitEvent == null)
+                pop.CommitEvent = () => Console.WriteLine("CommitEvent");
             var form = control as Form ?? new Form { Text = className, ClientSize = control.Size, Controls = { control } };
             if (!(control is Form))
                 control.Dock = DockStyle.Fill;
@@ -82,10 +90,18 @@ namespace OpenDialog
             Console.WriteLine("DialogResult: " + result);
             foreach (var member in type.GetMembers(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
             {
-                var value = member is PropertyInfo p && p.GetIndexParameters().Length == 0 ? p.GetValue(control) : (member as FieldInfo)?.GetValue(control);
+                // Properties, fields, and what the parameterless Get... methods hand the caller (GetParkings, GetHouseNo ...).
+                var m = member as MethodInfo;
+                var value = member is PropertyInfo p && p.GetIndexParameters().Length == 0 ? p.GetValue(control)
+                    : m != null && !m.IsSpecialName && m.Name.StartsWith("Get") && m.GetParameters().Length == 0 && m.ReturnType != typeof(void) ? m.Invoke(control, null) : (member as FieldInfo)?.GetValue(control);
                 if (value != null && !(value is Component) && !(value is Delegate) && !value.GetType().Name.StartsWith("Lazy"))
                     Console.WriteLine(member.Name + ": " + JsonConvert.SerializeObject(value, new JsonSerializerSettings { ReferenceLoopHandling = ReferenceLoopHandling.Ignore }));
             }
+            form.Dispose();
+            host.Dispose();
+            // Windows left to the finalizers are let go while the display is still open.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             return 0;
         }
 

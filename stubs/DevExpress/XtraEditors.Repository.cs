@@ -332,9 +332,30 @@ namespace DevExpress.XtraEditors.Controls
             Description = description;
         }
 
+        private CheckState checkState;
+
         public object Value { get; set; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+
+        /// <summary>The check state, shown in the list that holds the item.</summary>
+        public CheckState CheckState
+        {
+            get { return checkState; }
+            set
+            {
+                if (checkState == value) return;
+                checkState = value;
+                Owner?.Show(this);
+            }
+        }
+
+        internal CheckedListBoxItemCollection Owner { get; set; }
+
+        /// <summary>Takes the state the list shows now.</summary>
+        internal void Shown(CheckState state)
+        {
+            checkState = state;
+        }
 
         public override string ToString()
         {
@@ -368,8 +389,17 @@ namespace DevExpress.XtraEditors.Controls
                 Add(value);
         }
 
+        /// <summary>Shows an item's check state set on the item itself.</summary>
+        internal void Show(CheckedListBoxItem item)
+        {
+            int i = IndexOf(item);
+            if (i >= 0 && i < list.Items.Count && list.GetItemCheckState(i) != item.CheckState)
+                list.SetItemCheckState(i, item.CheckState);
+        }
+
         protected override void InsertItem(int index, CheckedListBoxItem item)
         {
+            item.Owner = this;
             base.InsertItem(index, item);
             list.Items.Insert(index, item);
             list.SetItemCheckState(index, item.CheckState);

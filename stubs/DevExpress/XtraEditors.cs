@@ -568,6 +568,13 @@ namespace DevExpress.XtraEditors
             UpdateDisplay();
         }
 
+        /// <summary>Ctrl+Delete (or Ctrl+0) empties the date, which the callers check for.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Control && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.D0) && !Properties.ReadOnly) EditValue = null;
+        }
+
         protected override Control CreatePopupContent()
         {
             var cal = new MonthCalendar { MaxSelectionCount = 1 };
@@ -790,7 +797,7 @@ namespace DevExpress.XtraEditors
         {
             List.ItemCheck += (s, e) =>
             {
-                Items[e.Index].CheckState = e.NewValue;
+                Items[e.Index].Shown(e.NewValue);
                 if (e.NewValue != e.CurrentValue)
                     RaiseItemCheckAfterChange(e.Index);
             };

@@ -453,6 +453,14 @@ namespace DevExpress.XtraEditors
             return EditValue;
         }
 
+        /// <summary>The pop-up's tree list is bound as soon as the data source is set, so its columns exist before the pop-up opens.</summary>
+        protected internal override void ApplyProperties()
+        {
+            var tree = Properties.TreeList;
+            if (tree != null && Properties.DataSource != null && tree.DataSource != Properties.DataSource) tree.DataSource = Properties.DataSource;
+            base.ApplyProperties();
+        }
+
         protected override Control CreatePopupContent()
         {
             var tree = Properties.TreeList;

@@ -210,6 +210,21 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.InstrumentManage
                         frm.ShowDialog();
                         if (frm.DialogResult == DialogResult.OK)
                         {
+                            // The dialog only builds the item; it is added to the instrument here.
+                            var added = frm.AddHouseChargeItemInfo;
+                            instChargeItemBusiness.Value.InstAddChargeItem(new InstChargeItemInfo
+                            {
+                                InstId = this.instrumentInfo.ID,
+                                ItemId = added.ItemId.Value,
+                                StandardId = added.StandardId.Value,
+                                ChargStartDate = added.ChargStartTime.Value,
+                                CalculationDate = added.CalculationDate ?? added.ChargStartTime.Value,
+                                CycleStartDate = added.CycleStartDate ?? added.ChargStartTime.Value,
+                                CycleEndDate = added.CycleEndDate ?? added.ChargStartTime.Value,
+                                CalculartorLateFeeDate = added.CalculartorLateFeeDate ?? added.ChargStartTime.Value,
+                                ShouldPayStartDate = added.ShouldPayStartDate ?? added.ChargStartTime.Value,
+                                ShouldPayEndDate = added.ShouldPayEndDate ?? added.ChargStartTime.Value
+                            });
                             this.gd_InstChargeItemList.Reload();
                         }
                         if (OnSaved != null)

@@ -17,7 +17,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
     using Winforms.Plugins.Shared.Classes;
 
     /// <summary>
-    /// First step of creating a template: takes a unique name and a print page type. A valid "Next"
+    /// First step of creating a template: takes a unique name, the page size and a print page type. A valid "Next"
     /// only closes this dialog; the layout dialog is opened from FormClosed.
     /// </summary>
     public class PrintTemplateAdd1 : BasePopForm
@@ -36,6 +36,11 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
         /// </summary>
         private int isflag;
         private TextEdit txtName;
+        // The page size read by the layout dialog (printInfo.Height/Width), at most three digits each.
+        private TextEdit txtHeight;
+        private TextEdit txtWidth;
+        private LabelControl labelHeight;
+        private LabelControl labelWidth;
 
         public PrintTemplateAdd1()
         {
@@ -72,8 +77,11 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
                     }
                     else
                     {
+                        int height, width;
                         this.printInfo = new PrintInfo {
-                            Name = this.txtName.Text
+                            Name = this.txtName.Text,
+                            Height = int.TryParse(this.txtHeight.Text, out height) ? height : 0,
+                            Width = int.TryParse(this.txtWidth.Text, out width) ? width : 0
                         };
                         var values = this.cboItem.SelectedItem as NameValue<int?>;
                         // The selected item must be a NameValue<int?> produced from EnumPrintPage.
@@ -163,6 +171,12 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
             this.labelControl5 = new LabelControl();
             this.txtName = new TextEdit();
             this.labelControl8 = new LabelControl();
+            this.txtHeight = new TextEdit { Name = "txtHeight", Location = new Point(0x87, 0x5a), Size = new Size(100, 20), TabIndex = 11 };
+            this.txtWidth = new TextEdit { Name = "txtWidth", Location = new Point(0x87, 0x87), Size = new Size(100, 20), TabIndex = 12 };
+            this.labelHeight = new LabelControl { Location = new Point(0x45, 0x5d), Size = new Size(60, 14), Text = "模版高度：" };
+            this.labelWidth = new LabelControl { Location = new Point(0x45, 0x8a), Size = new Size(60, 14), Text = "模版宽度：" };
+            this.txtHeight.KeyPress += new KeyPressEventHandler(this.txtHeight_KeyPress);
+            this.txtWidth.KeyPress += new KeyPressEventHandler(this.txtWidth_KeyPress);
             this.cboItem.Properties.BeginInit();
             this.txtName.Properties.BeginInit();
             base.SuspendLayout();
@@ -203,6 +217,10 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
             base.Controls.Add(labelControl5);
             base.Controls.Add(txtName);
             base.Controls.Add(labelControl8);
+            base.Controls.Add(txtHeight);
+            base.Controls.Add(txtWidth);
+            base.Controls.Add(labelHeight);
+            base.Controls.Add(labelWidth);
             base.Controls.Add(labelControl4);
             base.Controls.Add(cboItem);
             base.Controls.Add(labelControl6);

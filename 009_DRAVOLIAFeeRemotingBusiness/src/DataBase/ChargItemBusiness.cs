@@ -60,9 +60,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 
         public IQueryable<ChargItem> AllNotDeleted()
         {
-            // The result type is requested as IQueryable directly, while other proxies deserialize
-            // a List and wrap it.
-            return Request<IQueryable<ChargItem>>("AllNotDeleted");
+            return Request<List<ChargItem>>("AllNotDeleted").AsQueryable();
         }
 
         /// <summary>

@@ -267,12 +267,13 @@ namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
             }
             #endregion
 
-            // A fresh entity is built from the form. On update only ID is taken from edit_Org, and
-            // every other field comes from the inputs.
+            // A fresh entity is built from the form. On update ID and parent are taken from
+            // edit_Org, and every other field comes from the inputs.
             var SysOrg = new SysOrg();
             SysOrg.Name = tb_Name.Text.Trim();
+            // When editing, parentOrg is the edited unit itself, which keeps its own parent.
             if (parentOrg != null)
-                SysOrg.ParentId = parentOrg.ID;
+                SysOrg.ParentId = Flag == 1 ? edit_Org.ParentId : parentOrg.ID;
             // Index 0 is the blank placeholder, so only a real dictionary choice sets a type ID.
             if (cb_OrgType.SelectedIndex > 0)
             {
