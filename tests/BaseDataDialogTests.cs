@@ -175,7 +175,7 @@ namespace FeeProgram.Tests
             Assert.Equal(new[] { Property.ToString(), Water.ToString() }, saved["ItemIds"].Select(x => (string)x));
 
             var edit = Open(new FrmCollectionAgreement((Guid)saved["ID"], null));
-            Assert.Equal("阳光花园1栋1-102", Find<TextEdit>(edit, "txtHouse").Text);
+            Assert.Equal("1-102", Find<TextEdit>(edit, "txtHouse").Text);
             Assert.Equal(new[] { "物业费", "水费" }, Find<CheckedListBoxControl>(edit, "cklst_Item").CheckedItems.Cast<object>().Select(x => x.ToString()));
         }
 

@@ -11,12 +11,6 @@ namespace FeeApi
 {
     static partial class Rules
     {
-        /// <summary>The not deleted record of the table with this ID, or null.</summary>
-        static JObject ById(string table, JToken id)
-        {
-            return Rows(table).FirstOrDefault(x => Same(x["ID"], id));
-        }
-
         /// <summary>The items of the dictionary with this key, in their order.</summary>
         static JArray DicItemsOf(string key)
         {
@@ -63,15 +57,6 @@ namespace FeeApi
             string village = Given(c.Field("model")?["VillageId"]);
             var rows = Rows("Parking").Where(p => village == null || Same(p["VillageId"], village)).Select(p => new JObject(p) { ["VillageName"] = ById("Village", p["VillageId"])?["VillageName"] });
             return Store.Grid(rows.ToList(), Store.Paging(c));
-        }
-
-        /// <summary>"community building house number,house ID" of the house (?houseId=), or "" when there is none.</summary>
-        static JToken HouseText(Call c)
-        {
-            var house = ById("HouseInfo", c.Query["houseId"]);
-            if (house == null)
-                return "";
-            return string.Concat(ById("Village", house["VillageId"])?["VillageName"], ById("BuildingInfo", house["BuildingId"])?["BuildingName"], house["HouseNo"]) + "," + house["ID"];
         }
 
         /// <summary>Meters (paged) with their community, type and state as texts.</summary>

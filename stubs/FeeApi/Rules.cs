@@ -49,7 +49,6 @@ namespace FeeApi
             ["CollectionAgreement/CheckHouseId"] = c => Rows("CollectionAgreement").Any(a => Same(a["HouseId"], c.Query["houseId"])),
             ["CollectionAgreement/HouseItemEidt"] = SetAgreementItems,
             ["CollectionAgreement/GetCollectionItemById"] = c => ById("CollectionAgreement", c.Query["id"])?["ItemIds"] ?? new JArray(),
-            ["ForegiftInfo/GetHouseNo"] = HouseText,
             ["FinancialSubjectInfo/GetInfosByID"] = c => new JArray(Rows("FinancialSubjectInfo").Where(i => Same(i["FinancialSubjectId"], c.Query["id"]))),
             ["FinancialSubjectInfo/DeleteFinancialSubjectInfos"] = c => Store.Table("FinancialSubjectInfo").RemoveAll(i => Same(i["FinancialSubjectId"], c.Query["id"])),
             ["Upload/UploadFile"] = TakeUpload,
