@@ -8,7 +8,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYLEREL.UI.Components;
+using BriroVan.SignalR;
 using DevExpress.XtraEditors.Controls;
+using DRAVOLIA.Fee.IBusiness.System.Classes;
 using DRAVOLIA.Plugins.Host;
 using Newtonsoft.Json;
 
@@ -86,6 +88,8 @@ namespace OpenDialog
             var form = control as Form ?? new Form { Text = className, ClientSize = control.Size, Controls = { control } };
             if (!(control is Form))
                 control.Dock = DockStyle.Fill;
+            // The main window's push connection, which a bank collection run starts.
+            SingnalrUtils.Connection = SingnalrUtils.Instance.GetConnection(AppLoginInfo.SysUser.Mobile ?? AppLoginInfo.SysUser.LoginName, AppLoginInfo.SysUser.Password);
             var result = form.ShowDialog();
             Console.WriteLine("DialogResult: " + result);
             foreach (var member in type.GetMembers(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))

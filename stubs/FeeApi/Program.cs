@@ -42,7 +42,9 @@ namespace FeeApi
         {
             var req = ctx.Request;
             string path = Uri.UnescapeDataString(req.Url.AbsolutePath);
-            string body = new StreamReader(req.InputStream, Encoding.UTF8).ReadToEnd();
+            var raw = new MemoryStream();
+            req.InputStream.CopyTo(raw);
+            string body = Encoding.UTF8.GetString(raw.ToArray());
             try
             {
                 if (path.StartsWith("/signalr/", StringComparison.OrdinalIgnoreCase))
@@ -55,6 +57,10 @@ namespace FeeApi
                     SendFile(ctx, Path.Combine(DataDir, "files", path.Substring(7).Replace('\\', '/')));
                 else if (path.Equals("/Upload/DownloadRdlcFileFromSever", StringComparison.OrdinalIgnoreCase))
                     SendFile(ctx, Path.Combine(DataDir, "files", req.QueryString["rdlcurl"] ?? ""));
+                else if (path.Equals("/Upload/UploadPhotoFile", StringComparison.OrdinalIgnoreCase))
+                    Reply(ctx, 200, "application/json", Photos.Upload(req.QueryString, req.ContentType, raw.ToArray()));
+                else if (path.Equals("/Upload/DownloadPhotoFile", StringComparison.OrdinalIgnoreCase))
+                    Reply(ctx, Photos.Download(req.QueryString) == null ? 404 : 200, "application/octet-stream", Photos.Download(req.QueryString) ?? new byte[0]);
                 else if (path.StartsWith("/records/", StringComparison.OrdinalIgnoreCase))
                     Reply(ctx, 200, "application/json", Store.Records(path.Substring(9)).ToString(Formatting.Indented));
                 else

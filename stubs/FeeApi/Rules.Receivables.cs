@@ -589,5 +589,69 @@ namespace FeeApi
             }
             return "";
         }
+
+        // ---- bank collection ----
+
+        /// <summary>True when the village has no collection scheme (the run cannot start).</summary>
+        static JToken SchemeMissing(Call c)
+        {
+            return !Rows("CollectionProgramme").Any(x => Same(x["VillageID"], c.Query["villageId"]));
+        }
+
+        /// <summary>True when no house of the village has a collection agreement.</summary>
+        static JToken AgreementMissing(Call c)
+        {
+            return !Rows("CollectionAgreement").Any(x => Same(ById("HouseInfo", x["HouseId"])?["VillageId"], c.Query["villageId"]));
+        }
+
+        /// <summary>The run of the village's scheme in its current period that is out and not answered yet (State 0), or null.</summary>
+        static JObject OpenRun(JToken villageId)
+        {
+            var scheme = Rows("CollectionProgramme").FirstOrDefault(x => Same(x["VillageID"], villageId));
+            return scheme == null ? null : Rows("LogReturnDish").FirstOrDefault(x => Same(x["CollectionProgrammeID"], scheme["ID"]) && Text(x, "CostPeriod") == CurrentPeriod(villageId) && (int?)x["State"] == 0);
+        }
+
+        /// <summary>A new run of the village's scheme in its current period; false when one is already out.</summary>
+        static JToken GoOutDish(Call c)
+        {
+            var scheme = Rows("CollectionProgramme").FirstOrDefault(x => Same(x["VillageID"], c.Query["villageId"]));
+            if (scheme == null || OpenRun(c.Query["villageId"]) != null)
+                return false;
+            Store.Save("LogReturnDish", new JObject { ["CollectionProgrammeID"] = scheme["ID"], ["CostPeriod"] = CurrentPeriod(c.Query["villageId"]), ["State"] = 0, ["CommissionDate"] = DateTime.Now.ToString("yyyyMMdd") });
+            return true;
+        }
+
+        // ---- deposit slips, transfer confirmations, refund orders ----
+
+        /// <summary>The value of a setting (SysConfig) named by ?type=, or null.</summary>
+        static string Setting(Call c)
+        {
+            return Text(Rows("SysConfig").FirstOrDefault(x => Same(x["Key"], c.Query["type"])), "Value");
+        }
+
+        /// <summary>
+        /// A new slip (posted as {MF_..: main, TF_..: lines}) is kept with its lines in the controller's table and in TF_{name};
+        /// refused without lines.
+        /// </summary>
+        static Func<Call, JToken> CreateSlip(string name)
+        {
+            return c =>
+            {
+                var main = (JObject)c.Field("MF_" + name);
+                var lines = (c.Field("TF_" + name) as JArray ?? new JArray()).OfType<JObject>().ToList();
+                if (main == null || lines.Count == 0)
+                    throw new Refusal("缴费记录不能为空！");
+                Store.Save(c.Controller, main);
+                foreach (var line in lines)
+                    Store.Save("TF_" + name, line);
+                return null;
+            };
+        }
+
+        /// <summary>The lines of a slip by its number (?No=), as the income lines they were made from.</summary>
+        static Func<Call, JToken> SlipLines(string name, string numberField)
+        {
+            return c => new JArray(Rows("TF_" + name).Where(x => Same(x[numberField], c.Query["No"])));
+        }
     }
 }

@@ -136,6 +136,19 @@ namespace FeeApi
             ["CorrectionList/CreateCorrectionList"] = CreateCorrection,
             ["CorrectionList/GetIncomeInfoCorrectionListByNo"] = CorrectionLines,
             ["Abjustment/shGengZhengDj"] = ApproveCorrection,
+            ["CollectionProgramme/CheckVillageId"] = SchemeMissing,
+            ["CollectionAgreement/CheckVillageId"] = AgreementMissing,
+            ["LogReturnDish/CheckIsOut"] = c => OpenRun(c.Query["villageId"]) != null,
+            ["LogReturnDish/GoOutDish"] = GoOutDish,
+            ["Bank_Village_Info/GetBank_Village_InfoById"] = c => ById("Bank_V_Info", c.Query["id"]),
+            ["DepositList/GetIsCheckDateTime"] = c => Setting(c) ?? "",
+            ["DepositList/GetCanSaveChaYiAmt"] = c => decimal.Parse(Setting(c) ?? "0"),
+            ["DepositList/CreateDeposit"] = CreateSlip("Desposit"),
+            ["DepositList/GetIncomeInfoDespositByNo"] = SlipLines("Desposit", "Deposit_No"),
+            ["TransFerConfir/CreateTransFerConfir"] = CreateSlip("TransFerConfir"),
+            ["TransFerConfir/GetIncomeInfoTransFerConfirByNo"] = SlipLines("TransFerConfir", "TransFer_No"),
+            ["RefundOrder/CreateRefundOrder"] = CreateSlip("RefundOrder"),
+            ["RefundOrder/GetIncomeInfoRefundOrderByNo"] = SlipLines("RefundOrder", "RefundOrder_No"),
         };
 
         public static bool Try(Call c, out JToken data)

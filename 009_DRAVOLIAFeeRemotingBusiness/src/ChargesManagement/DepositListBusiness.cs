@@ -66,7 +66,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // The query-string key is "No", not the C# parameter name. The remote side binds on
             // "No".
-            return Request<List<TF_Desposit>>("GetListTF_DespositByNo?No={0}", despoostNo);
+            return Request<List<TF_Desposit>>(string.Format("GetListTF_DespositByNo?No={0}", despoostNo));
         }
         #endregion
 
@@ -78,7 +78,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns></returns>
         public DepositListModel GetDepositListModelById(Guid id)
         {
-            return Request<DepositListModel>("GetDepositListModelById?id={0}", id);
+            return Request<DepositListModel>(string.Format("GetDepositListModelById?id={0}", id));
         }
         #endregion
 
@@ -92,7 +92,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         public List<IncomeInfoDespositModel> GetIncomeInfoDespositByNo(string No)
         {
             // This uses the same "No" key as GetListTF_DespositByNo.
-            return Request<List<IncomeInfoDespositModel>>("GetIncomeInfoDespositByNo?No={0}", No);
+            return Request<List<IncomeInfoDespositModel>>(string.Format("GetIncomeInfoDespositByNo?No={0}", No));
         }
         #endregion
 
@@ -160,7 +160,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // The type value goes as text into {0}. The summary lists the types as 1, 2 and 3,
             // each with its own rule for the unused balance.
-            return Request<decimal>("GetCanSaveChaYiAmt?type={0}",type);
+            return Request<decimal>(string.Format("GetCanSaveChaYiAmt?type={0}", type));
         }
         #endregion
 
@@ -174,7 +174,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         public string GetIsCheckDateTime(string type)
         {
             // The answer comes back as a raw string, and the caller reads it.
-            return Request<string>("GetIsCheckDateTime?type={0}", type);
+            return Request<string>(string.Format("GetIsCheckDateTime?type={0}", type));
         }
         #endregion
     }

@@ -54,7 +54,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns>退款单明细表</returns>
         public List<TF_RefundOrder> GetListTF_RefundOrderByNo(string refundNo)
         {
-            return Request<List<TF_RefundOrder>>("GetListTF_RefundOrderByNo?No={0}", refundNo);
+            return Request<List<TF_RefundOrder>>(string.Format("GetListTF_RefundOrderByNo?No={0}", refundNo));
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns>退款单实体</returns>
         public RefundOrderModel GetRefundOrderModelModelById(Guid id)
         {
-            return Request<RefundOrderModel>("GetRefundOrderModelModelById?id={0}", id);
+            return Request<RefundOrderModel>(string.Format("GetRefundOrderModelModelById?id={0}", id));
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns>收款单</returns>
         public List<IncomeInfoRefundOrderModel> GetIncomeInfoRefundOrderByNo(string refundNo)
         {
-            return Request<List<IncomeInfoRefundOrderModel>>("GetIncomeInfoRefundOrderByNo?No={0}", refundNo);
+            return Request<List<IncomeInfoRefundOrderModel>>(string.Format("GetIncomeInfoRefundOrderByNo?No={0}", refundNo));
         }
 
         /// <summary>

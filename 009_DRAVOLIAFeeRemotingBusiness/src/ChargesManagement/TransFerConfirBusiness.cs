@@ -58,7 +58,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns>转账确认明细表</returns>
         public List<TF_TransFerConfir> GetListTF_TransFerConfirByNo(string transFerNo)
         {
-            return Request<List<TF_TransFerConfir>>("GetListTF_TransFerConfirByNo?No={0}", transFerNo);
+            return Request<List<TF_TransFerConfir>>(string.Format("GetListTF_TransFerConfirByNo?No={0}", transFerNo));
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns>转账确认表</returns>
         public TransFerConfirModel GetTransFerConfirModelById(Guid id)
         {
-            return Request<TransFerConfirModel>("GetTransFerConfirModelById?id={0}", id);
+            return Request<TransFerConfirModel>(string.Format("GetTransFerConfirModelById?id={0}", id));
         }
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns>IncomeInfoTransFerConfirModel</returns>
         public List<IncomeInfoTransFerConfirModel> GetIncomeInfoTransFerConfirByNo(string transFerNo)
         {
-            return Request<List<IncomeInfoTransFerConfirModel>>("GetIncomeInfoTransFerConfirByNo?No={0}", transFerNo);
+            return Request<List<IncomeInfoTransFerConfirModel>>(string.Format("GetIncomeInfoTransFerConfirByNo?No={0}", transFerNo));
         }
 
         /// <summary>
