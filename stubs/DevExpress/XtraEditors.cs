@@ -369,10 +369,10 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemComboBox();
         }
 
-        /// <summary>The chosen item; choosing one selects the whole text, as after a pick from the list.</summary>
+        /// <summary>The editor's value: the chosen item or the text put in the box; choosing an item selects the whole text, as after a pick from the list.</summary>
         public object SelectedItem
         {
-            get { return Properties.Items.Contains(EditValue) ? EditValue : null; }
+            get { return EditValue; }
             set { Choose(value); }
         }
 
