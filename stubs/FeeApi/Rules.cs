@@ -148,6 +148,7 @@ namespace FeeApi
             ["TransFerConfir/CreateTransFerConfir"] = CreateSlip("TransFerConfir"),
             ["TransFerConfir/GetIncomeInfoTransFerConfirByNo"] = SlipLines("TransFerConfir", "TransFer_No"),
             ["RefundOrder/CreateRefundOrder"] = CreateSlip("RefundOrder"),
+            ["Abjustment/GetFenKuSysUserByID"] = c => ById("SysUser", c.Query["userID"]),
             ["RefundOrder/GetIncomeInfoRefundOrderByNo"] = SlipLines("RefundOrder", "RefundOrder_No"),
         };
 
