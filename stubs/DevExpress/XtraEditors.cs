@@ -165,10 +165,16 @@ namespace DevExpress.XtraEditors
             return text;
         }
 
-        /// <summary>The text shown for the current EditValue.</summary>
+        /// <summary>The text shown for the current EditValue (by the numeric mask when it serves as the display format).</summary>
         protected virtual string DisplayText
         {
-            get { return EditValue == null ? "" : Properties.DisplayFormat.Format(EditValue); }
+            get
+            {
+                var mask = Properties.Mask;
+                if (EditValue is IFormattable number && mask.MaskType == Mask.MaskType.Numeric && mask.UseMaskAsDisplayFormat)
+                    return number.ToString(mask.EditMask, null);
+                return EditValue == null ? "" : Properties.DisplayFormat.Format(EditValue);
+            }
         }
 
         protected override void UpdateDisplay()

@@ -464,10 +464,18 @@ namespace FeeApi
         /// <summary>An adjustment of a temporary charge into a prepayment: one prepayment record per month paid, with its fee.</summary>
         static JToken PrepayInFromTempCharge(Call c)
         {
-            var model = (JObject)c.Field("_prepayInModel");
+            var first = PrepayMonths((JObject)c.Field("_prepayInModel"), "4-2", "TemporaryChageId", c.Field("_tempChargeInfomodel")?["ID"]).FirstOrDefault();
+            if (first != null)
+                Adjusted(c.Field("_tempChargeInfomodel"), "4-2", "PrePayId", first);
+            return first;
+        }
+
+        /// <summary>One prepayment record per month of the model (Periods and Fee), each fee its remaining value, adjusted from the source.</summary>
+        static List<JObject> PrepayMonths(JObject model, string code, string sourceField, JToken sourceId)
+        {
             var periods = (model["Periods"] as JArray ?? new JArray()).ToList();
             var fees = (model["Fee"] as JArray ?? new JArray()).ToList();
-            JObject first = null;
+            var months = new List<JObject>();
             for (int i = 0; i < periods.Count; i++)
             {
                 var record = new JObject
@@ -475,14 +483,44 @@ namespace FeeApi
                     ["HouseId"] = model["HouseId"], ["ItemId"] = model["ItemId"], ["PrepaymentId"] = model["PrepaymentId"], ["Year"] = model["Year"],
                     ["Periods"] = periods[i], ["Fee"] = i < fees.Count ? fees[i] : 0, ["RemainValue"] = i < fees.Count ? fees[i] : 0, ["PaymentMode"] = model["PaymentMode"],
                     ["OperateTime"] = DateTime.Now, ["OperatorID"] = model["OperatorID"], ["Note"] = model["Note"], ["payee"] = model["Payee"], ["SerialNumber"] = model["SerialNumber"],
-                    ["IsCreateNew"] = "T", ["IsAbjust"] = "T", ["Abjust_Str"] = "4-2", ["TemporaryChageId"] = c.Field("_tempChargeInfomodel")?["ID"],
+                    ["IsCreateNew"] = "T", ["IsAbjust"] = "T", ["Abjust_Str"] = code, [sourceField] = sourceId,
                 };
-                var saved = Store.Save("PrepayIn", record);
-                first = first ?? saved;
+                months.Add(Store.Save("PrepayIn", record));
             }
-            if (first != null)
-                Adjusted(c.Field("_tempChargeInfomodel"), "4-2", "PrePayId", first);
-            return first;
+            return months;
+        }
+
+        /// <summary>
+        /// A prepayment month spread over other months (the posted model, or its _prepayInModel): one record per month, and the month it
+        /// came from (PrePayId) keeps what is left. Refused when the months take more than it has left.
+        /// </summary>
+        static JToken PrepayFromPrepay(Call c)
+        {
+            var model = (c.Field("_prepayInModel") as JObject) ?? (JObject)c.Body;
+            var source = ById("PrepayIn", model["PrePayId"]);
+            decimal total = (model["Fee"] as JArray ?? new JArray()).Sum(x => (decimal)x);
+            if (source == null)
+                throw new Refusal("预收款记录不存在！");
+            if (total > (decimal)source["RemainValue"])
+                throw new Refusal("调整金额不能大于预收款余额！");
+            var months = PrepayMonths(model, "2-2", "PrePayId", source["ID"]);
+            source["RemainValue"] = (decimal)source["RemainValue"] - total;
+            source["IsAbjust"] = "是";
+            source["Abjust_Str"] = "2-2";
+            return new JArray(months);
+        }
+
+        /// <summary>A refund of what remains of a prepayment month (EnterId); refused above what it has left.</summary>
+        static JToken PrepayOut(Call c)
+        {
+            var refund = (JObject)c.Body;
+            var month = ById("PrepayIn", refund["EnterId"]);
+            if (month == null)
+                throw new Refusal("预收款记录不存在！");
+            if ((decimal)refund["Fee"] <= 0 || (decimal)refund["Fee"] > (decimal)month["RemainValue"])
+                throw new Refusal("退款金额不能大于预收款余额！");
+            month["RemainValue"] = (decimal)month["RemainValue"] - (decimal)refund["Fee"];
+            return Store.Save("PrepayOut", refund);
         }
 
         /// <summary>Marks the temporary charge an adjustment came from: adjusted, its code, and the record it became.</summary>

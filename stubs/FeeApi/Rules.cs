@@ -149,6 +149,11 @@ namespace FeeApi
             ["TransFerConfir/GetIncomeInfoTransFerConfirByNo"] = SlipLines("TransFerConfir", "TransFer_No"),
             ["RefundOrder/CreateRefundOrder"] = CreateSlip("RefundOrder"),
             ["Abjustment/GetFenKuSysUserByID"] = c => ById("SysUser", c.Query["userID"]),
+            ["ForegiftInfo/BindListRefundItemPrepay"] = PrepayItems,
+            ["PrepayOut/PrepayOutCreate"] = PrepayOut,
+            ["PrepayIn/PrepayInCreateMore"] = PrepayFromPrepay,
+            ["PrepayIn/PrepayInCreateMoreAbjustFromPrepaymentIn"] = PrepayFromPrepay,
+            ["Abjustment/isZeroYue"] = c => (decimal?)ById("PrepayIn", c.Query["preInId"])?["RemainValue"] == 0,
             ["RefundOrder/GetIncomeInfoRefundOrderByNo"] = SlipLines("RefundOrder", "RefundOrder_No"),
         };
 
