@@ -627,6 +627,13 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler CheckedChanged;
 
+        /// <summary>The caption: a check editor's text is its Properties.Caption.</summary>
+        public override string Text
+        {
+            get { return Properties.Caption ?? base.Text; }
+            set { Properties.Caption = value; }
+        }
+
         protected override void UpdateDisplay()
         {
             box.Checked = EditValue is bool b && b;

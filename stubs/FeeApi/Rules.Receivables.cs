@@ -470,7 +470,7 @@ namespace FeeApi
             return first;
         }
 
-        /// <summary>One prepayment record per month of the model (Periods and Fee), each fee its remaining value, adjusted from the source.</summary>
+        /// <summary>One prepayment record per month of the model (Periods and Fee) with a fee, the fee its remaining value, adjusted from the source.</summary>
         static List<JObject> PrepayMonths(JObject model, string code, string sourceField, JToken sourceId)
         {
             var periods = (model["Periods"] as JArray ?? new JArray()).ToList();
@@ -478,10 +478,12 @@ namespace FeeApi
             var months = new List<JObject>();
             for (int i = 0; i < periods.Count; i++)
             {
+                if (i >= fees.Count || (decimal)fees[i] == 0)
+                    continue;
                 var record = new JObject
                 {
                     ["HouseId"] = model["HouseId"], ["ItemId"] = model["ItemId"], ["PrepaymentId"] = model["PrepaymentId"], ["Year"] = model["Year"],
-                    ["Periods"] = periods[i], ["Fee"] = i < fees.Count ? fees[i] : 0, ["RemainValue"] = i < fees.Count ? fees[i] : 0, ["PaymentMode"] = model["PaymentMode"],
+                    ["Periods"] = periods[i], ["Fee"] = fees[i], ["RemainValue"] = fees[i], ["PaymentMode"] = model["PaymentMode"],
                     ["OperateTime"] = DateTime.Now, ["OperatorID"] = model["OperatorID"], ["Note"] = model["Note"], ["payee"] = model["Payee"], ["SerialNumber"] = model["SerialNumber"],
                     ["IsCreateNew"] = "T", ["IsAbjust"] = "T", ["Abjust_Str"] = code, [sourceField] = sourceId,
                 };
