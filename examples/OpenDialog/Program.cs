@@ -69,17 +69,18 @@ namespace OpenDialog
                 Console.WriteLine("no dialog or control named " + className);
                 return 2;
             }
-            var ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == json.Length);
+            // The first constructor with as many parameters whose types the arguments fit (no JSON member the type lacks).
+            object[] values = null;
+            var ctor = type.GetConstructors().FirstOrDefault(c => c.GetParameters().Length == json.Length && (values = Fit(c, json)) != null);
             if (ctor == null)
             {
-                Console.WriteLine(className + " has no constructor with " + json.Length + " parameter(s)");
+                Console.WriteLine(className + " has no constructor with " + json.Length + " parameter(s) that fit");
                 return 2;
             }
             // The main window, which grids that page on the UI thread look for (XtraGrid2): a window of this thread.
             var host = new Form();
             IntPtr window = host.Handle;
             System.Web.HttpRuntime.Cache["FormHost"] = host;
-            var values = ctor.GetParameters().Select((p, i) => JsonConvert.DeserializeObject(json[i], p.ParameterType)).ToArray();
             var control = (Control)ctor.Invoke(values);
             // What the opening screen does when a dialog reports a save through CommitEvent: it reloads its list.
             var pop = control as BasePopForm;
@@ -107,6 +108,19 @@ namespace OpenDialog
             GC.Collect();
             GC.WaitForPendingFinalizers();
             return 0;
+        }
+
+        static object[] Fit(ConstructorInfo ctor, string[] json)
+        {
+            try
+            {
+                var settings = new JsonSerializerSettings { MissingMemberHandling = MissingMemberHandling.Error };
+                return ctor.GetParameters().Select((p, i) => JsonConvert.DeserializeObject(json[i], p.ParameterType, settings)).ToArray();
+            }
+            catch (JsonException)
+            {
+                return null;
+            }
         }
 
         static IEnumerable<Type> ProgramTypes()

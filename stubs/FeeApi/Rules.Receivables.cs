@@ -217,7 +217,7 @@ namespace FeeApi
             {
                 ["ID"] = p["ID"], ["FreeId"] = p["ID"], ["VillageID"] = p["VillageId"], ["BuildingID"] = p["BuildingId"], ["HouseID"] = p["HouseId"],
                 ["VilliageNO"] = income?["VilliageNO"], ["BuildingNO"] = income?["BuildingNO"], ["HouseNO"] = income?["HouseNO"],
-                ["ItemId"] = p["ItemId"], ["Item"] = Name("ChargItem", p["ItemId"], "ItemName"), ["CostAttributeName"] = "账单费用",
+                ["ItemId"] = p["ItemId"], ["Item"] = Name("ChargItem", p["ItemId"], "ItemName"), ["CostAttributeName"] = "账单费用", ["ReceivableNewId"] = p["ReceivableId"],
                 ["Payment"] = p["Payment"], ["LateFee"] = p["LateFee"], ["PaymentMethodId"] = p["PaymentMethod"], ["PaymentMethod"] = PaymentName(p["PaymentMethod"]),
                 ["Payer"] = p["Payer"], ["BizDate"] = p["BizDate"], ["CostPeriod"] = p["CostPeriod"], ["PaymentChannel"] = "线下收费",
             });
@@ -663,10 +663,10 @@ namespace FeeApi
 
         // ---- deposit slips, transfer confirmations, refund orders ----
 
-        /// <summary>The value of a setting (SysConfig) named by ?type=, or null.</summary>
-        static string Setting(Call c)
+        /// <summary>The value of a setting (SysConfig), or null.</summary>
+        static string SettingOf(string key)
         {
-            return Text(Rows("SysConfig").FirstOrDefault(x => Same(x["Key"], c.Query["type"])), "Value");
+            return Text(Rows("SysConfig").FirstOrDefault(x => Same(x["Key"], key)), "Value");
         }
 
         /// <summary>
@@ -692,6 +692,109 @@ namespace FeeApi
         static Func<Call, JToken> SlipLines(string name, string numberField)
         {
             return c => new JArray(Rows("TF_" + name).Where(x => Same(x[numberField], c.Query["No"])));
+        }
+
+        // ---- receivables and their payment ----
+
+        /// <summary>The payments of a receivable that were not refunded.</summary>
+        static IEnumerable<JObject> PaidOn(JToken receivableId)
+        {
+            return Rows("PaymentHistory").Where(x => Same(x["ReceivableId"], receivableId) && Text(x, "IsRBack") != "T");
+        }
+
+        /// <summary>A receivable as a payment line: received so far, arrears and paid state; only a line that owes can be ticked.</summary>
+        static JObject ReceivableLine(JObject r)
+        {
+            decimal receivable = (decimal?)r["Receivable"] ?? 0, adjust = (decimal?)r["ReceivableAdjust"] ?? 0, lateFee = (decimal?)r["LateFee"] ?? 0;
+            decimal received = PaidOn(r["ID"]).Sum(x => (decimal?)x["Payment"] ?? 0), receivedLate = PaidOn(r["ID"]).Sum(x => (decimal?)x["LateFee"] ?? 0);
+            decimal arrears = receivable + adjust - received + lateFee - receivedLate;
+            var confirmation = Rows("ReceiveFile").LastOrDefault(x => Same(x["ReceiveID"], r["ID"]));
+            return new JObject
+            {
+                ["ID"] = r["ID"], ["ReceivableId"] = r["ID"], ["ItemId"] = r["ItemId"], ["Item"] = Name("ChargItem", r["ItemId"], "ItemName"), ["Year"] = r["CostPeriod"],
+                ["CostPeriod"] = r["CostPeriod"], ["VillageId"] = r["VillageId"], ["BuildingId"] = r["BuildingId"], ["HouseId"] = r["HouseId"], ["Receivable"] = receivable,
+                ["ReceivableAdjust"] = adjust, ["LateFee"] = lateFee, ["ReceivedFee"] = received, ["ReceivedLateFee"] = receivedLate, ["AllArrears"] = arrears,
+                ["Status"] = arrears <= 0 ? 2 : received > 0 ? 1 : 0, ["State"] = r["CollectionState"] ?? 0, ["IsCheck"] = arrears > 0, ["CycleStartDate"] = r["StartDate"],
+                ["CycleEndDate"] = r["EndDate"], ["ShouldPayStartDate"] = r["ShouldPayStartDate"], ["IsSure"] = Text(confirmation, "IsSure") == "T" ? "已确认" : "未确认", ["ReviewStatusText"] = "", ["Adjust"] = "调整",
+            };
+        }
+
+        /// <summary>The receivables of the posted house as payment lines, by period and item.</summary>
+        static JToken ReceivableLines(Call c)
+        {
+            var rows = Rows("ReceivableMain").Where(x => Same(x["HouseId"], c.Field("houseId"))).Select(ReceivableLine);
+            return Store.Grid(rows.OrderBy(x => Text(x, "Year")).ThenBy(x => Text(x, "Item")).ToList(), Store.Paging(c));
+        }
+
+        /// <summary>
+        /// A payment of the posted receivable lines (the body, or its "list") for ?houseId= in the method ?id=: one income record and one
+        /// payment per line, carrying the adjustment fields of the query. Refused when a line pays more than it owes or the lines do
+        /// not add up to ?AllArrears.
+        /// </summary>
+        static JObject PayLines(Call c)
+        {
+            var lines = ((c.Body as JArray) ?? (c.Field("list") as JArray) ?? new JArray()).OfType<JObject>().ToList();
+            var house = ById("HouseInfo", c.Query["houseId"]);
+            if (house == null || lines.Count == 0)
+                throw new Refusal("请选择需要缴费的项目!");
+            foreach (var line in lines)
+            {
+                var receivable = ById("ReceivableMain", line["ID"]);
+                decimal pay = ((decimal?)line["Payment"] ?? 0) + ((decimal?)line["LateFeePayment"] ?? 0);
+                if (receivable == null || pay < 0 || pay > (decimal)ReceivableLine(receivable)["AllArrears"])
+                    throw new Refusal("缴费金额不能超过欠款合计!");
+            }
+            decimal total = lines.Sum(x => ((decimal?)x["Payment"] ?? 0) + ((decimal?)x["LateFeePayment"] ?? 0));
+            if (total != decimal.Parse(c.Query["AllArrears"] ?? "0", CultureInfo.InvariantCulture))
+                throw new Refusal("缴费金额合计不正确!");
+            var model = HouseModel(house);
+            string code = "SK" + DateTime.Now.ToString("yyyyMMddHHmmss"), period = lines.Max(x => Text(x, "Year"));
+            var income = Store.Save("IncomeInfo", new JObject
+            {
+                ["VillageID"] = house["VillageId"], ["BuildingID"] = house["BuildingId"], ["HouseID"] = house["ID"], ["VilliageNO"] = model["VillageName"],
+                ["BuildingNO"] = model["BuildingName"], ["HouseNO"] = house["HouseNo"], ["HouseCode"] = house["HouseCode"], ["TotalAmount"] = total, ["AmountDate"] = DateTime.Now,
+                ["Payer"] = c.Query["payer"], ["PaymentMethodID"] = c.Query["id"], ["PaymentMethod"] = c.Query["id"], ["Cashier"] = User(c.Account)?["ID"], ["CostPeriod"] = period,
+                ["EndCostPeriod"] = period, ["IncomeCode"] = code, ["Remark"] = c.Query["payRemark"], ["DataSource"] = 0,
+            });
+            foreach (var line in lines)
+            {
+                var payment = new JObject
+                {
+                    ["VillageId"] = house["VillageId"], ["BuildingId"] = house["BuildingId"], ["HouseId"] = house["ID"], ["ReceivableId"] = line["ID"], ["RealIncomeMainId"] = income["ID"],
+                    ["ItemId"] = line["ItemId"], ["PaymentMethod"] = c.Query["id"], ["DataSource"] = 0, ["IncomeCode"] = code, ["Payment"] = (decimal?)line["Payment"] ?? 0,
+                    ["LateFee"] = (decimal?)line["LateFeePayment"] ?? 0, ["Payer"] = c.Query["payer"], ["CostPeriod"] = line["Year"], ["BizDate"] = DateTime.Now,
+                };
+                foreach (var field in new[] { "isCreateNew", "isAbjust", "Abjust_Str", "RealIncomId", "PrePayId", "ForegiftId", "TemporaryChageId" })
+                {
+                    string value = c.Query[field];
+                    if (!string.IsNullOrEmpty(value) && value != Guid.Empty.ToString())
+                        payment[char.ToUpper(field[0]) + field.Substring(1)] = value;
+                }
+                Store.Save("PaymentHistory", payment);
+            }
+            return income;
+        }
+
+        /// <summary>A temporary charge adjusted into receivables: their payment, and the charge marked as having become it.</summary>
+        static JToken PayFromTempCharge(Call c)
+        {
+            var income = PayLines(c);
+            Adjusted(c.Field("_tempChargeInfomodel"), "4-1", "RealIncomId", income);
+            return income;
+        }
+
+        /// <summary>A refund of a payment (posted as "payment") that is paid again otherwise: the payment no longer counts, the refund is kept.</summary>
+        static JToken RefundForAdjustment(Call c)
+        {
+            var model = (JObject)c.Field("payment");
+            var payment = ById("PaymentHistory", model?["ID"]);
+            if (payment == null || Text(payment, "IsRBack") == "T")
+                return new JObject { ["Key"] = false, ["Value"] = "缴费记录不存在或已退款！" };
+            payment["IsRBack"] = "T";
+            payment["ReturnWay"] = model["ReturnWay"];
+            Store.Save("RefundHistory", new JObject { ["PaymentId"] = payment["ID"], ["HouseId"] = payment["HouseId"], ["ItemId"] = payment["ItemId"], ["ReceivableId"] = payment["ReceivableId"],
+                ["RefundPay"] = model["RefundPay"], ["RefundRemark"] = model["RefundRemark"], ["RefundStatus"] = model["RefundStatus"], ["ReturnWay"] = model["ReturnWay"] });
+            return new JObject { ["Key"] = true, ["Value"] = "" };
         }
     }
 }
