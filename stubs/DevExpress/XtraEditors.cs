@@ -968,7 +968,8 @@ namespace DevExpress.XtraEditors
                     var id = (StringId)Enum.Parse(typeof(StringId), "XtraMessageBox" + result + "ButtonText", true);
                     row.Controls.Add(new Button { Text = Localizer.Active.GetLocalizedString(id), DialogResult = result });
                 }
-                var label = new Label { Text = text, AutoSize = true, MaximumSize = new Size(480, 0), Dock = DockStyle.Top };
+                var label = new Label { AutoSize = true, MaximumSize = new Size(480, 0), Dock = DockStyle.Top };
+                label.Text = Wrap(text ?? "", label.Font, 480);
                 form.Controls.Add(row);
                 form.Controls.Add(label);
                 form.ClientSize = new Size(Math.Max(label.PreferredSize.Width, row.PreferredSize.Width) + 32, label.PreferredSize.Height + row.PreferredSize.Height + 48);
@@ -977,6 +978,27 @@ namespace DevExpress.XtraEditors
                 form.CancelButton = (IButtonControl)row.Controls[0];
                 return form.ShowDialog();
             }
+        }
+
+        /// <summary>The text broken into lines that fit the width: a label under Mono wraps only at spaces, which Chinese text lacks.</summary>
+        private static string Wrap(string text, Font font, int width)
+        {
+            var lines = new System.Collections.Generic.List<string>();
+            foreach (var paragraph in text.Replace("\r\n", "\n").Split('\n'))
+            {
+                string line = "";
+                foreach (char c in paragraph)
+                {
+                    if (line.Length > 0 && TextRenderer.MeasureText(line + c, font).Width > width)
+                    {
+                        lines.Add(line);
+                        line = "";
+                    }
+                    line += c;
+                }
+                lines.Add(line);
+            }
+            return string.Join("\n", lines);
         }
     }
 
