@@ -638,6 +638,15 @@ namespace FeeApi
             return !Rows("CollectionProgramme").Any(x => Same(x["VillageID"], c.Query["villageId"]));
         }
 
+        /// <summary>A collection scheme with its collecting bank (BankInfo), as the scheme dialog reads it.</summary>
+        static JToken SchemeWithBank(Call c)
+        {
+            var scheme = (JObject)ById("CollectionProgramme", c.Query["id"])?.DeepClone();
+            if (scheme != null)
+                scheme["BankInfo"] = ById("BankInfo", scheme["BankID"]);
+            return scheme;
+        }
+
         /// <summary>True when no house of the village has a collection agreement.</summary>
         static JToken AgreementMissing(Call c)
         {

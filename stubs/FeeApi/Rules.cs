@@ -137,6 +137,7 @@ namespace FeeApi
             ["CorrectionList/GetIncomeInfoCorrectionListByNo"] = CorrectionLines,
             ["Abjustment/shGengZhengDj"] = ApproveCorrection,
             ["CollectionProgramme/CheckVillageId"] = SchemeMissing,
+            ["CollectionProgramme/GetDtoById"] = SchemeWithBank,
             ["CollectionAgreement/CheckVillageId"] = AgreementMissing,
             ["LogReturnDish/CheckIsOut"] = c => OpenRun(c.Query["villageId"]) != null,
             ["LogReturnDish/GoOutDish"] = GoOutDish,
