@@ -26,6 +26,7 @@ using DRAVOLIA.Fee.Model.DataBase;
 using DRAVOLIA.Fee.SystemSetting.FormsAndControls;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using static FeeProgram.Tests.FormDriver;
 
 namespace FeeProgram.Tests
 {
@@ -264,19 +265,9 @@ namespace FeeProgram.Tests
                 return JArray.Parse(client.DownloadString("http://" + server.Host + "/records/" + controller));
         }
 
-        private static void Save(Form form, string operation)
-        {
-            ((BasePopForm)form).Operators.Single(o => o.Name == operation).Button.PerformClick();
-        }
-
         private static void Pick(ComboBoxEdit box, string name)
         {
             box.SelectedItem = box.Properties.Items.Cast<DicItem>().Single(x => x.Name == name);
-        }
-
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
         }
 
         private static GridControl Grid(Control root, string name)

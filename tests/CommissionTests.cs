@@ -17,6 +17,7 @@ using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model.Commission;
 using Winforms.Plugins.Shared;
 using Xunit;
+using static FeeProgram.Tests.FormDriver;
 
 namespace FeeProgram.Tests
 {
@@ -65,7 +66,7 @@ namespace FeeProgram.Tests
                     Find<TextEdit>(entry, "txtMonth3").Text = "250.5";
                     Save(entry, "保存");
                 }))
-                Run(screen, "新增");
+                Click(screen, "新增");
             var added = Rows<CommissionReceivableModel>(screen).Where(x => x.CostPeriod.StartsWith("2031")).OrderBy(x => x.CostPeriod).ToList();
             Assert.Equal(new[] { "2031-01", "2031-03" }, added.Select(x => x.CostPeriod));
             Assert.Equal(new[] { 100m, 250.5m }, added.Select(x => x.UnPayFee));
@@ -80,7 +81,7 @@ namespace FeeProgram.Tests
                 },
                 ModalAnswers.Press(DialogResult.OK)))
             {
-                Run(screen, "缴费");
+                Click(screen, "缴费");
                 Assert.Equal(new[] { "缴费成功!" }, modal.Messages);
             }
             Assert.All(Rows<CommissionReceivableModel>(screen), x => Assert.True(x.UnPayFee == 0 && x.IsClean == true));
@@ -88,7 +89,7 @@ namespace FeeProgram.Tests
 
             Select(screen, Rows<CommissionReceivableModel>(screen).FindIndex(x => x.CostPeriod == "2031-03"));
             using (var modal = new ModalAnswers(ModalAnswers.Press(DialogResult.Yes), ModalAnswers.Press(DialogResult.OK)))
-                Run(screen, "删除");
+                Click(screen, "删除");
             Assert.DoesNotContain(Rows<CommissionReceivableModel>(screen), x => x.CostPeriod == "2031-03");
             Assert.Contains(Rows<CommissionReceivableModel>(screen), x => x.CostPeriod == "2031-01");
         }
@@ -106,7 +107,7 @@ namespace FeeProgram.Tests
                     Find<TextEdit>(adjust, "rtbReason").Text = "车位空置";
                     Save(adjust, "保存");
                 }))
-                Run(receivables, "调整");
+                Click(receivables, "调整");
             var receivable = Rows<CommissionReceivableModel>(receivables)[row];
             // The seed's pending -500 and this -300.
             Assert.Equal(-800m, receivable.AdjustingFee);
@@ -116,7 +117,7 @@ namespace FeeProgram.Tests
             Assert.Equal("待审核", Rows<CommissionAdjustModel>(screen)[raised].ReviewStatusText);
             Select(screen, raised);
             using (var modal = new ModalAnswers(ModalAnswers.Press(DialogResult.Yes), ModalAnswers.Press(DialogResult.OK)))
-                Run(screen, "审核通过");
+                Click(screen, "审核通过");
             var passed = Rows<CommissionAdjustModel>(screen).Single(x => x.Remark == "车位空置");
             Assert.Equal("通过", passed.ReviewStatusText);
             Assert.Equal("系统管理员", passed.ReviewPerson);
@@ -125,7 +126,7 @@ namespace FeeProgram.Tests
             Select(screen, raised);
             using (var modal = new ModalAnswers(ModalAnswers.Press(DialogResult.OK)))
             {
-                Run(screen, "审核拒绝");
+                Click(screen, "审核拒绝");
                 Assert.Equal(new[] { "只能审核待审核的调整!" }, modal.Messages);
             }
             var after = Rows<CommissionReceivableModel>(Open("CommissionReceivablePlugin"))[row];
@@ -134,7 +135,7 @@ namespace FeeProgram.Tests
 
             Select(screen, raised);
             using (var modal = new ModalAnswers(ModalAnswers.Press(DialogResult.Yes), ModalAnswers.Press(DialogResult.OK)))
-                Run(screen, "删除");
+                Click(screen, "删除");
             Assert.DoesNotContain(Rows<CommissionAdjustModel>(screen), x => x.Remark == "车位空置");
             Assert.Equal(receivable.UnPayFee, Rows<CommissionReceivableModel>(Open("CommissionReceivablePlugin"))[row].UnPayFee);
         }
@@ -159,7 +160,7 @@ namespace FeeProgram.Tests
             Assert.Equal("现金", payment.PaymentMethodName);
             Select(screen, row);
             using (var modal = new ModalAnswers(ModalAnswers.Press(DialogResult.Yes), ModalAnswers.Press(DialogResult.OK)))
-                Run(screen, "删除");
+                Click(screen, "删除");
             Assert.DoesNotContain(Rows<CommissionPaymentModel>(screen), x => x.Payer == "历史测试");
             Assert.Equal(bill.UnPayFee, business.GetBill(Cuihu).rows.Single(x => x.Id == bill.Id).UnPayFee);
         }
@@ -234,21 +235,6 @@ namespace FeeProgram.Tests
             host.Show();
             Application.DoEvents();
             return screen;
-        }
-
-        private static void Run(UserControlWithCallBack screen, string operation)
-        {
-            screen.Operators.Single(o => o.Name == operation).Click(null, null);
-        }
-
-        private static void Save(Form form, string operation)
-        {
-            ((BasePopForm)form).Operators.Single(o => o.Name == operation).Button.PerformClick();
-        }
-
-        private static T Find<T>(Control root, string name) where T : Control
-        {
-            return (T)root.Controls.Find(name, true).Single();
         }
 
         private static GridView View(Control root)

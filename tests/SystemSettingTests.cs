@@ -16,6 +16,7 @@ using DRAVOLIA.Fee.IBusiness.System;
 using DRAVOLIA.Fee.Model.SystemSetting;
 using Winforms.Plugins.Shared;
 using Xunit;
+using static FeeProgram.Tests.FormDriver;
 
 namespace FeeProgram.Tests
 {
@@ -52,11 +53,6 @@ namespace FeeProgram.Tests
             var screen = Open("DicItemPlugin");
             WaitFor(() => Find<CustomLookUpEdit>(screen, "cb_DicName").Properties.DataSource != null);
             return screen;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         private static List<T> Rows<T>(Control screen)
@@ -102,16 +98,6 @@ namespace FeeProgram.Tests
             return messages;
         }
 
-        private static void Operate(UserControlWithCallBack screen, string name)
-        {
-            screen.Operators.Single(o => o.Name == name).Click(null, null);
-        }
-
-        private static void Save(Form dialog, string button)
-        {
-            ((BasePopForm)dialog).Operators.Single(o => o.Name == button).Button.PerformClick();
-        }
-
         private static void Select(Control screen, params int[] rows)
         {
             var grid = Find<GridControl>(screen, "gridControl1").Controls.OfType<DataGridView>().Single();
@@ -127,7 +113,7 @@ namespace FeeProgram.Tests
             var dics = Find<CustomLookUpEdit>(screen, "cb_DicName");
             string key = "Alipay" + Guid.NewGuid().ToString("N").Substring(0, 6);
 
-            var messages = Answering(() => Operate(screen, "新增"), dialog =>
+            var messages = Answering(() => Click(screen, "新增"), dialog =>
             {
                 Assert.Equal("新增数据字典项", dialog.Text);
                 Find<CustomLookUpEdit>(dialog, "cb_DicName").EditValue = PaymentDic;
@@ -152,7 +138,7 @@ namespace FeeProgram.Tests
             Find<SimpleButton>(screen, "button1").PerformClick();
             Select(screen, 0);
 
-            var messages = Answering(() => Operate(screen, "编辑"), dialog =>
+            var messages = Answering(() => Click(screen, "编辑"), dialog =>
             {
                 var key = Find<TextEdit>(dialog, "tb_Key");
                 Assert.Equal(new object[] { "编辑数据字典项", "WeChat", false }, new object[] { dialog.Text, key.Text, key.Enabled });
@@ -172,9 +158,9 @@ namespace FeeProgram.Tests
             var opened = new List<string>();
 
             Select(screen);
-            var none = Answering(() => Operate(screen, "编辑"), dialog => { opened.Add(dialog.Text); dialog.Close(); });
+            var none = Answering(() => Click(screen, "编辑"), dialog => { opened.Add(dialog.Text); dialog.Close(); });
             Select(screen, 0, 1);
-            var two = Answering(() => Operate(screen, "编辑"), dialog => { opened.Add(dialog.Text); dialog.Close(); });
+            var two = Answering(() => Click(screen, "编辑"), dialog => { opened.Add(dialog.Text); dialog.Close(); });
 
             Assert.Equal(new[] { "请选择一行进行编辑!" }, none);
             Assert.Equal(new[] { "请选择一行进行编辑!" }, two);
