@@ -303,7 +303,7 @@ namespace FeeProgram.Tests
             seen.Add(form);
             if (form.GetType() == typeof(Form) && form.Controls.OfType<FlowLayoutPanel>().Any())
             {
-                messages.Add(form.Controls.OfType<Label>().Single().Text);
+                messages.Add(FormDriver.MessageText(form));
                 form.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes).PerformClick();
                 return;
             }

@@ -159,7 +159,7 @@ namespace FeeProgram.Tests
             {
                 foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
                 {
-                    texts.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
+                    texts.Add(FormDriver.MessageText(box));
                     box.AcceptButton.PerformClick();
                 }
             };

@@ -280,7 +280,7 @@ namespace FeeProgram.Tests
             {
                 return box =>
                 {
-                    texts.Add(box.Controls.OfType<Label>().Single().Text);
+                    texts.Add(FormDriver.MessageText(box));
                     box.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.DialogResult == result).PerformClick();
                 };
             }
@@ -293,7 +293,7 @@ namespace FeeProgram.Tests
                 seen.Add(form);
                 if (handlers.Count == 0)
                 {
-                    failure = failure ?? new Exception("unexpected window: " + form.Text + " " + string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text)));
+                    failure = failure ?? new Exception("unexpected window: " + form.Text + " " + FormDriver.MessageText(form));
                     form.Close();
                     return;
                 }

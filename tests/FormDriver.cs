@@ -66,6 +66,12 @@ namespace FeeProgram.Tests
             }
         }
 
+        /// <summary>A message box's text as the program gave it: the line breaks the box put in to fit the machine's fonts are left out.</summary>
+        public static string MessageText(Form box)
+        {
+            return string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text.Replace("\n", "")));
+        }
+
         /// <summary>The texts of the message boxes the action shows.</summary>
         public static List<string> Answer(Action action)
         {
@@ -101,7 +107,7 @@ namespace FeeProgram.Tests
                         }
                         else
                         {
-                            Messages.Add(string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text.Replace("\n", ""))));
+                            Messages.Add(MessageText(form));
                             if (form.AcceptButton != null)
                                 form.AcceptButton.PerformClick();
                             else

@@ -305,7 +305,7 @@ namespace FeeProgram.Tests
                         box.BeginInvoke((Action)(() => { dialog(box); box.Tag = null; }));
                         return;
                     }
-                    texts.Add(string.Join(" ", box.Controls.OfType<Label>().Select(l => l.Text)));
+                    texts.Add(FormDriver.MessageText(box));
                     if (box.AcceptButton != null) box.AcceptButton.PerformClick();
                     else box.Close();
                 };

@@ -85,7 +85,7 @@ namespace FeeProgram.Tests
                     {
                         if (f.Controls.OfType<FlowLayoutPanel>().Any())
                         {
-                            messages.Add(f.Controls.OfType<Label>().Single().Text);
+                            messages.Add(FormDriver.MessageText(f));
                             f.Close();
                         }
                         else
