@@ -280,8 +280,14 @@ namespace DevExpress.XtraEditors
                 case ButtonPredefines.Minus: return "-";
                 case ButtonPredefines.Search: return "?";
                 case ButtonPredefines.OK: return "OK";
-                default: return "…";
+                default: return IsDropDownKind(kind) ? "▾" : "…";
             }
+        }
+
+        /// <summary>Combo, DropDown, and the kinds the designer writes as numbers that are not names of the enum: these open the pop-up.</summary>
+        protected static bool IsDropDownKind(ButtonPredefines kind)
+        {
+            return kind == ButtonPredefines.Combo || kind == ButtonPredefines.DropDown || !Enum.IsDefined(typeof(ButtonPredefines), kind);
         }
     }
 
@@ -313,7 +319,7 @@ namespace DevExpress.XtraEditors
         protected override void OnButtonClick(EditorButton button)
         {
             base.OnButtonClick(button);
-            if (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown) ShowPopup();
+            if (IsDropDownKind(button.Kind)) ShowPopup();
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
