@@ -10,6 +10,7 @@ using DRAVOLIA.Fee.Common;
 using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.Log;
 using DRAVOLIA.Fee.IBusiness.Log;
+using DRAVOLIA.Fee.IBusiness.DataBase;
 using arvato.WebFrame.Infrastructure.Data.LogData;
 using DRAVOLIA.Fee.ReceivableManagement.FormsAndControls;
 using Newtonsoft.Json.Linq;
@@ -51,6 +52,9 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 
         private readonly Lazy<ILogMessageSendBusiness> _logMessageSend = arvato.WebFrame.Infrastructure.Unity.ServiceFactory.GetLazyService<ILogMessageSendBusiness>();
         private readonly Lazy<ILogMessageSendInfoBusiness> _logMessageSendInfo = arvato.WebFrame.Infrastructure.Unity.ServiceFactory.GetLazyService<ILogMessageSendInfoBusiness>();
+        private readonly Lazy<IReceivableMainBusiness> _receivableMain = arvato.WebFrame.Infrastructure.Unity.ServiceFactory.GetLazyService<IReceivableMainBusiness>();
+        private readonly Lazy<IHouseInfoBusiness> _houseInfo = arvato.WebFrame.Infrastructure.Unity.ServiceFactory.GetLazyService<IHouseInfoBusiness>();
+        private readonly Lazy<IOwnerHouseBusiness> _ownerHouse = arvato.WebFrame.Infrastructure.Unity.ServiceFactory.GetLazyService<IOwnerHouseBusiness>();
         public UrgePayment()
         {
             InitializeComponent();
@@ -77,7 +81,16 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 SortIndex = 0,
                 Click = (sender, e) =>
                 {
-
+                    // 短信: one message a bill, to the contact phone of the bill's house.
+                    if (checkEdit2.Checked)
+                        BatchPushVillages(billIDs.Select(id => _receivableMain.Value.GetDtoById(id)).Select(bill => new MessageInfo_SetSMS
+                        {
+                            BillId = bill.ID,
+                            HouseCode = _houseInfo.Value.GetDtoById(bill.HouseId).HouseCode,
+                            ContactPhone = _ownerHouse.Value.GetOwnerNameByHouseId(bill.HouseId.Value)?.OwnerTelNo,
+                            Content = memoEdit1.Text
+                        }).ToList());
+                    DialogResult = DialogResult.OK;
                 }
             }
                );
@@ -107,7 +120,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
             lms.RequestTime = DateTime.Now;
             lms.TotalCount = MessageInfo_SetSMSs.Count();
             // The batch header is saved first so its ID exists for the detail rows created below.
-            _logMessageSend.Value.Create(lms);
+            lms = _logMessageSend.Value.Create(lms);
 
             int okCount = 0;
             int ngCount = 0;
@@ -143,7 +156,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 {
                     // Rows are matched on bill ID and batch ID, so each bill is expected only once
                     // per batch.
-                    LogMessageSendInfo lmsi = _logMessageSendInfo.Value.AllNotDeleted().Where(x => x.BillID == VillagePushModel.BillId && x.LogMessageSend.ID == lms.ID).FirstOrDefault();
+                    LogMessageSendInfo lmsi = _logMessageSendInfo.Value.AllNotDeleted().Where(x => x.BillID == VillagePushModel.BillId && x.LogMessageSendID == lms.ID).FirstOrDefault();
                     lmsi.SendStatus = (long)LogSendType.Success;
                     lmsi.FailCount = 0;
                 }
@@ -161,7 +174,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
             {
                 foreach (MessageInfo_SetSMS VillagePushModel in MessageInfo_SetSMSs)
                 {
-                    LogMessageSendInfo lmsi = _logMessageSendInfo.Value.AllNotDeleted().Where(x => x.BillID == VillagePushModel.BillId && x.LogMessageSend.ID == lms.ID).FirstOrDefault();
+                    LogMessageSendInfo lmsi = _logMessageSendInfo.Value.AllNotDeleted().Where(x => x.BillID == VillagePushModel.BillId && x.LogMessageSendID == lms.ID).FirstOrDefault();
                     lmsi.SendStatus = (long)LogSendType.Fail;
                     // Adds one to the fail count already held on the row.
                     lmsi.FailCount++;

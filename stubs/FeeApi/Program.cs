@@ -61,6 +61,8 @@ namespace FeeApi
                     Reply(ctx, 200, "application/json", Photos.Upload(req.QueryString, req.ContentType, raw.ToArray()));
                 else if (path.Equals("/Upload/DownloadPhotoFile", StringComparison.OrdinalIgnoreCase))
                     Reply(ctx, Photos.Download(req.QueryString) == null ? 404 : 200, "application/octet-stream", Photos.Download(req.QueryString) ?? new byte[0]);
+                else if (path.Equals("/MessageInfo/SetSMS", StringComparison.OrdinalIgnoreCase))
+                    Reply(ctx, 200, "application/json", SendSms(body));
                 else if (path.StartsWith("/records/", StringComparison.OrdinalIgnoreCase))
                     Reply(ctx, 200, "application/json", Store.Records(path.Substring(9)).ToString(Formatting.Indented));
                 else
@@ -71,6 +73,14 @@ namespace FeeApi
                 Log(path + " failed: " + ex);
                 Reply(ctx, 500, "text/plain", ex.Message);
             }
+        }
+
+        /// <summary>The SMS gateway's batch: each message is written to the log instead of being sent; ResultType 1 is success.</summary>
+        static string SendSms(string body)
+        {
+            foreach (var m in JArray.Parse(body))
+                Log("SMS to " + m["ContactPhone"] + " (house " + m["HouseCode"] + ", bill " + m["BillId"] + "): " + m["Content"]);
+            return new JObject { ["ResultType"] = 1, ["Message"] = "", ["Datas"] = new JArray() }.ToString(Formatting.None);
         }
 
         /// <summary>/{Controller}/{Action}[?query]: always HTTP 200, the outcome is in ResultCode.</summary>

@@ -159,10 +159,12 @@ namespace FeeApi
             return link == null ? null : ById("SysOrg", link["SysOrgId"]);
         }
 
+        /// <summary>The owner bound to the house (OwnerHouse), else one made of the house's owner name.</summary>
         static JToken OwnerOfHouse(Call c)
         {
             var house = ById("HouseInfo", c.Query["houseId"]);
-            return house == null || string.IsNullOrEmpty(Text(house, "OwnerName")) ? null : new JObject { ["ID"] = Guid.NewGuid(), ["OwnerName"] = house["OwnerName"] };
+            var bound = Rows("OwnerHouse").Where(x => Same(x["HouseId"], c.Query["houseId"])).Select(x => ById("Owner", x["OwnerId"])).FirstOrDefault(o => o != null);
+            return bound ?? (house == null || string.IsNullOrEmpty(Text(house, "OwnerName")) ? null : new JObject { ["ID"] = Guid.NewGuid(), ["OwnerName"] = house["OwnerName"] });
         }
 
         static JToken HouseCurrentPeriod(Call c)

@@ -17,10 +17,11 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Log
             this.ClassName = "LogMessageSendInfoBusiness";
         }
 
+        /// <summary>A record fetched before is handed back as the same object, so that Submit saves every change made to it.</summary>
         public new IQueryable<Entity.Log.LogMessageSendInfo> AllNotDeleted()
         {
-            var list = base.AllNotDeleted().ToList();
-            fetched.AddRange(list);
+            var list = base.AllNotDeleted().Select(x => fetched.FirstOrDefault(f => f.ID == x.ID) ?? x).ToList();
+            fetched.AddRange(list.Except(fetched).ToList());
             return list.AsQueryable();
         }
 
