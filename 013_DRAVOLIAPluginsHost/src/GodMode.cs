@@ -35,11 +35,21 @@ namespace DRAVOLIA.Plugins.Host
             ((FormHost)HttpRuntime.Cache.Get("FormHost")).OpenPlugin(lb_Plugins.SelectedItem.ToString());
         }
 
-        protected override void OnFormClosing(FormClosingEventArgs e)
+        /// <summary>
+        /// The close message hides the window and gives the keyboard back to FormHost, which keeps this window and shows it
+        /// again (Ctrl+Alt+F7). It is taken here, before the form's own handling, which under Mono drops the close of a window
+        /// while another, modal one (FormHost) is active.
+        /// </summary>
+        protected override void WndProc(ref Message m)
         {
-            // FormHost keeps this window and shows it again.
-            e.Cancel = true;
-            Hide();
+            const int WM_CLOSE = 0x10;
+            if (m.Msg == WM_CLOSE)
+            {
+                Hide();
+                ((FormHost)HttpRuntime.Cache.Get("FormHost")).Focus();
+                return;
+            }
+            base.WndProc(ref m);
         }
     }
 }

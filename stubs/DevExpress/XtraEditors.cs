@@ -343,6 +343,8 @@ namespace DevExpress.XtraEditors
             if (content == null) return;
             if (host == null || host.Control != content)
             {
+                // The pop-up of an earlier content goes with it: a window left to the finalizer crashes Mono.
+                dropDown?.Dispose();
                 host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty };
                 dropDown.Items.Add(host);
@@ -356,6 +358,12 @@ namespace DevExpress.XtraEditors
         public void ClosePopup()
         {
             if (IsPopupOpen) dropDown.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) dropDown?.Dispose();
+            base.Dispose(disposing);
         }
 
         /// <summary>With the text editor hidden a pop-up editor still shows its value, which only the pop-up changes.</summary>
