@@ -61,6 +61,8 @@ namespace FeeApi
                     Reply(ctx, 200, "application/json", Photos.Upload(req.QueryString, req.ContentType, raw.ToArray()));
                 else if (path.Equals("/Upload/DownloadPhotoFile", StringComparison.OrdinalIgnoreCase))
                     Reply(ctx, Photos.Download(req.QueryString) == null ? 404 : 200, "application/octet-stream", Photos.Download(req.QueryString) ?? new byte[0]);
+                else if (path.Equals("/Upload/DownloadExportDataFile", StringComparison.OrdinalIgnoreCase))
+                    Reply(ctx, Rules.ExportFile(req.QueryString["fileName"]) == null ? 404 : 200, "application/octet-stream", Rules.ExportFile(req.QueryString["fileName"]) ?? new byte[0]);
                 else if (path.Equals("/MessageInfo/SetSMS", StringComparison.OrdinalIgnoreCase))
                     Reply(ctx, 200, "application/json", SendSms(body));
                 else if (path.StartsWith("/records/", StringComparison.OrdinalIgnoreCase))

@@ -3,8 +3,10 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
+using NPOI.XSSF.UserModel;
 
 namespace FeeApi
 {
@@ -190,15 +192,66 @@ namespace FeeApi
             return model;
         }
 
-        /// <summary>Income records matching the posted model: village, building, house, payer, cashier, method, dates, periods, channel.</summary>
-        static JToken Incomes(Call c)
+        /// <summary>Income records matching a model: village, building, house, payer, cashier, method, dates, periods, channel.</summary>
+        static IEnumerable<JObject> IncomeRows(JObject m)
         {
-            var m = Posted(c);
-            var rows = Rows("IncomeInfo").Select(IncomeModel).Where(x => Is(x, "VillageID", Filter(m, "VillageID")) && Is(x, "BuildingID", Filter(m, "BuildingID"))
+            return Rows("IncomeInfo").Select(IncomeModel).Where(x => Is(x, "VillageID", Filter(m, "VillageID")) && Is(x, "BuildingID", Filter(m, "BuildingID"))
                 && Contains(x, "HouseNO", Filter(m, "HouseNO")) && Contains(x, "Payer", Filter(m, "Payer")) && Contains(x, "Cashier", Filter(m, "Cashier"))
                 && Is(x, "PaymentMethodID", Filter(m, "PaymentMethodID")) && Is(x, "DataSource", Filter(m, "DataSource"))
                 && InDates(x["AmountDate"], Filter(m, "StartTime"), Filter(m, "EndTime")) && InPeriods(Text(x, "CostPeriod"), Filter(m, "CostPeriod"), Filter(m, "EndCostPeriod")));
-            return Page(c, rows, "AmountDate");
+        }
+
+        /// <summary>Income records matching the posted model, paged.</summary>
+        static JToken Incomes(Call c)
+        {
+            return Page(c, IncomeRows(Posted(c)), "AmountDate");
+        }
+
+        static readonly Dictionary<string, byte[]> ExportFiles = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// All income records matching the posted model (the model itself is the body), newest first, as an .xlsx workbook with the
+        /// list's captions and fields; the channel and date as the list shows them. The workbook is kept in memory under the name answered.
+        /// </summary>
+        static JToken ExportIncomes(Call c)
+        {
+            string[] captions = { "社区名称", "楼栋名称", "房号", "金额(元)", "支付渠道", "支付方式", "缴费人", "收款人", "收款时间", "费用期间", "备注" };
+            string[] fields = { "VilliageNO", "BuildingNO", "HouseNO", "TotalAmount", "PayMentChannel", "PaymentMethod", "Payer", "Cashier", "AmountDate", "CostPeriod", "Remark" };
+            string[] channels = { "线下收费", "社商云", "OCRM", "EAS", "线上缴费（APP）", "线上缴费（小程序）" };
+            var book = new XSSFWorkbook();
+            var sheet = book.CreateSheet("缴费信息");
+            var head = sheet.CreateRow(0);
+            for (int i = 0; i < captions.Length; i++)
+                head.CreateCell(i).SetCellValue(captions[i]);
+            foreach (var x in IncomeRows((c.Body as JObject) ?? new JObject()).OrderByDescending(x => (DateTime?)x["AmountDate"] ?? DateTime.MinValue))
+            {
+                int? source = (int?)x["DataSource"];
+                if (source != null)
+                    x["PayMentChannel"] = channels.ElementAtOrDefault(source.Value) ?? source.ToString();
+                x["AmountDate"] = ((DateTime?)x["AmountDate"])?.ToString("yyyy-MM-dd HH:mm:ss");
+                var row = sheet.CreateRow(sheet.LastRowNum + 1);
+                for (int i = 0; i < fields.Length; i++)
+                {
+                    if (x[fields[i]]?.Type == JTokenType.Float || x[fields[i]]?.Type == JTokenType.Integer)
+                        row.CreateCell(i).SetCellValue((double)x[fields[i]]);
+                    else
+                        row.CreateCell(i).SetCellValue((string)x[fields[i]] ?? "");
+                }
+            }
+            string name = "IncomeInfo" + Guid.NewGuid().ToString("N") + ".xlsx";
+            var stream = new MemoryStream();
+            book.Write(stream);
+            lock (ExportFiles)
+                ExportFiles[name] = stream.ToArray();
+            return name;
+        }
+
+        /// <summary>GET /Upload/DownloadExportDataFile?fileName=..: a kept export workbook, or null.</summary>
+        public static byte[] ExportFile(string name)
+        {
+            byte[] file;
+            lock (ExportFiles)
+                return ExportFiles.TryGetValue(name ?? "", out file) ? file : null;
         }
 
         static IEnumerable<JObject> PaymentsOf(JToken incomeId)

@@ -109,6 +109,7 @@ namespace FeeApi
             ["ForegiftInfo/CreateForegiftInfoFromTempChargeInfo"] = ForegiftFromTempCharge,
             ["PrepayIn/CreatePrepaymentInAbjustFormTempChargeInfo"] = PrepayInFromTempCharge,
             ["IncomeInfo/GetDataSource"] = Incomes,
+            ["IncomeInfo/GetExportDataSourceByServer"] = ExportIncomes,
             ["IncomeInfo/GetPrintDataSource"] = IncomeReceipt,
             ["IncomeInfo/GetDataSourceCorrectionList"] = IncomeLines,
             ["IncomeInfo/GetDataSourceDeposit"] = IncomeLines,
