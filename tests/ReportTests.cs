@@ -233,7 +233,9 @@ namespace FeeProgram.Tests
                 Assert.Equal(new[] { "请先输入费用期间！" }, Messages(() => DoWork(screen)));
                 ((Control)Field(screen, "txtCostPeriod")).Text = "202406";
                 DoWork(screen);
-                Assert.Equal(new[] { "总合计", "", "5000", "2000", "3000" }, Shown(Pivot(screen, "pivotGridControl1")).Last());
+                var rows = Shown(Pivot(screen, "pivotGridControl1"));
+                Assert.Equal(new[] { "阳光花园", "装修押金", "5000", "2000", "3000" }, rows[1]);
+                Assert.Equal(new[] { "总合计", "", "5000", "2000", "3000" }, rows.Last());
             });
         }
 

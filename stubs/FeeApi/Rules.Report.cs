@@ -43,6 +43,31 @@ namespace FeeApi
             return new JArray(rows);
         }
 
+        /// <summary>A community's deposit summary rows, with the names of their community and deposit item.</summary>
+        static JToken VillageForegifts(Call c)
+        {
+            return new JArray(Report(c, "VillagForegiftSummary").Select(r => new JObject((JObject)r)
+                { ["VillageName"] = Name("Village", r["VillageID"], "VillageName"), ["ItemName"] = Name("ChargItem", r["ChargeItemID"], "ItemName") }));
+        }
+
+        /// <summary>
+        /// A community's deposit summary of a period counted again from its deposits (ForegiftInfo), one row per deposit item in place of
+        /// the period's rows: received, the deposits taken up to the period (CostPeriod); returned, those of them refunded up to it
+        /// (ReturnValue in ReturnCostPeriod). So the balance, received less returned, is the last period's balance carried over plus
+        /// the period's deposits less its refunds.
+        /// </summary>
+        static JToken CountVillageForegifts(Call c)
+        {
+            string village = (string)c.Field("VillageID"), period = (string)c.Field("CostPeriod");
+            Func<JObject, string, bool> byPeriod = (f, field) => Text(f, field) != null && string.CompareOrdinal(Text(f, field), period) <= 0;
+            Store.Table("VillagForegiftSummary").RemoveAll(r => Same(r["VillageID"], village) && Same(r["CostPeriod"], period));
+            foreach (var item in Rows("ForegiftInfo").Where(f => Same(f["VillageId"], village) && byPeriod(f, "CostPeriod")).GroupBy(f => Text(f, "ItemId")))
+                Store.Save("VillagForegiftSummary", new JObject { ["VillageID"] = village, ["ChargeItemID"] = item.Key, ["CostPeriod"] = period, ["IsSnapshot"] = false,
+                    ["CompletedTime"] = DateTime.Now, ["ReceiveForegiftFee"] = item.Sum(f => (decimal?)f["ForegiftValue"] ?? 0),
+                    ["ReturnForegiftFee"] = item.Where(f => (bool?)f["ReturnStatus"] == true && byPeriod(f, "ReturnCostPeriod")).Sum(f => (decimal?)f["ReturnValue"] ?? 0) });
+            return true;
+        }
+
         /// <summary>The cost periods of the villages as items: ID, the period as Name, the current one IsUsing.</summary>
         static JToken Periods(IEnumerable<JToken> villageIds)
         {

@@ -247,24 +247,29 @@ namespace DRAVOLIA.Fee.Entity.Report
         [JsonIgnore]
         public virtual DRAVOLIA.Fee.Entity.DataBase.ChargItem ChargItem { get; set; }
 
+        private string itemName, villageName;
+
         [NotMapped]
         public string ItemName
         {
             get
             {
-                // Returns empty text rather than null when the navigation is not loaded. The
-                // navigations are JsonIgnore, but this and VillageName are serialized, so
-                // serializing may read the virtual navigation and load the related row.
-                return this.ChargItem == null ? "" : this.ChargItem.ItemName;
+                // When the navigation is not loaded (a row read from JSON), the name read with
+                // the row is returned, else empty text. The navigations are JsonIgnore, but this
+                // and VillageName are serialized, so serializing may read the virtual navigation
+                // and load the related row.
+                return this.ChargItem == null ? itemName ?? "" : this.ChargItem.ItemName;
             }
+            set { itemName = value; }
         }
         [NotMapped]
         public string VillageName
         {
             get
             {
-                return this.Village == null ? "" : this.Village.VillageName;
+                return this.Village == null ? villageName ?? "" : this.Village.VillageName;
             }
+            set { villageName = value; }
         }
     }
 
