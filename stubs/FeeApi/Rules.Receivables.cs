@@ -504,7 +504,7 @@ namespace FeeApi
         static JToken TempChargeFromTempCharge(Call c)
         {
             var created = Store.Save("TempCharge", (JObject)c.Field("tempChargeInfo"));
-            Adjusted(c.Field("tempChargeInfomodel"), "4-4", "TemporaryChageId", created);
+            Adjusted("TempCharge", c.Field("tempChargeInfomodel"), "4-4", "TemporaryChageId", created);
             return created;
         }
 
@@ -512,7 +512,7 @@ namespace FeeApi
         static JToken ForegiftFromTempCharge(Call c)
         {
             var created = Store.Save("ForegiftInfo", (JObject)c.Field("_foregiftInfo"));
-            Adjusted(c.Field("_tempChargeInfomodel"), "4-3", "ForegiftId", created);
+            Adjusted("TempCharge", c.Field("_tempChargeInfomodel"), "4-3", "ForegiftId", created);
             return created;
         }
 
@@ -521,7 +521,7 @@ namespace FeeApi
         {
             var first = PrepayMonths((JObject)c.Field("_prepayInModel"), "4-2", "TemporaryChageId", c.Field("_tempChargeInfomodel")?["ID"]).FirstOrDefault();
             if (first != null)
-                Adjusted(c.Field("_tempChargeInfomodel"), "4-2", "PrePayId", first);
+                Adjusted("TempCharge", c.Field("_tempChargeInfomodel"), "4-2", "PrePayId", first);
             return first;
         }
 
@@ -580,10 +580,10 @@ namespace FeeApi
             return Store.Save("PrepayOut", refund);
         }
 
-        /// <summary>Marks the temporary charge an adjustment came from: adjusted, its code, and the record it became.</summary>
-        static void Adjusted(JToken source, string code, string field, JObject created)
+        /// <summary>Marks the record (a temporary charge or a deposit) an adjustment came from: adjusted, its code, and the record it became.</summary>
+        static void Adjusted(string table, JToken source, string code, string field, JObject created)
         {
-            var charge = ById("TempCharge", source?["ID"]);
+            var charge = ById(table, source?["ID"]);
             if (charge == null)
                 return;
             charge["IsCreateNew"] = "F";
@@ -843,7 +843,34 @@ namespace FeeApi
         static JToken PayFromTempCharge(Call c)
         {
             var income = PayLines(c);
-            Adjusted(c.Field("_tempChargeInfomodel"), "4-1", "RealIncomId", income);
+            Adjusted("TempCharge", c.Field("_tempChargeInfomodel"), "4-1", "RealIncomId", income);
+            return income;
+        }
+
+        /// <summary>
+        /// A deposit (?ForegiftId) adjusted into receivables: their payment, the rest (_YuShouAmt) prepaid as the prepay settings
+        /// (_dictAbjustPrepayInfo) say, one prepayment month (the next one) per item with an amount, and the deposit marked as having
+        /// become the payment. Refused when the deposit is missing or adjusted already, or the payment and the rest do not make up the
+        /// deposit, or the settings not the rest.
+        /// </summary>
+        static JToken PayFromForegift(Call c)
+        {
+            var deposit = ById("ForegiftInfo", c.Query["ForegiftId"]);
+            decimal rest = (decimal?)c.Field("_YuShouAmt") ?? 0;
+            var settings = ((c.Field("_dictAbjustPrepayInfo") as JObject)?.PropertyValues().OfType<JObject>() ?? new JObject[0]).Where(x => ((decimal?)x["feee"] ?? 0) > 0).ToList();
+            if (deposit == null || Text(deposit, "IsAbjust") == "是")
+                throw new Refusal("押金记录不存在或已调整！");
+            if (decimal.Parse(c.Query["AllArrears"] ?? "0", CultureInfo.InvariantCulture) + rest != (decimal)deposit["ForegiftValue"] || settings.Sum(x => (decimal)x["feee"]) != rest)
+                throw new Refusal("缴费金额与转预收金额之和必须等于押金金额！");
+            var income = PayLines(c);
+            var month = DateTime.Now.AddMonths(1);
+            foreach (var s in settings)
+                PrepayMonths(new JObject
+                {
+                    ["HouseId"] = deposit["HouseId"], ["ItemId"] = s["itemId"], ["Year"] = month.Year, ["Periods"] = new JArray(month.ToString("yyyyMM")), ["Fee"] = new JArray(s["feee"]),
+                    ["PaymentMode"] = c.Query["id"], ["OperatorID"] = c.Field("sysUser")?["ID"], ["Payee"] = c.Field("sysUser")?["LoginName"], ["Note"] = c.Query["payRemark"],
+                }, "3-2", "ForegiftId", deposit["ID"]);
+            Adjusted("ForegiftInfo", deposit, c.Query["Abjust_Str"], "RealIncomId", income);
             return income;
         }
 

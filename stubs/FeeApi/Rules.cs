@@ -161,6 +161,7 @@ namespace FeeApi
             ["PaymentHistory/CreatePaymentList"] = PayLines,
             ["PaymentHistory/CreatePaymentListThree"] = PayLines,
             ["PaymentHistory/CreatePaymentAbjustFromTempChargeInfo"] = PayFromTempCharge,
+            ["PaymentHistory/CreatePaymentAbjustFromForegiftInfo"] = PayFromForegift,
             ["PaymentHistory/GetPaymentHistoryByRealIncomeMainId"] = c => new JArray(PaymentsOf(c.Query["Id"])),
             ["PaymentHistory/GetPaymentHistoryByRealIncomeMainIdAndOtherId"] = c => new JArray(PaymentsOf(c.Query["id"]).Where(x => Same(x["ReceivableId"], c.Query["receviceNewId"]) && (c.Query["isCreateNew"] != "F" || Text(x, "IsCreateNew") != "T"))),
             ["RefundHistory/AbjustCreateBusiness"] = RefundForAdjustment,
@@ -168,6 +169,7 @@ namespace FeeApi
             ["Abjustment/isSalesOfficeVilllage"] = c => (SettingOf("SalesOfficeVillages") ?? "").Split(',').Contains(Name("Village", c.Query["villageId"], "VillageNo")),
             ["Abjustment/isSalesOfficeVilllageItemCode"] = c => (SettingOf("SalesOfficeItemCodes") ?? "").Split(',').Contains(Name("ChargItem", c.Query["itemId"], "ItemCode")),
             ["ForegiftInfo/GetVillageName"] = c => string.Join(" ", new[] { "VillageName", "BuildingName", "HouseNo" }.Select(f => Text(HouseModel(ById("HouseInfo", c.Query["houseId"]) ?? new JObject()), f))),
+            ["Abjustment/isChargItemStopByTwo"] = c => (bool?)ById("ChargItem", c.Query["id"])?["IsEnable"] == false,
             ["Abjustment/isZeroYue"] = c => (decimal?)ById("PrepayIn", c.Query["preInId"])?["RemainValue"] == 0,
             ["RefundOrder/GetIncomeInfoRefundOrderByNo"] = SlipLines("RefundOrder", "RefundOrder_No"),
         };
