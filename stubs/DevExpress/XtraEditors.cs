@@ -346,6 +346,9 @@ namespace DevExpress.XtraEditors
                 // The pop-up of an earlier content goes with it: a window left to the finalizer crashes Mono.
                 dropDown?.Dispose();
                 host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+                // Mono's host disposes its control from its finalizer too, freeing the control's drawing buffer a second
+                // time on the finalizer thread, which ends the process; the pop-up is disposed with the editor instead.
+                GC.SuppressFinalize(host);
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty };
                 dropDown.Items.Add(host);
                 dropDown.Closing += (s, e) => { var c = new CancelEventArgs(); QueryCloseUp?.Invoke(this, c); e.Cancel = c.Cancel; };
