@@ -58,10 +58,7 @@ namespace FeeProgram.Tests
 
         public BaseDataDialogTests()
         {
-            HttpRuntime.Cache.Insert("ApiHost", server.Host, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            var user = ServiceFactory.GetService<ISysUserBusiness>().Login(new SysUser { LoginName = "admin", Password = MD5.MD5Encrypt("admin123") });
-            HttpRuntime.Cache.Insert("SysUser", user, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            HttpRuntime.Cache["FormHost"] = host;
+            server.SignIn(host);
             host.Show();
             timer.Tick += Answer;
             timer.Start();
@@ -111,7 +108,7 @@ namespace FeeProgram.Tests
             Save(form, "保存");
 
             Assert.Equal(new[] { "已有主要联系人，新增失败！", "主要联系人和产权人只能有一个人，新增失败！" }, messages);
-            var added = Records("OwnerHouse").Single(x => (string)x["OwnerId"] == "00000051-0000-0000-0000-000000000003");
+            var added = server.Records("OwnerHouse").Single(x => (string)x["OwnerId"] == "00000051-0000-0000-0000-000000000003");
             Assert.Equal(new object[] { House101.ToString(), 0L, 0L, "0000000a-0000-0000-0000-000000000803" },
                 new object[] { (string)added["HouseId"], (long)added["ContactFlag"], (long)added["IsGo"], (string)added["OwnerNature"] });
         }
@@ -137,8 +134,8 @@ namespace FeeProgram.Tests
             meter.Operators[0].Button.PerformClick();
 
             Assert.Equal(new[] { "同一个社区下,仪表编号不能重复！", "仪表基本信息保存成功！" }, messages);
-            var id = (string)Records("InstrumentInfo").Single(x => (string)x["InstNo"] == "SB-0009")["ID"];
-            var charge = Records("InstChargeItem").Single();
+            var id = (string)server.Records("InstrumentInfo").Single(x => (string)x["InstNo"] == "SB-0009")["ID"];
+            var charge = server.Records("InstChargeItem").Single();
             Assert.Equal(new object[] { id, "00000011-0000-0000-0000-000000000003", new DateTime(2025, 1, 15), new DateTime(2025, 2, 14) },
                 new object[] { (string)charge["InstId"], (string)charge["StandardId"], ((DateTime)charge["ChargStartDate"]).Date, ((DateTime)charge["CycleEndDate"]).Date });
             Assert.Equal(new[] { "水费" }, Rows<HouseChargeItemModel>(meter, "grid_instItem").Select(x => x.ChargeItemName));
@@ -146,7 +143,7 @@ namespace FeeProgram.Tests
             var bind = Open(new FrmAddHouseInstrument(false, House102));
             Select(bind, null, Rows<InstrumentModel>(bind, null).FindIndex(x => x.InstNumber == "SB-0009"));
             Save(bind, "保存");
-            var bound = Records("HouseInstInfo").Single();
+            var bound = server.Records("HouseInstInfo").Single();
             Assert.Equal(new[] { House102.ToString(), id }, new[] { (string)bound["HouseId"], (string)bound["InstId"] });
         }
 
@@ -172,7 +169,7 @@ namespace FeeProgram.Tests
 
             Assert.Equal(new[] { "请选择收费项目!", "此房产已存在托收协议!" }, messages);
             Assert.True(committed);
-            var saved = Records("CollectionAgreement").Single(x => (string)x["HouseId"] == House102.ToString());
+            var saved = server.Records("CollectionAgreement").Single(x => (string)x["HouseId"] == House102.ToString());
             Assert.Equal(new[] { Property.ToString(), Water.ToString() }, saved["ItemIds"].Select(x => (string)x));
 
             var edit = Open(new FrmCollectionAgreement((Guid)saved["ID"], null));
@@ -194,7 +191,7 @@ namespace FeeProgram.Tests
             Save(form, "保存");
 
             Assert.Equal(new[] { "财务科目名称不能为空!" }, messages);
-            Assert.Equal(new[] { Property.ToString(), Water.ToString() }, Records("FinancialSubjectInfo").Where(x => (string)x["FinancialSubjectId"] == subject.ToString()).Select(x => (string)x["ChargItemId"]).OrderBy(x => x));
+            Assert.Equal(new[] { Property.ToString(), Water.ToString() }, server.Records("FinancialSubjectInfo").Where(x => (string)x["FinancialSubjectId"] == subject.ToString()).Select(x => (string)x["ChargItemId"]).OrderBy(x => x));
             Assert.Equal("主营业务收入", ServiceFactory.GetService<IFinancialSubjectBusiness>().GetDtoById(subject).FinancialSubjectName);
         }
 
@@ -215,8 +212,8 @@ namespace FeeProgram.Tests
             Save(form, "下一步");
 
             Assert.Equal(new[] { "模版名称已存在!", "模版新建成功！" }, messages);
-            var template = Records("PrintInfo").Single(x => (string)x["Name"] == "缴费通知");
-            var code = Records("PrintXYInfo").Single(x => (string)x["PrintId"] == (string)template["ID"] && (string)x["Name"] == "房间代码");
+            var template = server.Records("PrintInfo").Single(x => (string)x["Name"] == "缴费通知");
+            var code = server.Records("PrintXYInfo").Single(x => (string)x["PrintId"] == (string)template["ID"] && (string)x["Name"] == "房间代码");
             Assert.Equal(new[] { 50, 60 }, new[] { (int)code["X"], (int)code["Y"] });
         }
 
@@ -259,12 +256,6 @@ namespace FeeProgram.Tests
         }
 
         /// <summary>The records FeeApi holds now for the controller.</summary>
-        private JArray Records(string controller)
-        {
-            using (var client = new WebClient { Encoding = Encoding.UTF8 })
-                return JArray.Parse(client.DownloadString("http://" + server.Host + "/records/" + controller));
-        }
-
         private static void Pick(ComboBoxEdit box, string name)
         {
             box.SelectedItem = box.Properties.Items.Cast<DicItem>().Single(x => x.Name == name);

@@ -35,10 +35,7 @@ namespace FeeProgram.Tests
         public BaseDataTests(FeeApiServer server)
         {
             this.server = server;
-            HttpRuntime.Cache.Insert("ApiHost", server.Host, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            var user = ServiceFactory.GetService<ISysUserBusiness>().Login(new SysUser { LoginName = "admin", Password = MD5.MD5Encrypt("admin123") });
-            HttpRuntime.Cache.Insert("SysUser", user, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            HttpRuntime.Cache["FormHost"] = host;
+            server.SignIn(host);
             host.Show();
             screen = (StandardSettingManagement)ServiceFactory.GetService<IPlugin>("StandardSettingPlugin").PluginControls().UserControlContainer;
             host.Controls.Add(screen);
@@ -106,7 +103,7 @@ namespace FeeProgram.Tests
                 Assert.Equal(2, messages.Count);
                 Assert.Contains("‘水费’-》‘水费3.2元’", messages[0]);
                 Assert.Equal("此设置请求已提交服务器,请等待！", messages[1]);
-                var stored = Records("HouseChargeItemInfo").Where(x => (string)x["ItemId"] == Water).ToList();
+                var stored = server.Records("HouseChargeItemInfo").Where(x => (string)x["ItemId"] == Water).ToList();
                 Assert.Equal(Shown.Take(2).Select(h => h.HouseId.ToString()).OrderBy(x => x), stored.Select(x => (string)x["HouseId"]).OrderBy(x => x));
                 Assert.All(stored, x => Assert.Equal("00000011-0000-0000-0000-000000000006", (string)x["StandardId"]));
                 Assert.True(replied.Wait(10000));
@@ -129,11 +126,11 @@ namespace FeeProgram.Tests
             Assert.Equal(new[] { "请选择至少1项进行批量设置！" }, Answering(Click));
 
             Select(0);
-            int stored = Records("HouseChargeItemInfo").Count;
+            int stored = server.Records("HouseChargeItemInfo").Count;
             var messages = Answering(Click);
             Assert.Equal(2, messages.Count);
             Assert.Equal("无法连接消息服务器！", messages[1]);
-            Assert.Equal(stored, Records("HouseChargeItemInfo").Count);
+            Assert.Equal(stored, server.Records("HouseChargeItemInfo").Count);
         }
 
         private void Click()
@@ -190,12 +187,6 @@ namespace FeeProgram.Tests
                 body.Write("userName=" + user + "&password=" + password);
             login.GetResponse().Close();
             return new HubConnection("http://" + server.Host) { CookieContainer = cookies };
-        }
-
-        private JArray Records(string controller)
-        {
-            using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
-                return JArray.Parse(web.DownloadString("http://" + server.Host + "/records/" + controller));
         }
     }
 }

@@ -39,10 +39,7 @@ namespace FeeProgram.Tests
 
         public CommissionTests()
         {
-            HttpRuntime.Cache.Insert("ApiHost", server.Host, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            var user = ServiceFactory.GetService<ISysUserBusiness>().Login(new SysUser { LoginName = "admin", Password = MD5.MD5Encrypt("admin123") });
-            HttpRuntime.Cache.Insert("SysUser", user, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            HttpRuntime.Cache["FormHost"] = host;
+            server.SignIn(host);
         }
 
         public void Dispose()

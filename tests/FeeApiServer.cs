@@ -1,11 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Web;
 using System.Web.Caching;
+using System.Windows.Forms;
+using arvato.WebFrame.Infrastructure.Unity;
+using arvato.WebFrame.Infrastructure.Util;
+using DRAVOLIA.Fee.Entity.System;
+using DRAVOLIA.Fee.IBusiness.System;
+using Newtonsoft.Json.Linq;
 
 namespace FeeProgram.Tests
 {
@@ -33,6 +41,22 @@ namespace FeeProgram.Tests
                 catch (SocketException) { Thread.Sleep(100); }
             }
             HttpRuntime.Cache.Insert("ApiHost", Host, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
+        }
+
+        /// <summary>Points the client at this server, logs in as admin and makes the host the program's FormHost.</summary>
+        public void SignIn(Form host)
+        {
+            HttpRuntime.Cache.Insert("ApiHost", Host, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
+            var user = ServiceFactory.GetService<ISysUserBusiness>().Login(new SysUser { LoginName = "admin", Password = MD5.MD5Encrypt("admin123") });
+            HttpRuntime.Cache.Insert("SysUser", user, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
+            HttpRuntime.Cache["FormHost"] = host;
+        }
+
+        /// <summary>What the server stores under one controller (its /records page).</summary>
+        public List<JObject> Records(string controller)
+        {
+            using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                return JArray.Parse(web.DownloadString("http://" + Host + "/records/" + controller)).Cast<JObject>().ToList();
         }
 
         public void Dispose()

@@ -46,10 +46,7 @@ namespace FeeProgram.Tests
         public ReceivablesTests(FeeApiServer server)
         {
             this.server = server;
-            HttpRuntime.Cache.Insert("ApiHost", server.Host, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            var user = ServiceFactory.GetService<ISysUserBusiness>().Login(new SysUser { LoginName = "admin", Password = MD5.MD5Encrypt("admin123") });
-            HttpRuntime.Cache.Insert("SysUser", user, null, Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);
-            HttpRuntime.Cache["FormHost"] = host;
+            server.SignIn(host);
             host.Show();
         }
 
@@ -298,8 +295,7 @@ namespace FeeProgram.Tests
 
         private List<JObject> Records(string controller)
         {
-            using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
-                return JArray.Parse(web.DownloadString("http://" + server.Host + "/records/" + controller)).Cast<JObject>().Where(x => (bool?)x["GcFlag"] != true).ToList();
+            return server.Records(controller).Where(x => (bool?)x["GcFlag"] != true).ToList();
         }
 
         private static void Select(Control owner, int row)
