@@ -77,7 +77,7 @@ namespace DRAVOLIA.Fee.CommissionSystem.FormsAndControls
                     SortIndex = 0,
                     Click = (sender, e) =>
                     {
-                        Guid _villageId = (Guid)this.cboVillage.EditValue;
+                        Guid _villageId = this.cboVillage.EditValue == null ? Guid.Empty : (Guid)this.cboVillage.EditValue;
                         Guid _itemId = (Guid)this.cboItem.EditValue;
                         string _year = this.txt_Year.Text.Trim();
                         int _yearNum;
