@@ -369,14 +369,15 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
         }
 
         /// <summary>
-        /// The top-level nodes themselves are never added to this list; only their descendants are
-        /// collected. So provinces are not found by SetSelected or SetChecked.
+        /// The top-level nodes and all their descendants are collected. So provinces are found by
+        /// SetSelected and SetChecked as well.
         /// </summary>
         public List<TreeListNode> GetAllNode()
         {
             List<TreeListNode> list = new List<TreeListNode>();
             foreach (TreeListNode node in this.treeList.Nodes)
             {
+                list.Add(node);
                 GetChildNodes(node, list);
             }
             return list;
