@@ -405,11 +405,11 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
         /// <returns></returns>
         public List<TreeListNode> GetAllNode()
         {
-            // Only descendants of the top-level nodes are collected; the roots themselves are not
-            // added, so they can never be found by id here.
+            // The top-level nodes and all their descendants are collected.
             List<TreeListNode> nodes = new List<TreeListNode>();
             foreach (TreeListNode treeListNode in treeList.Nodes)
             {
+                nodes.Add(treeListNode);
                 GetChildNodes(treeListNode, nodes);
             }
             return nodes;
