@@ -45,9 +45,8 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
 
         public void SetSelected(Guid id)
         {
-            // Matches on the string form of the ID. GetAllNode leaves out top-level nodes, so a
-            // root ID finds no tree node here, although it can still be found in the data list
-            // below.
+            // Matches on the string form of the ID. GetAllNode covers every node in the tree,
+            // top-level nodes included.
             TreeListNode n = GetAllNode().FirstOrDefault(x => x.GetValue("ID").ToString() == id.ToString());
             // The data list and the tree nodes are looked up separately. Text and value are set
             // from the list even when no visible node matched.
@@ -420,8 +419,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
         }
 
         /// <summary>
-        /// Collects only the descendants of the top-level nodes, depth first. The roots themselves
-        /// are never added.
+        /// Collects every node, each top-level node followed by its descendants, depth first.
         /// </summary>
         public List<TreeListNode> GetAllNode()
         {
@@ -429,6 +427,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
 
             foreach (TreeListNode node in treeList.Nodes)
             {
+                listData.Add(node);
                 GetChildNodes(node, listData);
             }
 
