@@ -63,9 +63,9 @@ namespace DRAVOLIA.Fee.Common
                 return Convert.ToBase64String(ms.GetBuffer(), 0, (int)ms.Length);
             }
             catch
-            {//加密出错 返回原文
+            {//加密出错 抛出异常
 
-                return str;
+                throw;
 
 
             }
