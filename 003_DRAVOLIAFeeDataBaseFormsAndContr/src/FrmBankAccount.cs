@@ -258,7 +258,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
         {
             // flag 1 lists only offices already assigned, flag 0 lists all. An existing office is
             // shown from the smaller list and locked in NewVillage_Load.
-            if (!village.OrgID.HasValue)
+            if (village == null || !village.OrgID.HasValue)
             {
                 BindTreeList(0);
             }
