@@ -125,6 +125,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
             {
                 XtraMessage.Show("数据库连接失败!");
                 this.Close();
+                return;
             }
             // GetHouseNo returns "display text,house Guid". The second part goes through
             // Guid.Parse, which throws if it is missing or malformed.
@@ -168,6 +169,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
             {
                 XtraMessage.Show("数据库连接失败!");
                 this.Close();
+                return;
             }
             var houseInfoStr = _foregiftInfoBusiness.Value.GetHouseNo(collectionAgreementInfo.HouseId);
             if (!string.IsNullOrWhiteSpace(houseInfoStr))
