@@ -380,7 +380,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
 
         private void tlst_org_EditValueChanged(object sender, EventArgs e)
         {
-            var str1 = tlst_org.EditValue.ToString();
+            var str1 = tlst_org.EditValue == null ? null : tlst_org.EditValue.ToString();
             if (string.IsNullOrEmpty(str1))
             {
                 return;
