@@ -156,7 +156,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage
         void cb_Standard_SelectedIndexChanged(object sender, EventArgs e)
         {
             var selectCb_StandardDicItem = cb_Standard.SelectedItem as DicItem;
-            if (selectCb_StandardDicItem != null)
+            if (selectCb_StandardDicItem != null && selectCb_StandardDicItem.ID.HasValue)
             {
                 var itemID = selectCb_StandardDicItem.ID.Value;
                 if (itemID != Guid.Empty)
