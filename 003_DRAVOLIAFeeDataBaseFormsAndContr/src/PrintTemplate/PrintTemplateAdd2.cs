@@ -115,6 +115,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
                 }
             }
 
+            string createdId = null;
             base.Operators.Add(new Operator {
                 Name = "保存",
                 Icon = null,
@@ -156,8 +157,8 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
                     {
                         // The template is created before the upload because the upload carries its
                         // new ID. A failed upload returns with the record already saved and this
-                        // dialog still open.
-                        var info = _business.Value.CreateInfo(printModel);
+                        // dialog still open; a retry reuses that record and only uploads again.
+                        if (createdId == null) createdId = _business.Value.CreateInfo(printModel).ID.ToString();
                         if (!string.IsNullOrEmpty(printModel.printInfo.ImgPath))
                         {
                             using (var httpClient = new HttpClient())
@@ -169,7 +170,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls.PrintTemplate
                                     var dataHasList = new List<ByteArrayContent>();
                                     // Part "1" carries the new template ID as UTF-8 text. The file
                                     // part carries the image bytes and file name.
-                                    var dataStringContent = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(info.ID.ToString()));
+                                    var dataStringContent = new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(createdId));
                                     dataStringContent.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("attachment") { Name = "1" };
                                     dataHasList.Add(dataStringContent);
 
