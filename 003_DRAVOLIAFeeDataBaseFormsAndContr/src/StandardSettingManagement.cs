@@ -292,15 +292,22 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
                                     // Wait() blocks the UI thread until the connection is up, so
                                     // the server's background reply can reach this client.
                                     // CreateLists is called only after that wait returns. If Start
-                                    // fails, Wait throws an AggregateException, which nothing here
-                                    // catches.
+                                    // fails, a message is shown and nothing is submitted.
                                     Task t = BriroVan.SignalR.SingnalrUtils.Connection.Start();
                                     if (t == null)
                                     {
                                         XtraMessage.Show("消息服务器启动未成功！");
                                         return;
                                     }
-                                    t.Wait();
+                                    try
+                                    {
+                                        t.Wait();
+                                    }
+                                    catch (Exception)
+                                    {
+                                        XtraMessage.Show("消息服务器启动未成功！");
+                                        return;
+                                    }
                                     this._business.Value.CreateLists(entity);
                                     XtraMessage.Show("此设置请求已提交服务器,请等待！");
                                 }
