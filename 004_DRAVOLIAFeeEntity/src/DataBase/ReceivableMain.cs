@@ -14,12 +14,10 @@ namespace DRAVOLIA.Fee.Entity.DataBase
         ISFYPushStatus, IPushStatus
     {
         /// <summary>
-        /// _decimal is static, so it is shared by every ReceivableMain in the AppDomain. Each
-        /// constructor call overwrites it, which changes the rounding of every instance that
-        /// already exists. Example: create one bill with new ReceivableMain(2) and then another
-        /// with new ReceivableMain(0); the first bill's Receivable then rounds to 0 places.
+        /// _decimal belongs to each ReceivableMain instance and is set by its constructor, so
+        /// creating another bill does not change the rounding of bills that already exist.
         /// </summary>
-        private static int _decimal = 0;
+        private int _decimal = 0;
         /// <summary>
         /// The raw amounts are kept unrounded in these fields. Rounding happens only when the
         /// properties are read, so the stored precision stays as it was set.
@@ -30,8 +28,8 @@ namespace DRAVOLIA.Fee.Entity.DataBase
         private decimal _FinanceLateFee;
         /// <summary>
         /// The parameterless constructor is also the one Entity Framework uses to create loaded
-        /// entities. Each load therefore calls CommonConfig.GetReceivableDecimal and resets the
-        /// shared precision.
+        /// entities. Each load therefore calls CommonConfig.GetReceivableDecimal and sets the
+        /// precision of the loaded instance.
         /// </summary>
         public ReceivableMain()
         {
@@ -41,8 +39,8 @@ namespace DRAVOLIA.Fee.Entity.DataBase
         }
 
         /// <summary>
-        /// This constructor sets the shared precision directly, without reading the config. The
-        /// value still applies to all instances, not just this one.
+        /// This constructor sets the precision directly, without reading the config. The
+        /// value applies to this instance only.
         /// </summary>
         public ReceivableMain(int initDecimal)
         {
