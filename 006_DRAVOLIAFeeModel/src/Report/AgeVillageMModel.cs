@@ -49,8 +49,8 @@ namespace DRAVOLIA.Fee.Model.Report
         {
             get
             {
-                // Null if any part is null, because the addition is lifted over decimal?.
-                return JanuaryArrears + FebruaryArrears + MarchArrears + AprilArrears + MayArrears + JuneArrears + JulyArrears + AugustArrears + SeptemberArrears + OctoberArrears + NovemberArrears + DecemberArrears + Above1Year + Above2Year + Above3Year + Above4Year + Above5Year + Above6Year + LateFee;
+                // A part that is null counts as zero in the sum.
+                return (JanuaryArrears ?? 0) + (FebruaryArrears ?? 0) + (MarchArrears ?? 0) + (AprilArrears ?? 0) + (MayArrears ?? 0) + (JuneArrears ?? 0) + (JulyArrears ?? 0) + (AugustArrears ?? 0) + (SeptemberArrears ?? 0) + (OctoberArrears ?? 0) + (NovemberArrears ?? 0) + (DecemberArrears ?? 0) + (Above1Year ?? 0) + (Above2Year ?? 0) + (Above3Year ?? 0) + (Above4Year ?? 0) + (Above5Year ?? 0) + (Above6Year ?? 0) + (LateFee ?? 0);
             }
         }
     }
