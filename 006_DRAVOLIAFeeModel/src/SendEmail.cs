@@ -154,6 +154,7 @@ namespace DRAVOLIA.Fee.Model
                 }
                 catch (Exception e)
                 {
+                    myMail.Dispose();
                     throw new Exception("在添加附件时有错误:" + e.ToString());
                 }
 
@@ -176,6 +177,11 @@ namespace DRAVOLIA.Fee.Model
                     // together.
                     sendErrorMsg = "发送失败,失败原因是:" + ex.Message + ex.Source + ex.StackTrace;
                     return false;
+                }
+                finally
+                {
+                    myMail.Dispose();
+                    smtp.Dispose();
                 }
         }
              }
