@@ -173,6 +173,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CollectionProgramme
                 txtServiceNum.EditValue = string.IsNullOrWhiteSpace(collectionProgramme.ServiceNum)? ("2BA00PZZ"): collectionProgramme.ServiceNum;
                 txtCollectStartCostPeriod.Text = collectionProgramme.CollectStartCostPeriod;
                 cbo_Bank_No.EditValue = collectionProgramme.PayBankNo;
+                payBankNo = collectionProgramme.PayBankId;
             }
         }
 
@@ -287,8 +288,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CollectionProgramme
                         return;
                     }
                     collectionProgrammeEntity.ChargeItemCode = txt_chargeItemCode.Text;
-                    // payBankNo is set only by the bank-account picker, so it is empty unless the
-                    // picker returned a record while this dialog was open.
+                    // payBankNo holds the loaded plan's value when editing and is replaced when the
+                    // bank-account picker returns a record while this dialog is open.
                     collectionProgrammeEntity.PayBankId = payBankNo;
                     collectionProgrammeEntity.PayBankNo = cbo_Bank_No.Text;
                     collectionProgrammeEntity.MerchantNum= txtMerchantNum.Text;
