@@ -242,6 +242,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.DepositList
                         edit.Deposit_Date = Convert.ToDateTime(dd_Deposit_Date.Text);//存现单时间
                         edit.VillageCode = depositListModel.VillageCode;
                         edit.Create_Date = Convert.ToDateTime(dateCreateDd.Text);
+                        AddTF_Desposit.Clear();
                         if (incomeInfoModelXu != null && incomeInfoModelXu.Count > 0)
                         {
                             foreach (IncomeInfoDespositModel item in incomeInfoModelXu)
@@ -284,7 +285,14 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.DepositList
                                     tfEdit.PaymentMethodID = item.PaymentMethodID;
                                     tfEdit.PaymentMethod = item.PaymentMethod;
                                     tfEdit.Payer = item.Payer;
-                                    tfEdit.Payer = item.Payer;
+                                    tfEdit.Cashier = item.Cashier;
+                                    tfEdit.CashierNo = item.CashierNo;
+                                    tfEdit.ProjectId = item.ProjectId;
+                                    tfEdit.ProjectNo = item.ProjectNo;
+                                    tfEdit.ItemCode = item.ItemCode;
+                                    tfEdit.ItemName = item.ItemName;
+                                    tfEdit.HouseTypeCode = item.HouseTypeCode;
+                                    tfEdit.HouseTypeName = item.HouseTypeName;
                                     tfEdit.AmountDate = item.AmountDate;
                                     tfEdit.CostPeriod = item.CostPeriod;
                                     AddTF_Desposit.Add(tfEdit);
