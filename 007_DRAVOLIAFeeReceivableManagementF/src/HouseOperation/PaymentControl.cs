@@ -1080,7 +1080,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                     paymentRecordModel.Year = payModel.CostPeriod;
                     paymentRecordModel.Item =chargItemModel.ItemName;
                     paymentRecordModel.DataSource = incomeModel.DataSource;
-                    paymentRecordModel.RefundPay = payModel.Payment.Value + payModel.LateFee.Value;
+                    paymentRecordModel.RefundPay = payModel.Payment.Value + (payModel.LateFee == null ? decimal.Zero : payModel.LateFee.Value);
                     paymentRecordModel.RefundRemark = "历史账单费用退款,把退款费用金额,调整为新的:应收账单费用";
                     paymentRecordModel.RefundStatus = EnumRefund.Refund;
                     paymentRecordModel.HouseName = houseModel.BillAddress;
