@@ -452,10 +452,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                 }
             }
 
-            // The branch is chosen by comparing the combo's selected text with fixed category
+            // The branch is chosen by comparing the combo's displayed text with fixed category
             // names. The names in the "Costcategory" dictionary must match these strings exactly.
             // Any other selection opens no screen and leaves this form open.
-            if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.SelectedText) && cboCostAttributeMsg.SelectedText == "账单费用")
+            if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.Text) && cboCostAttributeMsg.Text == "账单费用")
             {
                 if (Flag == 1)
                 {
@@ -502,7 +502,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                     }
                 }
             }
-            else if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.SelectedText) && cboCostAttributeMsg.SelectedText == "预收费用")
+            else if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.Text) && cboCostAttributeMsg.Text == "预收费用")
             {
                 //对账单预收配置录入项目界面，实收记录项目界面
                 if (Flag == 1)
@@ -545,7 +545,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                     }
                 }
             }
-            else if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.SelectedText) && cboCostAttributeMsg.SelectedText == "押金费用")
+            else if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.Text) && cboCostAttributeMsg.Text == "押金费用")
             {
                 if (Flag == 1)
                 {
@@ -584,7 +584,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
                     }
                 }
             }
-            else if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.SelectedText) && cboCostAttributeMsg.SelectedText == "临时收费")
+            else if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.Text) && cboCostAttributeMsg.Text == "临时收费")
             {
                 if (Flag == 1)
                 {
@@ -627,7 +627,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
             // This is a separate if placed after the chain above. The text can equal only one
             // name, so at most one screen opens per click. Only Flag 3 is handled here, so this
             // choice does nothing for the other sources.
-            if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.SelectedText) && cboCostAttributeMsg.SelectedText == "账单费用剩余转预收费用")
+            if (!string.IsNullOrWhiteSpace(cboCostAttributeMsg.Text) && cboCostAttributeMsg.Text == "账单费用剩余转预收费用")
             {
                 if (Flag == 3)
                 {
