@@ -303,7 +303,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
             // These ids start from the original income record. cboHouseInfoMsg_Click may replace
             // them with another house, and btnPayment_Click uses them for the target-side row and
             // the new payment.
-            if (VillageId == Guid.Empty)
+            if (VillageId == Guid.Empty && inComeInfomodel != null)
             {
                 if (inComeInfomodel.VillageID.HasValue)
                 {
@@ -318,7 +318,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
 
             #region 楼栋ID
 
-            if (BuildingId == Guid.Empty)
+            if (BuildingId == Guid.Empty && inComeInfomodel != null)
             {
                 if (inComeInfomodel.BuildingID.HasValue)
                 {
@@ -333,7 +333,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
 
             #region 房屋Id
 
-            if (HouseId == Guid.Empty)
+            if (HouseId == Guid.Empty && inComeInfomodel != null)
             {
                 if (inComeInfomodel.HouseID != null)
                 {
