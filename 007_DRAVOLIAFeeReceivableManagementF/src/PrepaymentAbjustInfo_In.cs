@@ -281,10 +281,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                     bool isHaveThis = false;
                     foreach (DicItem item in op)
                     {
-                        // PreprepayInModel must be set whenever the house offers items, since its
-                        // ItemId is read here. The original item is selected if the house still
-                        // offers it; otherwise the first offered item is used.
-                        if (item.ID.ToString() == PreprepayInModel.ItemId.ToString())
+                        // When PreprepayInModel is set, its ItemId is read here. The original item
+                        // is selected if the house still offers it; otherwise the first offered
+                        // item is used.
+                        if (PreprepayInModel != null && item.ID.ToString() == PreprepayInModel.ItemId.ToString())
                         {
                             isHaveThis = true;
                             break;
