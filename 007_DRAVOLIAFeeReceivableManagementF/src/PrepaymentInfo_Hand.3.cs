@@ -63,10 +63,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
             pre.Fees.Add(cbMonth35.Text, decimal.Round(decimal.Parse(txtMonth35.Text.Trim() == string.Empty ? "0.00" : txtMonth35.Text.Trim()), 2));
             pre.Fees.Add(cbMonth36.Text, decimal.Round(decimal.Parse(txtMonth36.Text.Trim() == string.Empty ? "0.00" : txtMonth36.Text.Trim()), 2));
 
-            // SumFee is added to here rather than assigned, so the result also carries whatever
-            // value pre.SumFee held before this call. Every one of the 36 amounts is included,
-            // ticked or not. For example, 100.00 and 50.50 in two boxes with the rest blank gives
-            // 150.50 more than before.
+            // SumFee is reset and then added to, so the result reflects only this call. Every one
+            // of the 36 amounts is included, ticked or not. For example, 100.00 and 50.50 in two
+            // boxes with the rest blank gives 150.50.
+            pre.SumFee = 0m;
             foreach (decimal pi in pre.Fees.Values)
             {
                 pre.SumFee += pi;
@@ -82,10 +82,15 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
         {
 
           
-            // A blank entry is treated as 0.00, and text that is not a number throws from
-            // decimal.Parse before the remaining balance is touched. The amount is rounded to 2
+            // A blank entry is treated as 0.00, and text that is not a number leaves the handler
+            // before the remaining balance is touched. The amount is rounded to 2
             // places the same way the month boxes are.
-            decimal shengyu = decimal.Round(decimal.Parse(txt_PrepayValue.Text.Trim() == string.Empty ? "0.00" : txt_PrepayValue.Text.Trim()), 2);
+            decimal shengyu;
+            if (!decimal.TryParse(txt_PrepayValue.Text.Trim() == string.Empty ? "0.00" : txt_PrepayValue.Text.Trim(), out shengyu))
+            {
+                return;
+            }
+            shengyu = decimal.Round(shengyu, 2);
    
             // The remaining value is the payable amount minus the entered amount, shown with two
             // decimals. For example, 500 minus 120.50 shows "379.50". An entry above the payable
@@ -134,9 +139,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 // Disabling the auto checkbox leaves its checked state unchanged. The handler
                 // above tests Checked, not Enabled.
                 cbAuto.Enabled = false;
-                // Months 2 to 36 are only disabled here, not unticked or cleared. Any text they
-                // hold still goes into Fees and SumFee when GetAllMonthValue runs, since that
-                // method ignores Enabled.
+                // Months 2 to 36 are disabled and emptied here, not unticked, so
+                // GetAllMonthValue reads them as 0.00 when it builds Fees and SumFee.
                 txtMonth2.Enabled = false;
                 txtMonth3.Enabled = false;
                 txtMonth4.Enabled = false;
@@ -209,6 +213,41 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 cbMonth34.Enabled = false;
                 cbMonth35.Enabled = false;
                 cbMonth36.Enabled = false;
+                txtMonth2.Text = "";
+                txtMonth3.Text = "";
+                txtMonth4.Text = "";
+                txtMonth5.Text = "";
+                txtMonth6.Text = "";
+                txtMonth7.Text = "";
+                txtMonth8.Text = "";
+                txtMonth9.Text = "";
+                txtMonth10.Text = "";
+                txtMonth11.Text = "";
+                txtMonth12.Text = "";
+                txtMonth13.Text = "";
+                txtMonth14.Text = "";
+                txtMonth15.Text = "";
+                txtMonth16.Text = "";
+                txtMonth17.Text = "";
+                txtMonth18.Text = "";
+                txtMonth19.Text = "";
+                txtMonth20.Text = "";
+                txtMonth21.Text = "";
+                txtMonth22.Text = "";
+                txtMonth23.Text = "";
+                txtMonth24.Text = "";
+                txtMonth25.Text = "";
+                txtMonth26.Text = "";
+                txtMonth27.Text = "";
+                txtMonth28.Text = "";
+                txtMonth29.Text = "";
+                txtMonth30.Text = "";
+                txtMonth31.Text = "";
+                txtMonth32.Text = "";
+                txtMonth33.Text = "";
+                txtMonth34.Text = "";
+                txtMonth35.Text = "";
+                txtMonth36.Text = "";
             }
             else
             {
