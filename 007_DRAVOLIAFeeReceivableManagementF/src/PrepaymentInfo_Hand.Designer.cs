@@ -20,7 +20,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 ClearMonthValue();
                 ChangeMonthControlStatus(false);
                 this.txt_PrepayValue.Enabled = true;
-                if (decimal.Parse(this.txt_PrepayValue.Text.Trim() == string.Empty ? "0.00" : this.txt_PrepayValue.Text.Trim()) > 0.0m)
+                decimal prepayValue;
+                if (decimal.TryParse(this.txt_PrepayValue.Text.Trim() == string.Empty ? "0.00" : this.txt_PrepayValue.Text.Trim(), out prepayValue) && prepayValue > 0.0m)
                 {
                     AutoCalculateForEachCheckedMonth(_houseId, _itemId);
                 }
