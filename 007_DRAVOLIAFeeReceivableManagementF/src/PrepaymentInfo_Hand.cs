@@ -239,184 +239,184 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                             // Each month box may be left blank, which counts as no prepayment for
                             // that period. A box that is filled in must not be negative, and the
                             // message names the period using the checkbox caption.
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth1.Text.Trim()) && decimal.Parse(this.txtMonth1.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth1.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth1.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth1.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth2.Text.Trim()) && decimal.Parse(this.txtMonth2.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth2.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth2.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth2.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth3.Text.Trim()) && decimal.Parse(this.txtMonth3.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth3.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth3.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth3.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth4.Text.Trim()) && decimal.Parse(this.txtMonth4.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth4.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth4.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth4.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth5.Text.Trim()) && decimal.Parse(this.txtMonth5.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth5.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth5.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth5.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth6.Text.Trim()) && decimal.Parse(this.txtMonth6.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth6.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth6.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth6.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth7.Text.Trim()) && decimal.Parse(this.txtMonth7.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth7.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth7.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth7.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth8.Text.Trim()) && decimal.Parse(this.txtMonth8.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth8.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth8.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth8.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth9.Text.Trim()) && decimal.Parse(this.txtMonth9.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth9.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth9.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth9.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth10.Text.Trim()) && decimal.Parse(this.txtMonth10.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth10.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth10.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth10.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth11.Text.Trim()) && decimal.Parse(this.txtMonth11.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth11.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth11.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth11.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth12.Text.Trim()) && decimal.Parse(this.txtMonth12.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth12.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth12.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth12.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth13.Text.Trim()) && decimal.Parse(this.txtMonth13.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth13.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth13.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth13.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth14.Text.Trim()) && decimal.Parse(this.txtMonth14.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth14.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth14.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth14.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth15.Text.Trim()) && decimal.Parse(this.txtMonth15.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth15.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth15.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth15.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth16.Text.Trim()) && decimal.Parse(this.txtMonth16.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth16.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth16.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth16.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth17.Text.Trim()) && decimal.Parse(this.txtMonth17.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth17.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth17.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth17.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth18.Text.Trim()) && decimal.Parse(this.txtMonth18.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth18.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth18.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth18.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth19.Text.Trim()) && decimal.Parse(this.txtMonth19.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth19.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth19.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth19.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth20.Text.Trim()) && decimal.Parse(this.txtMonth20.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth20.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth20.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth20.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth21.Text.Trim()) && decimal.Parse(this.txtMonth21.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth21.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth21.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth21.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth22.Text.Trim()) && decimal.Parse(this.txtMonth22.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth22.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth22.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth22.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth23.Text.Trim()) && decimal.Parse(this.txtMonth23.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth23.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth23.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth23.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth24.Text.Trim()) && decimal.Parse(this.txtMonth24.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth24.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth24.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth24.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth25.Text.Trim()) && decimal.Parse(this.txtMonth25.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth25.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth25.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth25.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth26.Text.Trim()) && decimal.Parse(this.txtMonth26.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth26.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth26.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth26.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth27.Text.Trim()) && decimal.Parse(this.txtMonth27.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth27.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth27.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth27.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth28.Text.Trim()) && decimal.Parse(this.txtMonth28.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth28.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth28.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth28.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth29.Text.Trim()) && decimal.Parse(this.txtMonth29.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth29.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth29.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth29.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth30.Text.Trim()) && decimal.Parse(this.txtMonth30.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth30.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth30.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth30.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth31.Text.Trim()) && decimal.Parse(this.txtMonth31.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth31.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth31.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth31.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth32.Text.Trim()) && decimal.Parse(this.txtMonth32.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth32.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth32.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth32.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth33.Text.Trim()) && decimal.Parse(this.txtMonth33.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth33.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth33.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth33.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth34.Text.Trim()) && decimal.Parse(this.txtMonth34.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth34.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth34.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth34.Text + "预收金额不能小于零!");
                                 return;
                             }
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth35.Text.Trim()) && decimal.Parse(this.txtMonth35.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth35.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth35.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth35.Text + "预收金额不能小于零!");
                                 return;
                             }
                             // This is the last of the 36 periods and matches cbMonth36, the
                             // caption for the month 35 months after the service time.
-                            if (!string.IsNullOrWhiteSpace(this.txtMonth36.Text.Trim()) && decimal.Parse(this.txtMonth36.Text.Trim()) < 0.0M)
+                            if (!string.IsNullOrWhiteSpace(this.txtMonth36.Text.Trim()) && IsNegativeOrNotNumber(this.txtMonth36.Text.Trim()))
                             {
                                 XtraMessage.Show(this.cbMonth36.Text + "预收金额不能小于零!");
                                 return;
@@ -494,6 +494,12 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
             // 2016-11-15 with index 2 gives "201701期". AddMonths caps the day at the end of a
             // shorter month, which does not change the year and month shown.
             return curTime.AddMonths(index).ToString("yyyyMM") + "期";
+        }
+
+        private static bool IsNegativeOrNotNumber(string text)
+        {
+            decimal value;
+            return !decimal.TryParse(text, out value) || value < 0.0M;
         }
 
         #endregion
