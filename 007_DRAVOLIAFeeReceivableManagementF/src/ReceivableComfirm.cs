@@ -137,7 +137,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
             // the stored record's date.
             this.DataStr = DateTime.Now.ToString("yyyyMMdd");
             //小区
-            var villType = this._villageBusiness.Value.GetDtoById(main.VillageId);
+            var villType = main == null ? null : this._villageBusiness.Value.GetDtoById(main.VillageId);
 
             if (villType !=null)
             {
@@ -147,7 +147,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 
             if (main != null)
             {
-                this.houseId = main.HouseId.Value;
+                this.houseId = main.HouseId ?? System.Guid.Empty;
                 string[] houseProjectAndZoneAndBuild = this.GetVillageName(houseId).Split(',');
                 this.txtHouse.Text = houseProjectAndZoneAndBuild[0];
                 this.houseId = main.HouseId ?? System.Guid.Empty;
