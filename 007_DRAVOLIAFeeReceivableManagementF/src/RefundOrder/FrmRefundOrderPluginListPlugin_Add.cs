@@ -156,6 +156,9 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RefundOrder
             InitializeComponent();
             BindList();
             villageId = _villageId;
+            //公共档案查询
+            grid = new XtraGrid2(gridControl1);
+            grid.EventPaging += EventPaging;
             if (flag == 1)
             {
                 Operators.Add(new Operator
@@ -362,7 +365,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RefundOrder
                         {
                             refundType = 1;
                             // A refundType 1 order must cover one building and one house. The
-                            // counts come from the Guid lists filled as records are added.
+                            // counts come from the Guid lists filled as records are added and rebuilt on removal.
                             if(buildingInfoGuids.Count>1 || houseInfoGuids.Count>1)
                             {
                                 XtraMessage.Show("账单费用退款,只能单个房产申请退款,不能同时添加多个房产退款！");
@@ -833,6 +836,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RefundOrder
                 }
             }
             this.incomeInfoModelXu = incomeInfoModelXu.Where(w => !ids.Contains(w.Free_ID.ToString())).ToList();
+            buildingInfoGuids = incomeInfoModelXu.Where(w => w.BuildingID != null && w.BuildingID != Guid.Empty).Select(w => w.BuildingID.Value).Distinct().ToList();
+            houseInfoGuids = incomeInfoModelXu.Where(w => w.HouseID != null && w.HouseID != Guid.Empty).Select(w => w.HouseID.Value).Distinct().ToList();
             // Once the list is empty the fee type is cleared, so the next add may set a different
             // one.
             if(incomeInfoModelXu.Count <= 0)
