@@ -577,7 +577,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                }
                if (XtraMessageBox.Show("确定要删除选中的项吗？", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
                {
-                    var villageId = selectitemsaa.First().ID;
+                    var villageId = cboVillage.EditValue ?? selectitemsaa.First().ID;
                    // When the village fails this check, only charges created today on the server
                    // clock may be deleted.
                    if(!_abjustmentBusiness.Value.isVilllageCanDoBeforeEdit((Guid)villageId, AppLoginInfo.SysUser.CreatedUser))
@@ -661,7 +661,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         return;
                     }
                     //二期共享需要走的代码
-                    var villageId = selectitemsaa.First().ID;
+                    var villageId = cboVillage.EditValue ?? selectitemsaa.First().ID;
                     // When the village fails this check, a refund is allowed only on the charge's
                     // creation day, only if the charge did not come from an adjustment, and only
                     // if no correction or refund note exists for it.
@@ -906,7 +906,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                 return "第" + index.ToString() + "条记录导入失败！失败原因：该临时收费项目不存在！";
             if (!ValidateBusiness.ValidateDouble(chargeAmount))
                 return "第" + index.ToString() + "条记录导入失败！失败原因：金额格式不正确！";
-            if (this._sysDicBusiness.Value.GetDicItemsByKey("PaymentModel").Where(x => x.Name.Contains(paymentMode.Trim())).Count() <= 0)
+            if (this._sysDicBusiness.Value.GetDicItemsByKey("PaymentModel").Where(x => x.Name == paymentMode).Count() <= 0)
                 return "第" + index.ToString() + "条记录导入失败！失败原因：缴费方式格式不正确！";
             // The phone number may be empty; only lengths over 11 are rejected.
             if (mobile.Length > 11)
