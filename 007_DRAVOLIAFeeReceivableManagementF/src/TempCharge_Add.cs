@@ -710,7 +710,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         return;
                     }
                     //非空判断
-                    if (txt_ChargeAmount.Text.Trim() == "0")
+                    decimal zeroCheck;
+                    if (decimal.TryParse(txt_ChargeAmount.Text.Trim(), out zeroCheck) && decimal.Round(zeroCheck, 2) == 0)
                     {
                         CYLEREL.UI.Components.XtraMessage.Show("缴费金额不能为零!");
                         return;
