@@ -137,12 +137,14 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.TransFerConfir
 
         #region 构造函数(查看单个车位或住房收费单通知单)
         /// <summary>
-        /// This view constructor only switches to view mode. It fills no fields and creates no grid
-        /// wrapper.
+        /// This view constructor only switches to view mode and creates the grid wrapper. It fills
+        /// no fields.
         /// </summary>
         public FrmTransFerConfirPluginListPlugin_Add(int flag, Entity.Charges.ForegiftInfo foregiftInfo, Guid _villageId)
         {
             InitializeComponent();
+            grid = new XtraGrid2(gridControl1);
+            grid.EventPaging += EventPaging;//分页
             Flag = 1;
             villageId = _villageId;
             BindList();
@@ -874,6 +876,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.TransFerConfir
         /// </summary>
         private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
         {
+            if (!btnRmeove.Enabled)
+            {
+                return;
+            }
             YiChu(null);
 
 
