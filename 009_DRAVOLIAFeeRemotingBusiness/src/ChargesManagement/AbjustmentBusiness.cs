@@ -80,9 +80,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
 
         public MF_Abjustment GetMF_AbjustmentModelByMainAndFreeId(Dictionary<string, Guid> ids)
         {
-            // string.Format on a Dictionary inserts its type name rather than its keys or values,
-            // so the server receives no ids through this query.
-            return base.Request<MF_Abjustment>(string.Format("GetMF_AbjustmentModelByMainAndFreeId?id={0}", ids));
+            // The dictionary of ids travels in the request body, as the other complex parameters do.
+            return base.Request<MF_Abjustment>("GetMF_AbjustmentModelByMainAndFreeId", ids);
         }
 
         public List<TF_Abjustment> GetListTF_AbjustMentByNo(string abjustNo)
@@ -91,9 +90,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         }
         public List<TF_Abjustment> GetTF_AbjustmentModelByMainAndFreeId(Dictionary<string, Guid> ids)
         {
-            // The dictionary is formatted the same way as in GetMF_AbjustmentModelByMainAndFreeId,
-            // and it is sent under the parameter name No.
-            return base.Request<List<TF_Abjustment>>(string.Format("GetTF_AbjustmentModelByMainAndFreeId?No={0}", ids));
+            // The dictionary is sent the same way as in GetMF_AbjustmentModelByMainAndFreeId.
+            return base.Request<List<TF_Abjustment>>("GetTF_AbjustmentModelByMainAndFreeId", ids);
         }
         /// <summary>
         /// 第二个创建调账的方法
