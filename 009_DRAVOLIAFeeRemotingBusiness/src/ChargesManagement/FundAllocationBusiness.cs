@@ -52,7 +52,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public void WritebackReceipt(List<DRAVOLIA.Fee.Model.Charges.FundAllocationRequest> list, bool IsSuccess, string biType)
         {
-            this.Request(string.Format("WritebackReceipt?list={0}&IsSuccess={1}&biType='{2}'", list, IsSuccess, biType));
+            this.Request(string.Format("WritebackReceipt?IsSuccess={0}&biType='{1}'", IsSuccess, biType), list);
         }
     }
 }
