@@ -65,10 +65,10 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns></returns>
         public PrintMergeInfoReceiptModel GetPrintDataSource(Guid id, string payOrderNum, DateTime? amountDate, string costPeriod,string remark, string payer = null)
         {
-            // All six values are formatted raw into the query string. A null amountDate or payer
-            // becomes an empty value. Text containing '&' or '=' would split into extra
-            // parameters, and the date uses the current culture's format.
-            return base.Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}", id, payOrderNum, amountDate, costPeriod, remark, payer)); 
+            // The text values are escaped into the query string; id and amountDate are formatted raw.
+            // A null amountDate or text value becomes an empty value, and the date uses the
+            // current culture's format.
+            return base.Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}", id, Uri.EscapeDataString(payOrderNum ?? string.Empty), amountDate, Uri.EscapeDataString(costPeriod ?? string.Empty), Uri.EscapeDataString(remark ?? string.Empty), Uri.EscapeDataString(payer ?? string.Empty))); 
         }
     }
 }
