@@ -61,9 +61,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <param name="ids"></param>
         public RealAbjustList GetRealAbjustListModelByMainAndFreeId(Dictionary<string, Guid> ids)
         {
-            // The dictionary is formatted into the query string with string.Format, so its
-            // ToString text is what is placed after id=.
-            return Request<RealAbjustList>(string.Format("GetRealAbjustListModelByMainAndFreeId?id={0}", ids), null);
+            // The dictionary of ids is sent as the body.
+            return Request<RealAbjustList>("GetRealAbjustListModelByMainAndFreeId", ids);
         }
         /// <summary>
         /// The entity is sent as the body, and nothing is returned.
