@@ -41,9 +41,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 
         public string GetChargItemAlias(Guid itemId)
         {
-            // The id goes as a separate argument next to the "{0}" template instead of being
-            // formatted into it first.
-            return Request<string>("GetChargItemAlias?id={0}",itemId);
+            // The id is formatted into the "{0}" template before the call.
+            return Request<string>(string.Format("GetChargItemAlias?id={0}", itemId));
         }
     }
 }
