@@ -55,12 +55,12 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         }
 
         /// <summary>
-        /// All five values are placed into the query as given. A null argument becomes an empty
+        /// All five values are escaped and placed into the query. A null argument becomes an empty
         /// value, e.g. "BuildNo=&amp;HouseNo=".
         /// </summary>
         public List<HouseChargeItemInfo> GetHouseChargeItemInfo(string VillageNo, string BuildNo, string HouseNo, string Item, string Stad)
         {
-            return this.Request<List<HouseChargeItemInfo>>(string.Format("GetHouseChargeItemInfo?VillageNo={0}&BuildNo={1}&HouseNo={2}&Item={3}&Stad={4}", VillageNo, BuildNo, HouseNo, Item, Stad));
+            return this.Request<List<HouseChargeItemInfo>>(string.Format("GetHouseChargeItemInfo?VillageNo={0}&BuildNo={1}&HouseNo={2}&Item={3}&Stad={4}", Uri.EscapeDataString(VillageNo ?? string.Empty), Uri.EscapeDataString(BuildNo ?? string.Empty), Uri.EscapeDataString(HouseNo ?? string.Empty), Uri.EscapeDataString(Item ?? string.Empty), Uri.EscapeDataString(Stad ?? string.Empty)));
         }
 
         public HouseChargeItemInfo GetHouseChargeItem(Guid houseId, Guid? itemId)
