@@ -93,8 +93,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         public bool CheckOwnerNo(string ownerNo, Guid villageId)
         {
             // The check is scoped to one village, so the same owner number in another village is a
-            // separate case. ownerNo is inserted exactly as given.
-            return Request<bool>(string.Format("CheckOwnerNo?ownerNo={0}&villageId={1}", ownerNo, villageId), null);
+            // separate case. ownerNo is escaped as query data before it is inserted.
+            return Request<bool>(string.Format("CheckOwnerNo?ownerNo={0}&villageId={1}", Uri.EscapeDataString(ownerNo ?? string.Empty), villageId), null);
         }
 
         /// <summary>
