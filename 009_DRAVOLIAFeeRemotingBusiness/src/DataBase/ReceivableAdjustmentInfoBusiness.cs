@@ -41,9 +41,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 
         public ReceivableAdjustmentInfo GetReceivableAccountNewByID(Guid id)
         {
-            // This uses the same route as GetReceivableAccountNewIDBy but reads a single object,
-            // while that method reads a list from the same route.
-            return Request<ReceivableAdjustmentInfo>(string.Format("GetReceivableAccountNewIDBy?id={0}", id));
+            // Reads a single object from its own route, matching the method name.
+            return Request<ReceivableAdjustmentInfo>(string.Format("GetReceivableAccountNewByID?id={0}", id));
         }
 
         public HouseChargeItemInfo GetHouseChargeItemInfoBy(Guid? houseItemId)
