@@ -104,9 +104,9 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Log
         /// <returns>生成的HTML字符串</returns>
         public string GetOutDishFileString(Guid id,string temp)
         {
-            // The whole template string is placed in the query string, not the body, exactly as
-            // given.
-            return Request<string>(string.Format("GetOutDishFileString?id={0}&temp={1}",id,temp), null);
+            // The whole template string is placed in the query string, not the body, escaped as
+            // URI data.
+            return Request<string>(string.Format("GetOutDishFileString?id={0}&temp={1}",id,Uri.EscapeDataString(temp ?? string.Empty)), null);
         }
 
         /// <summary>
