@@ -302,12 +302,15 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.EasSfyFeeBalance
         /// <param name="e"></param>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Validation and the service call both happen inside the background worker.
-            var list = this.GetDataSource();
-            if (list != null)
+            // Validation, the service call and the grid update run on the UI thread via Invoke.
+            this.Invoke(new Action(() =>
             {
-                pgc_EasSfyFeeBalance.DataSource = list;
-            }
+                var list = this.GetDataSource();
+                if (list != null)
+                {
+                    pgc_EasSfyFeeBalance.DataSource = list;
+                }
+            }));
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
