@@ -80,9 +80,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             // until the user narrows it.
             dc_ItemsIds = Dicitems.Select(x => x.ID.Value).ToList();//所有ID
 
-            // FirstOrDefault returns null when no deposit items exist, so reading Name throws on
-            // an empty list. With two or more items the text shows the first name followed by "等".
-            cboItem.Text = Dicitems.FirstOrDefault().Name + "等";
+            // When no deposit items exist the text is left empty. With two or more items the text
+            // shows the first name followed by "等".
+            cboItem.Text = Dicitems.Count > 0 ? Dicitems.First().Name + "等" : "";
         }
 
         /// <summary>
@@ -95,16 +95,16 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             Logger.Info("开始请求服务器押金汇总表-集团数据");
 
             // Returns null when the organisation, cost period or charge items are missing, after
-            // showing a message box from the worker thread.
+            // showing a message box on the UI thread.
             List<QueryGroupFSModel> dataSource = GetDataSource();
 
             Logger.Info("服务器返回押金汇总表-集团数据结束");
 
             Logger.Info("客户端展示押金汇总表-集团数据开始");
 
-            // This assignment runs on the worker thread, not the UI thread, because DoWork is the
-            // only worker event handled and there is no RunWorkerCompleted handler.
-            this.pivotGridControl1.DataSource = dataSource;
+            // DoWork is the only worker event handled, so the assignment is marshalled to the UI
+            // thread.
+            this.Invoke((MethodInvoker)(() => this.pivotGridControl1.DataSource = dataSource));
 
             Logger.Info("报表展示返回数据结束");
         }
@@ -120,16 +120,17 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             {
                 // When GetDataSource returns null, the grid's data source is set to null and any
                 // previous result is cleared.
-                XtraMessageBox.Show("请先选择组织机构！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Invoke((MethodInvoker)(() => XtraMessageBox.Show("请先选择组织机构！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
                 return null;
             }
             //获取费用期间
-            if (string.IsNullOrWhiteSpace(txtCostPeriod.Text))
+            string costPeriodText = (string)this.Invoke(new Func<string>(() => txtCostPeriod.Text));
+            if (string.IsNullOrWhiteSpace(costPeriodText))
             {
-                XtraMessageBox.Show("请先输入费用期间！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Invoke((MethodInvoker)(() => XtraMessageBox.Show("请先输入费用期间！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
                 return null;
             }
-            string CostPeriod = txtCostPeriod.Text;
+            string CostPeriod = costPeriodText;
 
             //获取收费项目集Ids
             if (dc_ItemsIds == null)
@@ -142,7 +143,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             // selections are checked again here before querying.
             if (dc_ItemsIds.Count == 0)
             {
-                XtraMessageBox.Show("请选择需要统计的收费项目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.Invoke((MethodInvoker)(() => XtraMessageBox.Show("请选择需要统计的收费项目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
                 return null;
             }
 
