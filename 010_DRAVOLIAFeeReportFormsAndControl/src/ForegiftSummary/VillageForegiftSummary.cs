@@ -65,9 +65,14 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
                     }
 
                     var strCostPeriod = txtCostPeriod.Text;
-                    // SelectedItem is cast without a null check, so a village must be selected
-                    // before this runs.
-                    var pair = (DicItem)cboVillage.SelectedItem;
+                    // SelectedItem is null when no village is selected, so the action stops with a
+                    // message in that case.
+                    var pair = cboVillage.SelectedItem as DicItem;
+                    if (pair == null)
+                    {
+                        XtraMessageBox.Show("请选择社区！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        return;
+                    }
                     var villageId = pair.ID.Value;
                     
                     if (XtraMessageBox.Show(String.Format("确定对【{0}】-【{1}】进行手动计算？", pair.Name, strCostPeriod), "提示",
@@ -154,9 +159,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             // By default every deposit item is selected, so the first query covers all items until
             // the user narrows the choice.
             dc_ItemsIds = listItem.Select(x => x.ID.Value).ToList();
-            // FirstOrDefault returns null on an empty item list, so this line requires at least
-            // one item.
-            cboItem.Text = listItem.FirstOrDefault().Name + "等";
+            // The "等" suffix is shown only when more than one item exists, and the box stays
+            // blank when there are none.
+            cboItem.Text = listItem.Count > 0 ? listItem.First().Name + (listItem.Count > 1 ? "等" : "") : "";
         }
 
         #endregion
@@ -174,9 +179,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             var list = this.GetDataSource();
             Logger.Info("服务器返回押金汇总表-管理处数据结束");
             Logger.Info("客户端展示押金汇总表-管理处数据开始");
-            // This runs on the background worker thread, so the grid's DataSource is assigned off
-            // the UI thread; a null result from GetDataSource clears the grid.
-            this.pivotGridControl1.DataSource = list;
+            // This runs on the background worker thread, so the grid's DataSource is assigned
+            // through Invoke on the UI thread; a null result from GetDataSource clears the grid.
+            this.Invoke(new Action(() => this.pivotGridControl1.DataSource = list));
         }
         #endregion
 
@@ -186,16 +191,27 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
         /// <returns></returns>
         private List<VillagForegiftSummary> GetDataSource()
         {
-            // GetDataSource is called from DoWork, so these message boxes are shown from the
-            // worker thread, not the UI thread.
-            if (string.IsNullOrWhiteSpace(txtCostPeriod.Text))
+            // GetDataSource is called from DoWork, so the editors are read and the message boxes
+            // are shown through Invoke on the UI thread.
+            string strCostPeriod = null;
+            DicItem village = null;
+            this.Invoke(new Action(() =>
             {
-                XtraMessageBox.Show("请先输入费用期间！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                strCostPeriod = txtCostPeriod.Text;
+                village = cboVillage.SelectedItem as DicItem;
+            }));
+            if (string.IsNullOrWhiteSpace(strCostPeriod))
+            {
+                ShowInfo("请先输入费用期间！");
                 return null;
             }
 
-            string strCostPeriod =txtCostPeriod.Text;
-            var villageId = ((DicItem)cboVillage.SelectedItem).ID.Value;
+            if (village == null)
+            {
+                ShowInfo("请选择社区！");
+                return null;
+            }
+            var villageId = village.ID.Value;
             if (dc_ItemsIds == null)
             {
                 dc_ItemsIds = new List<Guid>();
@@ -204,10 +220,23 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             // for a report with no items.
             if (dc_ItemsIds.Count == 0)
             {
-                XtraMessageBox.Show("请选择需要统计的收费项目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ShowInfo("请选择需要统计的收费项目！");
                 return null;
             }
          return foregiftVillageSummaryBusiness.Value.GetReportData(villageId, strCostPeriod, dc_ItemsIds);
+        }
+
+        private void ShowInfo(string message)
+        {
+            this.Invoke(new Action(() => XtraMessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
+        }
+
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("查询失败：" + e.Error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void simpleButton1_Click(object sender, EventArgs e)
@@ -576,6 +605,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             // backgroundWorker1
             // 
             backgroundWorker1.DoWork += backgroundWorker1_DoWork;
+            backgroundWorker1.RunWorkerCompleted += backgroundWorker1_RunWorkerCompleted;
             // 
             // txtCostPeriod
             // 
