@@ -182,7 +182,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrears
             // Every charge item starts selected. The editor shows the first item's name followed
             // by "等" to signal there are more.
             this.dc_ItemsIds = listItems.Select(x => x.ID.Value).ToList();
-            this.ccb_item.Text = listItems.FirstOrDefault().Name + "等";
+            this.ccb_item.Text = listItems.Select(x => x.Name).FirstOrDefault() + "等";
 
             //管理处
             var listVillages = buildingInfoBusiness.Value.GetEnabledVillageList();
@@ -268,7 +268,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_AgeArrears
         /// <param name="e"></param>
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            LoadReportData();
+            this.Invoke((MethodInvoker)LoadReportData);
             Logger.Info("报表展示返回数据结束");
         }
 
