@@ -542,14 +542,14 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeCollectionNew
                         num13 = (decimal)((PivotGridControl)sender).Cells.GetCellInfo(e.ColumnIndex - 17, e.RowIndex).Value;
                         // CurRecFeeData(4) + CurRecFeeAdjData(5) - PayCurYearRecData(9) -
                         // HisYearPrepayData(10) + NotCurDatePrepayData(11) +
-                        // LateYearPrepayData(12) + RefundFeeData(15).
+                        // LateYearPrepayData(12) - RefundFeeData(15).
                         num14 = (decimal)((PivotGridControl)sender).Cells.GetCellInfo(e.ColumnIndex - 18, e.RowIndex).Value;
                         num = (decimal)((PivotGridControl)sender).Cells.GetCellInfo(e.ColumnIndex - 13, e.RowIndex).Value;
                         num2 = (decimal)((PivotGridControl)sender).Cells.GetCellInfo(e.ColumnIndex - 12, e.RowIndex).Value;
                         num10 = (decimal)((PivotGridControl)sender).Cells.GetCellInfo(e.ColumnIndex - 11, e.RowIndex).Value;
                         num11 = (decimal)((PivotGridControl)sender).Cells.GetCellInfo(e.ColumnIndex - 10, e.RowIndex).Value;
                         num12 = (decimal)((PivotGridControl)sender).Cells.GetCellInfo(e.ColumnIndex - 7, e.RowIndex).Value;
-                        e.Value = num13 + num14 - num - num2 + num10 + num11 + num12;
+                        e.Value = num13 + num14 - num - num2 + num10 + num11 - num12;
                         return;
                     }
                     if (e.DataField == LateFeeRecBalance)
