@@ -163,13 +163,13 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeCollectionNew
         {
             // Empty text means the chosen community has no cost periods, so an empty list is
             // returned and the grid is cleared instead of the query running.
-            if (string.IsNullOrEmpty(ccb_CostPeriod.Text))
+            if (string.IsNullOrEmpty((string)Invoke(new Func<string>(() => ccb_CostPeriod.Text))))
             {
-                XtraMessageBox.Show("您选择的社区，还没有建费用期间，无法统计！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Invoke((MethodInvoker)(() => XtraMessageBox.Show("您选择的社区，还没有建费用期间，无法统计！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
                 return new List<ChargeCollectVillageModel>();
             }
-            string txt_costPeriod = ((DicItem)ccb_CostPeriod.SelectedItem).Name;
-            Guid villageId = ((DicItem)cb_VillageInfoList.SelectedItem).ID.Value;
+            string txt_costPeriod = (string)Invoke(new Func<string>(() => ((DicItem)ccb_CostPeriod.SelectedItem).Name));
+            Guid villageId = (Guid)Invoke(new Func<Guid>(() => ((DicItem)cb_VillageInfoList.SelectedItem).ID.Value));
             if (dc_ItemsIds == null)
             {
                 dc_ItemsIds = new List<Guid>();
@@ -177,7 +177,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeCollectionNew
             // An empty item selection also returns an empty list, so the grid is cleared.
             if (dc_ItemsIds.Count == 0)
             {
-                XtraMessageBox.Show("请选择需要统计的收费项目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                Invoke((MethodInvoker)(() => XtraMessageBox.Show("请选择需要统计的收费项目！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information)));
                 return new List<ChargeCollectVillageModel>();
             }
             List<ChargeCollectVillageModel> collectData = chargeCollectVillageBusiness.Value.GetReportDataNew(villageId, txt_costPeriod,
@@ -238,7 +238,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeCollectionNew
             Logger.Info("服务器返回收费汇总表-管理处（财务）新 数据结束");
 
             Logger.Info("客户端展示收费汇总表-管理处（财务）新 数据开始");
-            pgc_ChargeCollect.DataSource = collectData;
+            Invoke((MethodInvoker)(() => pgc_ChargeCollect.DataSource = collectData));
         }
 
         #region 收费项目选择
