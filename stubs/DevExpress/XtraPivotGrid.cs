@@ -19,6 +19,8 @@ namespace DevExpress.XtraPivotGrid
     public enum PivotArea { RowArea, ColumnArea, FilterArea, DataArea }
     public enum PivotSortOrder { Ascending, Descending }
     public enum PivotGridValueType { Value, Total, GrandTotal }
+    /// <summary>Unbound expressions are always worked out over the summed fields here, whatever the mode.</summary>
+    public enum UnboundExpressionMode { Default, DataSource, UseSummaryValues, UseAggregateFunctions }
 
     /// <summary>A field of the pivot: its Area and AreaIndex place it; a data field without FieldName computes UnboundExpression.</summary>
     public class PivotGridField
@@ -34,8 +36,9 @@ namespace DevExpress.XtraPivotGrid
         public bool Visible { get; set; } = true;
         public PivotSortOrder SortOrder { get; set; }
         public PivotGridFieldOptions Options { get; } = new PivotGridFieldOptions();
-        /// <summary>Arithmetic over summed fields: [FieldName], numbers, + - * / and brackets.</summary>
+        /// <summary>Arithmetic over summed fields: [FieldName] or Sum([FieldName]), numbers, + - * /, brackets and Iif(a = b, then, else).</summary>
         public string UnboundExpression { get; set; }
+        public UnboundExpressionMode UnboundExpressionMode { get; set; }
         public FormatInfo CellFormat { get; } = new FormatInfo();
 
         public override string ToString()
@@ -553,6 +556,14 @@ namespace DevExpress.XtraPivotGrid
             return false;
         }
 
+        private bool Take(string word)
+        {
+            Skip();
+            if (string.CompareOrdinal(text, pos, word, 0, word.Length) != 0) return false;
+            pos += word.Length;
+            return true;
+        }
+
         private decimal? Sum()
         {
             var value = Product();
@@ -582,6 +593,17 @@ namespace DevExpress.XtraPivotGrid
         private decimal? Operand()
         {
             if (Take('-')) return -Operand();
+            // A field already stands for its sum, so Sum(x) is x.
+            if (Take("Sum")) return Operand();
+            if (Take("Iif"))
+            {
+                if (!Take('(')) throw new FormatException();
+                var equal = Sum() == (Take('=') ? Sum() : throw new FormatException());
+                var then = Take(',') ? Sum() : throw new FormatException();
+                var otherwise = Take(',') ? Sum() : throw new FormatException();
+                if (!Take(')')) throw new FormatException();
+                return equal ? then : otherwise;
+            }
             if (Take('('))
             {
                 var value = Sum();

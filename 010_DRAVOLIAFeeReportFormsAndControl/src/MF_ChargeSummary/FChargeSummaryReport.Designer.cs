@@ -217,8 +217,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeSummary
             this.pivotGridField21.CellFormat.FormatString = "0.00%";
             this.pivotGridField21.CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.pivotGridField21.Name = "pivotGridField21";
-            this.pivotGridField21.UnboundExpression = "([PayCurrentCycleCumulative] + [PayAgoYearAdvance] + [PayCurrentYearAdvanceNoCycle" +
-    "] + [PayRefund]) / ([ReceivableFullYear] + [ReceivableCurrentAdjustment])";
+            this.pivotGridField21.UnboundExpressionMode = DevExpress.XtraPivotGrid.UnboundExpressionMode.UseAggregateFunctions;
+            this.pivotGridField21.UnboundExpression = "Iif(Sum([ReceivableFullYear]) + Sum([ReceivableCurrentAdjustment]) = 0, 0, (Sum([PayCurrentCycleCumulative]) + Sum([PayAgoYearAdvance]) + Sum([PayCurrentYearAdvanceNoCycle" +
+    "]) + Sum([PayRefund])) / (Sum([ReceivableFullYear]) + Sum([ReceivableCurrentAdjustment])))";
             // 
             // pivotGridField22
             // 
@@ -228,8 +229,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeSummary
             this.pivotGridField22.CellFormat.FormatString = "0.00%";
             this.pivotGridField22.CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.pivotGridField22.Name = "pivotGridField22";
-            this.pivotGridField22.UnboundExpression = "[PayAgoYearArrears] / ([ReceivableAgoYearArrears] + [ReceivableAgoYearAdjustment" +
-    "])";
+            this.pivotGridField22.UnboundExpressionMode = DevExpress.XtraPivotGrid.UnboundExpressionMode.UseAggregateFunctions;
+            this.pivotGridField22.UnboundExpression = "Iif(Sum([ReceivableAgoYearArrears]) + Sum([ReceivableAgoYearAdjustment]) = 0, 0, Sum([PayAgoYearArrears]) / (Sum([ReceivableAgoYearArrears]) + Sum([ReceivableAgoYearAdjustment" +
+    "])))";
             this.pivotGridField22.Width = 118;
             // 
             // pivotGridField23
@@ -240,8 +242,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeSummary
             this.pivotGridField23.CellFormat.FormatString = "0.00%";
             this.pivotGridField23.CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.pivotGridField23.Name = "pivotGridField23";
-            this.pivotGridField23.UnboundExpression = " ([PayCurrentCycleCumulative] +[PayAgoYearAdvance] - [PayCurrentYearAdvanceNoCycle" +
-    "] - [PayAfterYearAdvance] + [PayRefund]) / ([ReceivableCurrentCumulative] + [ReceivableCurrentAdjustment])";
+            this.pivotGridField23.UnboundExpressionMode = DevExpress.XtraPivotGrid.UnboundExpressionMode.UseAggregateFunctions;
+            this.pivotGridField23.UnboundExpression = "Iif(Sum([ReceivableCurrentCumulative]) + Sum([ReceivableCurrentAdjustment]) = 0, 0, (Sum([PayCurrentCycleCumulative]) + Sum([PayAgoYearAdvance]) - Sum([PayCurrentYearAdvanceNoCycle" +
+    "]) - Sum([PayAfterYearAdvance]) + Sum([PayRefund])) / (Sum([ReceivableCurrentCumulative]) + Sum([ReceivableCurrentAdjustment])))";
             this.pivotGridField23.Width = 79;
             // 
             // pivotGridField24
@@ -262,7 +265,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeSummary
             this.pivotGridField25.Name = "pivotGridField25";
             this.pivotGridField25.UnboundExpression = "[ReceivableCurrentCumulative] + [ReceivableCurrentAdjustment] - [PayCurrentCycl" +
     "eCumulative] - [PayAgoYearAdvance] + [PayCurrentYearAdvanceNoCycle] + [PayAfter" +
-    "YearAdvance] + [PayRefund]";
+    "YearAdvance] - [PayRefund]";
             this.pivotGridField25.Width = 68;
             // 
             // pivotGridField18
