@@ -200,7 +200,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_FeeLogicRelation
             // Every charge item starts selected, so a query can run without opening the item
             // dialog.
             dc_ItemsIds = dic.Select(x => x.ID.Value).ToList();
-            cb_item.Text = dic.FirstOrDefault().Name + "等";
+            cb_item.Text = dic.Count > 0 ? dic[0].Name + "等" : "";
 
             #endregion
             string lastMonth = "";
@@ -353,14 +353,14 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_FeeLogicRelation
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
             Logger.Info("开始请求服务器收支平衡表-管理处（财务） 数据");
-            var dataGridList = GetDataSource();
+            var dataGridList = (List<FeeLogicRelationVillageModel>)this.Invoke(new Func<List<FeeLogicRelationVillageModel>>(GetDataSource));
             Logger.Info("服务器返回收支平衡表-管理处（财务） 数据结束");
             Logger.Info("客户端展示收支平衡表-管理处（财务） 数据开始");
             if (dataGridList != null)
             {
                 // Only a non-null result replaces the grid's data source. A null result means
                 // validation failed and the old data stays.
-                this.pgc_FeeLogicRelation.DataSource = dataGridList;
+                this.Invoke(new Action(() => this.pgc_FeeLogicRelation.DataSource = dataGridList));
             }
             Logger.Info("报表展示返回数据结束");
           
