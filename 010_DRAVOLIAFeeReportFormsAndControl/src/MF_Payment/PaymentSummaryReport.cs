@@ -78,6 +78,7 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_Payment
             // period can never be paired with a different community.
             ccb_costperiod.Properties.Items.Clear();
             ccb_costperiod.Text = "";
+            this.costPeriodID = to.Guid.Empty;
             object objVillage = ccb_village.EditValue; //选择的项目经理处总部门
             if (objVillage != null && (Guid)objVillage != Guid.Empty)
             {
@@ -698,8 +699,8 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_Payment
         /// </summary>
         private void bt_Select_Click(object sender, to.EventArgs e)
         {
-            // Errors are logged and swallowed, so a failed load leaves the previously shown report
-            // on screen.
+            // Errors are logged and shown to the user, and the stored period is cleared so the
+            // same period can be queried again.
             try
             {
                 DicItem curCost = ccb_costperiod.SelectedItem as DicItem;
@@ -725,6 +726,8 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_Payment
             {
                 Logger.Error(ex.Message);
                 Logger.Error(ex.StackTrace);
+                this.costPeriodID = to.Guid.Empty;
+                XtraMessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
