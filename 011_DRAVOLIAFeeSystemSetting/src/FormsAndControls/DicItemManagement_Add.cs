@@ -117,7 +117,7 @@ namespace DRAVOLIA.Fee.SystemSetting.FormsAndControls
                 // cb_DicName is a CustomLookUpEdit, so this overload rebinds the Sclst field that
                 // the next line reads.
                 BindCbList(this.cb_DicName, dicList);
-                cb_DicName.EditValue = Sclst.SingleOrDefault(x => x.Value == Edit_Dicitem.DicId).Value;
+                cb_DicName.EditValue = Sclst.Where(x => x.Value == Edit_Dicitem.DicId).Select(x => x.Value).SingleOrDefault();
                 var parentlist = cbo_parent.Properties.DataSource as List<SysDicItem>;
                 if (parentlist != null)
                 {
