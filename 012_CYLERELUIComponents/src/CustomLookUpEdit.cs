@@ -110,7 +110,7 @@ namespace CYLEREL.UI.Components
 
             for (int i = 0; i < this.Properties.CustomDataAdapter.ItemCount; i++)
             {
-                for (int column = 0; column < Properties.Columns.VisibleCount; column++)
+                for (int column = 0; column < Properties.Columns.Count; column++)
                 {
                     LookUpColumnInfo searchColumn = Properties.Columns[column];
                     if (!searchColumn.Visible)
