@@ -110,6 +110,7 @@ namespace CYLEREL.UI.Components
         private void Print(PrintEventHandler printHandler)
         {
             _printHandler = printHandler;
+            isPrewviewDialogOpen = false;
             if (m_streams == null || m_streams.Count == 0)
                 return;
             PrintDocument printDoc = new PrintDocument();
