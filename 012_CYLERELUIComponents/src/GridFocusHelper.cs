@@ -17,6 +17,7 @@ class GridFocusHelper
     {
         this.view = view_;
         this.view.CustomDrawRowIndicator += view_CustomDrawRowIndicator;
+        SetAllowFocus(false);
 
         //点击后允许选择显示
         view.MouseDown += view_MouseDown;
