@@ -268,7 +268,7 @@ namespace CYLEREL.UI.Components
             }
             if (dtReportSetting.Rows.Count > 0)
             {
-                // Only the first row is used. The orientation column is not read back here.
+                // Only the first row is used.
                 drReportSetting = dtReportSetting.Rows[0];
 
                 txtPageWidth.Text = drReportSetting["PageWidth"].ToString();
@@ -277,6 +277,14 @@ namespace CYLEREL.UI.Components
                 txtMarginTop.Text = drReportSetting["MarginTop"].ToString();
                 txtMarginRight.Text = drReportSetting["MarginRight"].ToString();
                 txtMarginBottom.Text = drReportSetting["MarginBottom"].ToString();
+                if (drReportSetting["Orientation"].ToString() == "Z")
+                {
+                    radZ.Checked = true;
+                }
+                else if (drReportSetting["Orientation"].ToString() == "H")
+                {
+                    radH.Checked = true;
+                }
 
                 // A blank IsEnable keeps the checkbox state set in Load.
                 if (!string.IsNullOrWhiteSpace(drReportSetting["IsEnable"].ToString()))
