@@ -69,8 +69,8 @@ namespace CYLEREL.UI.Components
         /// <returns></returns>
         public List<T> GetSelectedRows<T>(GridView gridView)
         {
-            // Selected row handles are used as positions in the current page list. If DataSource
-            // is not a List<T>, an empty list is returned.
+            // Selected row handles are mapped to positions in the current page list, and group
+            // rows are skipped. If DataSource is not a List<T>, an empty list is returned.
             var selectedRow = gridView.GetSelectedRows();
             List<T> ret = new List<T>();
             List<T> pageData = this.DataSource as List<T>;
@@ -78,7 +78,11 @@ namespace CYLEREL.UI.Components
             {
                 foreach (var item in selectedRow)
                 {
-                    ret.Add(pageData.ElementAt(item));
+                    var index = gridView.GetDataSourceRowIndex(item);
+                    if (!gridView.IsGroupRow(item) && index >= 0)
+                    {
+                        ret.Add(pageData.ElementAt(index));
+                    }
                 }
             }
             return ret;

@@ -409,6 +409,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             return FocusedRowHandle;
         }
 
+        public int GetDataSourceRowIndex(int rowHandle)
+        {
+            return rowHandle;
+        }
+
+        /// <summary>Rows are not grouped here; only group rows have negative handles.</summary>
+        public bool IsGroupRow(int rowHandle)
+        {
+            return rowHandle < 0;
+        }
+
         public object GetFocusedValue()
         {
             var c = FocusedColumn;
