@@ -322,7 +322,7 @@ namespace DRAVOLIA.Plugins.Host
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            Login();
+            this.Invoke(new MethodInvoker(Login));
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
