@@ -66,7 +66,8 @@ namespace BriroVan.SignalR
             this.password = password;
             var conn = new HubConnection("http://" + Host); //最简洁的转换Host方式
             Cookie cookie;
-            Cookies.TryGetValue(userName, out cookie);
+            // A cached cookie is reused only for the same user name and password.
+            Cookies.TryGetValue(userName + "\0" + password, out cookie);
             if (cookie == null
                 || cookie != null && cookie.Expired)
             {
@@ -76,7 +77,7 @@ namespace BriroVan.SignalR
                     return null;
                 }
 
-                Cookies[userName] = cookie;
+                Cookies[userName + "\0" + password] = cookie;
             }
 
             conn.CookieContainer = CookieContainers.GetOrAdd(userName, new CookieContainer());
@@ -103,17 +104,22 @@ namespace BriroVan.SignalR
             byte[] bytes = Encoding.UTF8.GetBytes(usernamePassword);
             webRequest.ContentLength = bytes.Length;
             HttpWebResponse webResponse;
-            using (Stream requestStream = webRequest.GetRequestStream())
-            {
-                requestStream.Write(bytes, 0, bytes.Length);
-            }
             try
             {
+                using (Stream requestStream = webRequest.GetRequestStream())
+                {
+                    requestStream.Write(bytes, 0, bytes.Length);
+                }
                 webResponse = (HttpWebResponse) webRequest.GetResponse();
             }
             catch (WebException e)
             {
                 webResponse = (HttpWebResponse) e.Response;
+                if (webResponse == null)
+                {
+                    authCookie = null;
+                    return false;
+                }
             }
 
             authCookie = webResponse.Cookies[FormsAuthentication.FormsCookieName];
