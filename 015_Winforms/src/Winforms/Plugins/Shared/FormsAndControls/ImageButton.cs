@@ -22,6 +22,14 @@ namespace Winforms.Plugins.Shared.FormsAndControls
             set
             {
                 imageIcon = value;
+                foreach (Control c in this.Controls)
+                {
+                    PictureBox pb = c as PictureBox;
+                    if (pb != null)
+                    {
+                        pb.Image = value;
+                    }
+                }
             }
         }
 
@@ -39,6 +47,7 @@ namespace Winforms.Plugins.Shared.FormsAndControls
             this.Controls.Add(p);
             p.BackColor = Color.Transparent;
             p.Image = icon;
+            imageIcon = icon;
             // The picture box sits on top of the button and would take the click itself, so the
             // click is passed on to the button's own Click.
             p.Click += new System.EventHandler(p_Click);
