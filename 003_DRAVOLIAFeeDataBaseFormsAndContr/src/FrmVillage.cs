@@ -282,9 +282,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
         private void LoadCblist()
         {
            
-            // village is read without a null check, so the constructor's lookup must have returned
-            // a record.
-            if (!village.OrgID.HasValue)
+            if (village == null || !village.OrgID.HasValue)
             {
                 BindTreeList(0);
             }
