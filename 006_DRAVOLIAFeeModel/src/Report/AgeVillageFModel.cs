@@ -47,14 +47,13 @@ namespace DRAVOLIA.Fee.Model.Report
             }
         }
         /// <summary>
-        /// Lifted decimal addition: if any one of the nineteen parts is null the whole total is
-        /// null, so every bucket must be set (zero rather than null) for a figure to appear.
+        /// A part that is null counts as zero in the sum.
         /// </summary>
         public virtual decimal? TotalArrears
         {
             get
             {
-                return JanuaryArrears + FebruaryArrears + MarchArrears + AprilArrears + MayArrears + JuneArrears + JulyArrears + AugustArrears + SeptemberArrears + OctoberArrears + NovemberArrears + DecemberArrears + Above1Year + Above2Year + Above3Year + Above4Year + Above5Year + Above6Year + LateFee;
+                return (JanuaryArrears ?? 0) + (FebruaryArrears ?? 0) + (MarchArrears ?? 0) + (AprilArrears ?? 0) + (MayArrears ?? 0) + (JuneArrears ?? 0) + (JulyArrears ?? 0) + (AugustArrears ?? 0) + (SeptemberArrears ?? 0) + (OctoberArrears ?? 0) + (NovemberArrears ?? 0) + (DecemberArrears ?? 0) + (Above1Year ?? 0) + (Above2Year ?? 0) + (Above3Year ?? 0) + (Above4Year ?? 0) + (Above5Year ?? 0) + (Above6Year ?? 0) + (LateFee ?? 0);
             }
         }
     }
