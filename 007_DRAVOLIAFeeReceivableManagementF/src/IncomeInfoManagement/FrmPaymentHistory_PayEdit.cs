@@ -428,9 +428,8 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.IncomeInfoManagemen
             var houseInfos = this.houseInfoBusiness.Value.GetHouseInfoById(this.HouseId);
             var ownerInfos = this._foregiftInfoBusiness.Value.GetOwnerBy(this.HouseId);
             // This is the amount that is refunded and then booked again, for example 100 plus 5
-            // gives 105. Payment and LateFee must both have values, since Nullable.Value throws
-            // InvalidOperationException otherwise.
-            var payMent = this.payModel.Payment.Value + this.payModel.LateFee.Value;
+            // gives 105. A null LateFee counts as zero; Payment must have a value.
+            var payMent = this.payModel.Payment.Value + (this.payModel.LateFee == null ? decimal.Zero : this.payModel.LateFee.Value);
 
             #region 退款
             var refundModel = new PaymentRecordModel();
