@@ -647,6 +647,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.DepositList
 
         private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
         {
+            if (!btnRmeove.Enabled)
+            {
+                return;
+            }
             // Passing null makes YiChu remove the focused row.
             YiChu(null);
         }

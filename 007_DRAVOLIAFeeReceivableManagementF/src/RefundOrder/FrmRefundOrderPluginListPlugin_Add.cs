@@ -571,6 +571,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.RefundOrder
         }
         private void repositoryItemHyperLinkEdit1_Click(object sender, EventArgs e)
         {
+            if (!btnRmeove.Enabled)
+            {
+                return;
+            }
                 YiChu(null);
           
         }
