@@ -265,8 +265,9 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         XtraMessage.Show("缴费金额不能为空!");
                         return;
                     }
-                    // The exact text "0" is rejected here, before the format check.
-                    if (this.txt_ChargeAmount.Text.Trim() == "0")
+                    // Any amount that rounds to 0.00 is rejected here, before the format check.
+                    decimal zeroCheck;
+                    if (decimal.TryParse(this.txt_ChargeAmount.Text.Trim(), out zeroCheck) && decimal.Round(zeroCheck, 2) == 0)
                     {
                         XtraMessage.Show("缴费金额不能为零!");
                         return;
