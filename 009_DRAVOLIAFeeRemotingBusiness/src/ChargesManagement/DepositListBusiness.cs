@@ -141,7 +141,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         public void DeleteDepositByNo(string despoostNo)
         {
             // The deposit is voided by its bill number through the "No" key, not by its id.
-            Request("DeleteDepositByNo?No={0}", despoostNo);
+            Request(string.Format("DeleteDepositByNo?No={0}", despoostNo));
         }
         #endregion
 

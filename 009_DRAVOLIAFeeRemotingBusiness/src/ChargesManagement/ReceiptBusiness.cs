@@ -46,9 +46,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
 
         public List<TF_Receipt> GetTFReceiptByNo(string No)
         {
-            // As in the statement proxy, "{0}" stays unformatted and No is passed as a second
-            // argument to Request.
-            return base.Request<List<TF_Receipt>>("GetTFReceiptByNo?No={0}",No);
+            return base.Request<List<TF_Receipt>>(string.Format("GetTFReceiptByNo?No={0}", No));
         }
 
         public void CreateData(ReceiptSaveModel saveModels)

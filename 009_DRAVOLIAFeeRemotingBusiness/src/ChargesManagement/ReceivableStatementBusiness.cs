@@ -42,9 +42,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
 
         public List<TF_ReceivableStatement> GetTFReceivableStatementByNo(string No)
         {
-            // The "{0}" placeholder is never formatted here: the path and No are passed as two
-            // separate arguments to Request, so how No is sent depends on that overload.
-            return base.Request<List<TF_ReceivableStatement>>("GetTFReceivableStatementByNo?No={0}",No);
+            return base.Request<List<TF_ReceivableStatement>>(string.Format("GetTFReceivableStatementByNo?No={0}", No));
         }
 
         public void CreateData(ReceivableStatementSaveModel saveModels)

@@ -54,21 +54,21 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public List<DRAVOLIA.Fee.Model.ReceivableManagement.SMSSearchFeeModel> GetListSMSListByNo(string bilNo)
         {
-            return this.Request<List<DRAVOLIA.Fee.Model.ReceivableManagement.SMSSearchFeeModel>>("GetListSMSListByNo?bilNo={0}", bilNo);
+            return this.Request<List<DRAVOLIA.Fee.Model.ReceivableManagement.SMSSearchFeeModel>>(string.Format("GetListSMSListByNo?bilNo={0}", bilNo));
         }
         /// <summary>
         /// 获得短信发送单的短信模板
         /// </summary>
         public List<DRAVOLIA.Fee.Model.Charges.SMS_TemplateModel> GetListSMSTemplateListByNo(string bilNo)
         {
-            return this.Request<List<DRAVOLIA.Fee.Model.Charges.SMS_TemplateModel>>("GetListSMSTemplateListByNo?bilNo={0}", bilNo);
+            return this.Request<List<DRAVOLIA.Fee.Model.Charges.SMS_TemplateModel>>(string.Format("GetListSMSTemplateListByNo?bilNo={0}", bilNo));
         }
         /// <summary>
         /// 获得短信发送单
         /// </summary>
         public DRAVOLIA.Fee.Entity.Charges.MF_SMS GetMfSMSByNo(string bilNo)
         {
-            return this.Request<DRAVOLIA.Fee.Entity.Charges.MF_SMS>("GetMfSMSByNo?bilNo={0}", bilNo);
+            return this.Request<DRAVOLIA.Fee.Entity.Charges.MF_SMS>(string.Format("GetMfSMSByNo?bilNo={0}", bilNo));
         }
 
         /// <summary>
