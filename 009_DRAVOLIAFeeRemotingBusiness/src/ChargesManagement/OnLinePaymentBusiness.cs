@@ -80,9 +80,9 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// <returns></returns>
         public PrintMergeInfoReceiptModel GetPrintDataSource(Guid id,string payOrderNum,DateTime? amountDate,string costPeriod,string remark,string payer=null,string paymethod=null)
         {
-            // All seven values are formatted into the URL without escaping. Null payer, paymethod
-            // or amountDate become empty values, and the date uses the current culture's format.
-            return Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}&paymethod={6}", id, payOrderNum,amountDate,costPeriod,remark,payer,paymethod));
+            // The text values are escaped into the URL; id and amountDate are formatted raw. Null
+            // values become empty values, and the date uses the current culture's format.
+            return Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}&paymethod={6}", id, Uri.EscapeDataString(payOrderNum ?? string.Empty), amountDate, Uri.EscapeDataString(costPeriod ?? string.Empty), Uri.EscapeDataString(remark ?? string.Empty), Uri.EscapeDataString(payer ?? string.Empty), Uri.EscapeDataString(paymethod ?? string.Empty)));
         }
         #endregion
 

@@ -55,9 +55,8 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 
         public bool CheckParkingNo(string parkingNo, Guid villageId)
         {
-            // parkingNo is put into the query string unencoded, so a value holding "&" or "="
-            // would split into extra parameters.
-            return Request<bool>(string.Format("CheckParkingNo?parkingNo={0}&villageId={1}", parkingNo, villageId));
+            // parkingNo is escaped as query data before it is inserted.
+            return Request<bool>(string.Format("CheckParkingNo?parkingNo={0}&villageId={1}", Uri.EscapeDataString(parkingNo ?? string.Empty), villageId));
         }
     }
 }

@@ -59,7 +59,7 @@ namespace DRAVOLIA.Fee.Business.Print
         /// </summary>
         public List<ReceiptModel> GetTempChargePrintDataSource(Guid id, string remark)
         {
-            return Request<List<ReceiptModel>>(string.Format("GetTempChargePrintDataSource?id={0}&remark={1}", id, remark));
+            return Request<List<ReceiptModel>>(string.Format("GetTempChargePrintDataSource?id={0}&remark={1}", id, Uri.EscapeDataString(remark ?? string.Empty)));
         }
 
 
