@@ -179,8 +179,8 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.EasSfyFeeBalance
             // All charge items start selected, so the first query covers every item without
             // opening the dialog.
             dc_ItemsIds = items.Select(x => x.ID.Value).ToList();
-            // The editor shows the first item's name plus "等" to signal that there are more.
-            cb_item.Text = items.FirstOrDefault().Name + "等";
+            // The editor shows the first item's name plus "等" to signal that there are more; blank when there are none.
+            cb_item.Text = items.Count > 0 ? items[0].Name + "等" : "";
             //社区
             var villageList = buildingInfoBusiness.Value.GetEnabledVillageList();
             if (villageList.Count != 0)

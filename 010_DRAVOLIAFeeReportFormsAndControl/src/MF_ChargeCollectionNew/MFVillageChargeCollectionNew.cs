@@ -191,11 +191,10 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.MF_ChargeCollectionNew
         private void BindingData()
         {
             #region 初始化收费标准明细
-            // All charge items start selected. FirstOrDefault assumes at least one item comes
-            // back.
+            // All charge items start selected; with none the box stays blank.
             List<DicItem> listFees = manageMentChargeSummaryBusiness.Value.GetChargeItems();
             dc_ItemsIds = listFees.Select(x => x.ID.Value).ToList();
-            ccb_item.Text = listFees.FirstOrDefault().Name + "等";
+            ccb_item.Text = listFees.Count > 0 ? listFees[0].Name + "等" : "";
             #endregion
 
             List<DicItem> dictionary = buildingInfoBusiness.Value.GetEnabledVillageList();
