@@ -80,9 +80,9 @@ namespace DRAVOLIA.Fee.Report.FormsAndControls.ForegiftSummary
             // until the user narrows it.
             dc_ItemsIds = Dicitems.Select(x => x.ID.Value).ToList();//所有ID
 
-            // When no deposit items exist the text is left empty. With two or more items the text
-            // shows the first name followed by "等".
-            cboItem.Text = Dicitems.Count > 0 ? Dicitems.First().Name + "等" : "";
+            // When no deposit items exist the text is left empty; "等" follows the first name only
+            // when there are two or more.
+            cboItem.Text = Dicitems.Count > 0 ? Dicitems.First().Name + (Dicitems.Count > 1 ? "等" : "") : "";
         }
 
         /// <summary>
