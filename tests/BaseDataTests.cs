@@ -133,6 +133,28 @@ namespace FeeProgram.Tests
             Assert.Equal(stored, server.Records("HouseChargeItemInfo").Count);
         }
 
+        /// <summary>With the push server unreachable, 批量设置 (after confirming) says it did not start and sends nothing.</summary>
+        [Fact]
+        public void BatchSettingSaysSoWhenThePushServerCannotBeReached()
+        {
+            var connection = SingnalrUtils.Connection;
+            SingnalrUtils.Connection = new HubConnection("http://127.0.0.1:1");
+            try
+            {
+                Get<DateEdit>("dteStart").EditValue = new DateTime(2025, 1, 1);
+                Select(0);
+                int stored = server.Records("HouseChargeItemInfo").Count;
+                var messages = Answering(Click);
+                Assert.Equal(2, messages.Count);
+                Assert.Equal("消息服务器启动未成功！", messages[1]);
+                Assert.Equal(stored, server.Records("HouseChargeItemInfo").Count);
+            }
+            finally
+            {
+                SingnalrUtils.Connection = connection;
+            }
+        }
+
         private void Click()
         {
             screen.Operators.Single(o => o.Name == "批量设置").Click(null, null);

@@ -101,6 +101,7 @@ namespace FeeProgram.Tests
         [Theory]
         [InlineData("", "缴费金额不能为空!")]
         [InlineData("0", "缴费金额不能为零!")]
+        [InlineData("0.00", "缴费金额不能为零!")]
         [InlineData("-5", "缴费金额格式不合法!")]
         public void TemporaryChargeAmountIsChecked(string amount, string message)
         {

@@ -8,7 +8,9 @@ using System.Windows.Forms;
 using arvato.WebFrame.Infrastructure.Unity;
 using arvato.WebFrame.Infrastructure.Util;
 using DevExpress.XtraPivotGrid;
+using DRAVOLIA.Fee.Entity;
 using DRAVOLIA.Fee.Entity.System;
+using DRAVOLIA.Fee.IBusiness.Report;
 using DRAVOLIA.Fee.IBusiness.System;
 using Winforms.Plugins.Shared;
 using Xunit;
@@ -172,6 +174,26 @@ namespace FeeProgram.Tests
                 Assert.Equal(new[] { "物业费", "6950", "6020", "60.00%", "84.75%", "36.67%", "400", "900", "30", "1330" },
                     Cells(rows, 1, "收费项目", "应收合计", "实收合计", "往年欠费收缴率", "当期收缴率", "全年累计收缴率", "往年欠费余额", "当年预开具未实收", "滞纳金余额", "累计应收欠费余额"));
                 Assert.Equal(new[] { "总合计", "17850", "36.67%", "4190" }, Cells(rows, rows.Count - 1, "组织架构1", "应收合计", "往年欠费收缴率", "累计应收欠费余额"));
+            });
+        }
+
+        /// <summary>A refund (negative, as it lowers 实收合计) is left unpaid in 当年预开具未实收 and so in 累计应收欠费余额.</summary>
+        [Fact]
+        public void GroupChargeCollectionLeavesARefundUnpaidInItsBalances()
+        {
+            ServiceFactory.GetService<IChargeCollectGroupBusiness>().Create(new ChargeCollectGroup
+            {
+                OrgID = new Guid("00000002-0000-0000-0000-000000000011"), VillageID = Village1, VillageName = "阳光花园", ItemID = Property, ItemName = "物业费", StatYearMonth = "202405", StatWay = "",
+                HisYearRec = 0, HisYearRecAdj = 0, CurYearAllRec = 1000, CurRecMonthFee = 1000, CurRecFee = 1000, CurRecFeeAdj = 0, RecLateFee = 0, PayHisYearRec = 0, PayCurYearRec = 600,
+                HisYearPrepay = 0, NotCurDatePrepay = 0, LateYearPrepay = 0, HisRefundFee = 0, CurRefundFee = 0, RefundFee = -100, PayLateFee = 0
+            });
+            Show("MFGroupChargeCollectNewPlugin", screen =>
+            {
+                Call(screen, "org_EventChoose", Headquarters, "云帆物业总部");
+                ((CYLEREL.UI.Components.CustomLookUpEdit)Field(screen, "ccb_StatYearMonth")).SelectedIndex = 1;
+                Call(screen, "bt_Select_Click", null, EventArgs.Empty);
+                var rows = Shown(Pivot(screen, "pgc_ChargeCollect"));
+                Assert.Equal(new[] { "物业费", "1000", "500", "500", "500" }, Cells(rows, 1, "收费项目", "应收合计", "实收合计", "当年预开具未实收", "累计应收欠费余额"));
             });
         }
 
