@@ -116,7 +116,11 @@ namespace CYLEREL.UI.Components
             {
                 foreach (var item in selectedRow)
                 {
-                    ret.Add(pageData.ElementAt(item));
+                    var index = gridView.GetDataSourceRowIndex(item);
+                    if (!gridView.IsGroupRow(item) && index >= 0)
+                    {
+                        ret.Add(pageData.ElementAt(index));
+                    }
                 }
             }
             return ret;

@@ -293,9 +293,11 @@ namespace CYLEREL.UI.Components {
             List<T> dataSource = _grid.DataSource as List<T>;
             if (dataSource != null) {
                 foreach (int i in intGetRows) {
-                    // Row handles are used as list indexes. This holds only while rows are
-                    // unsorted and ungrouped. Group handles are negative and would throw.
-                    rtnList.Add(dataSource.ElementAt(i));
+                    // Row handles are mapped to list indexes, and group rows are skipped.
+                    int index = gridView.GetDataSourceRowIndex(i);
+                    if (!gridView.IsGroupRow(i) && index >= 0) {
+                        rtnList.Add(dataSource.ElementAt(index));
+                    }
 
                 }
 
