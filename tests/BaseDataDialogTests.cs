@@ -39,7 +39,7 @@ namespace FeeProgram.Tests
 
     /// <summary>
     /// The base data and organisation dialogs whose opening screens are not among the program's files, opened as those
-    /// screens would (dialog -> 009 business -> FeeApi), each test on a freshly seeded FeeApi; modal windows are answered
+    /// screens would (dialog -> remoting business -> FeeApi), each test on a freshly seeded FeeApi; modal windows are answered
     /// by a timer: message boxes are read and confirmed, other dialogs handed to the queued handlers.
     /// </summary>
     [Collection("BaseDataDialogs")]

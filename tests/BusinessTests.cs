@@ -12,7 +12,7 @@ using Xunit;
 
 namespace FeeProgram.Tests
 {
-    // Business calls as the program makes them: container -> ...Business of part 009 -> HTTP -> FeeApi.
+    // Business calls as the program makes them: container -> ...Business of DRAVOLIA.Fee.RemotingBusiness -> HTTP -> FeeApi.
     [Collection("FeeApi")]
     public class BusinessTests : IClassFixture<FeeApiServer>
     {

@@ -28,7 +28,7 @@ namespace FeeProgram.Tests
     {
     }
 
-    /// <summary>The commission screens as FormHost opens them (plugin -> screen -> dialogs -> 009 business -> FeeApi), each test on a freshly seeded FeeApi.</summary>
+    /// <summary>The commission screens as FormHost opens them (plugin -> screen -> dialogs -> remoting business -> FeeApi), each test on a freshly seeded FeeApi.</summary>
     [Collection("Commission")]
     public class CommissionTests : IDisposable
     {

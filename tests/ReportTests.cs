@@ -24,7 +24,7 @@ namespace FeeProgram.Tests
     {
     }
 
-    // Each report screen as the host opens it (container -> plugin -> screen -> 009 business -> HTTP -> FeeApi's seed rows).
+    // Each report screen as the host opens it (container -> plugin -> screen -> remoting business -> HTTP -> FeeApi's seed rows).
     [Collection("Reports")]
     public class ReportTests : IClassFixture<FeeApiServer>
     {

@@ -20,7 +20,7 @@ using static FeeProgram.Tests.FormDriver;
 
 namespace FeeProgram.Tests
 {
-    // The system settings' screens as the main window opens them: container -> plugin -> screen -> 009 business -> HTTP -> FeeApi.
+    // The system settings' screens as the main window opens them: container -> plugin -> screen -> remoting business -> HTTP -> FeeApi.
     [Collection("FeeApi")]
     public class SystemSettingTests : IClassFixture<FeeApiServer>, IDisposable
     {
