@@ -84,10 +84,10 @@ namespace FeeProgram.Tests
         [Fact]
         public void BatchSettingStoresTheStandardOnTheSelectedHousesAndPushesTheReply()
         {
-            SingnalrUtils.Connection = PushConnection("admin", MD5.MD5Encrypt("admin123"));
+            SignalRUtils.Connection = PushConnection("admin", MD5.MD5Encrypt("admin123"));
             var replies = new List<string>();
             var replied = new ManualResetEventSlim();
-            SingnalrUtils.Connection.CreateHubProxy("PushHub").On("ReceiveMsg", new Action<string, string, string>((name, type, text) => { replies.Add(text); replied.Set(); }));
+            SignalRUtils.Connection.CreateHubProxy("PushHub").On("ReceiveMsg", new Action<string, string, string>((name, type, text) => { replies.Add(text); replied.Set(); }));
             try
             {
                 Get<CYLEREL.UI.Components.CustomLookUpEdit>("cboVillage").EditValue = new Guid(Village2);
@@ -111,8 +111,8 @@ namespace FeeProgram.Tests
             }
             finally
             {
-                SingnalrUtils.Connection.Stop();
-                SingnalrUtils.Connection = null;
+                SignalRUtils.Connection.Stop();
+                SignalRUtils.Connection = null;
             }
         }
 
@@ -121,7 +121,7 @@ namespace FeeProgram.Tests
         public void BatchSettingNeedsASelectedRowAndThePushConnection()
         {
             Get<DateEdit>("dteStart").EditValue = new DateTime(2025, 1, 1);
-            SingnalrUtils.Connection = null;
+            SignalRUtils.Connection = null;
             Select();
             Assert.Equal(new[] { "请选择至少1项进行批量设置！" }, Answering(Click));
 
@@ -137,8 +137,8 @@ namespace FeeProgram.Tests
         [Fact]
         public void BatchSettingSaysSoWhenThePushServerCannotBeReached()
         {
-            var connection = SingnalrUtils.Connection;
-            SingnalrUtils.Connection = new HubConnection("http://127.0.0.1:1");
+            var connection = SignalRUtils.Connection;
+            SignalRUtils.Connection = new HubConnection("http://127.0.0.1:1");
             try
             {
                 Get<DateEdit>("dteStart").EditValue = new DateTime(2025, 1, 1);
@@ -151,7 +151,7 @@ namespace FeeProgram.Tests
             }
             finally
             {
-                SingnalrUtils.Connection = connection;
+                SignalRUtils.Connection = connection;
             }
         }
 
@@ -195,7 +195,7 @@ namespace FeeProgram.Tests
         }
 
         /// <summary>
-        /// The push connection the main window opens at login (SingnalrUtils.GetConnection, which takes the forms cookie's name
+        /// The push connection the main window opens at login (SignalRUtils.GetConnection, which takes the forms cookie's name
         /// from the program's config): signed in at /RemoteLogin, carrying the forms cookie.
         /// </summary>
         private HubConnection PushConnection(string user, string password)

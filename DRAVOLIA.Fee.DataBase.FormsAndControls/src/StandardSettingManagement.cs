@@ -283,7 +283,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
 
                                 if (XtraMessageBox.Show("确定要对选中的房产批量设置‘" + cboItem.Text + "’-》‘" + cboStandard.Text + "’？", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                                 {
-                                    if (BriroVan.SignalR.SingnalrUtils.Connection == null)
+                                    if (BriroVan.SignalR.SignalRUtils.Connection == null)
                                     {
                                         XtraMessage.Show("无法连接消息服务器！");
                                         return;
@@ -293,7 +293,7 @@ namespace DRAVOLIA.Fee.DataBase.FormsAndControls
                                     // the server's background reply can reach this client.
                                     // CreateLists is called only after that wait returns. If Start
                                     // fails, a message is shown and nothing is submitted.
-                                    Task t = BriroVan.SignalR.SingnalrUtils.Connection.Start();
+                                    Task t = BriroVan.SignalR.SignalRUtils.Connection.Start();
                                     if (t == null)
                                     {
                                         XtraMessage.Show("消息服务器启动未成功！");

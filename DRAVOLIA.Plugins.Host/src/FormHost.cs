@@ -208,16 +208,16 @@ namespace DRAVOLIA.Plugins.Host
                 //获取SignalR服务端，登录用户管理
                 HttpRuntime.Cache.Get("SignalRServer");
 
-                var con = SingnalrUtils.Instance.GetConnection(AppLoginInfo.SysUser.Mobile ?? AppLoginInfo.SysUser.LoginName, AppLoginInfo.SysUser.Password);
+                var con = SignalRUtils.Instance.GetConnection(AppLoginInfo.SysUser.Mobile ?? AppLoginInfo.SysUser.LoginName, AppLoginInfo.SysUser.Password);
 
-                SingnalrUtils.Connection = con;
+                SignalRUtils.Connection = con;
 
-                if (SingnalrUtils.Connection == null)
+                if (SignalRUtils.Connection == null)
                 {
                     return;
                 }
 
-                Proxy = SingnalrUtils.Connection.CreateHubProxy("PushHub");
+                Proxy = SignalRUtils.Connection.CreateHubProxy("PushHub");
 
                 Proxy.On("ReceiveMsg", new Action<string, string, string>((name, t, message) =>
                 {
@@ -227,14 +227,14 @@ namespace DRAVOLIA.Plugins.Host
                         {
                             CloseMessage cm = new CloseMessage(message);
                             cm.Show();
-                            SingnalrUtils.Connection.Stop();
+                            SignalRUtils.Connection.Stop();
                         }));
                     }
 
 
                 }));
 
-                SingnalrUtils.Connection.Start();
+                SignalRUtils.Connection.Start();
             }
             catch (Exception ex)
             {
@@ -334,11 +334,11 @@ namespace DRAVOLIA.Plugins.Host
             HttpRuntime.Cache.Remove("AppLoginInfo");
             HttpRuntime.Cache.Remove("OrgCode");
             HttpRuntime.Cache.Remove("ApiHost");
-            SingnalrUtils.Instance.Release();
-            if (SingnalrUtils.Connection != null)
+            SignalRUtils.Instance.Release();
+            if (SignalRUtils.Connection != null)
             {
-                SingnalrUtils.Connection.Stop();
-                SingnalrUtils.Connection.Dispose();
+                SignalRUtils.Connection.Stop();
+                SignalRUtils.Connection.Dispose();
             }
         }
 

@@ -90,7 +90,7 @@ namespace OpenDialog
             if (!(control is Form))
                 control.Dock = DockStyle.Fill;
             // The main window's push connection, which a bank collection run starts.
-            SingnalrUtils.Connection = SingnalrUtils.Instance.GetConnection(AppLoginInfo.SysUser.Mobile ?? AppLoginInfo.SysUser.LoginName, AppLoginInfo.SysUser.Password);
+            SignalRUtils.Connection = SignalRUtils.Instance.GetConnection(AppLoginInfo.SysUser.Mobile ?? AppLoginInfo.SysUser.LoginName, AppLoginInfo.SysUser.Password);
             var result = form.ShowDialog();
             Console.WriteLine("DialogResult: " + result);
             foreach (var member in type.GetMembers(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))

@@ -110,14 +110,14 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.CostSelect
                         // true. A false result is reported as a run already in progress.
                         if (_LogBusiness.Value.GoOutDish(villageId, (EnumGoDishState)combase.Value))
                         {
-                            if (SingnalrUtils.Connection == null)
+                            if (SignalRUtils.Connection == null)
                             {
                                 XtraMessage.Show("无法连接消息服务器！");
                                 return;
                             }
                             // Wait blocks the UI thread until the connection starts, and a failed
                             // start surfaces as an exception from Wait.
-                            var task = SingnalrUtils.Connection.Start();
+                            var task = SignalRUtils.Connection.Start();
                             if (task == null)
                             {
                                 XtraMessage.Show("消息服务器启动未成功！");

@@ -13,17 +13,17 @@ namespace BriroVan.SignalR
     /// <summary>
     ///     Signalr 连接工具类 
     /// </summary>
-    public class SingnalrUtils
+    public class SignalRUtils
     {
 
         private string userName;
         private string password;
 
-        //设置缓存，其他类通过代码：HttpRuntime.Cache.Insert("SignalRServer", SignalRServer,null,Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);即可随时修改连接的Singnalr Host
+        //设置缓存，其他类通过代码：HttpRuntime.Cache.Insert("SignalRServer", SignalRServer,null,Cache.NoAbsoluteExpiration, Cache.NoSlidingExpiration);即可随时修改连接的SignalR Host
 
-        public static SingnalrUtils Instance
+        public static SignalRUtils Instance
         {
-            get { return new SingnalrUtils(); }
+            get { return new SignalRUtils(); }
         }
 
         // 配置连接的Signalr Host，以方便修改
