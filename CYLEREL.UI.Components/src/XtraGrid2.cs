@@ -312,7 +312,7 @@ namespace CYLEREL.UI.Components {
         /// <param name="gridView"></param>
         /// <returns></returns>
         public List<T> GetSelectedFocusedRows<T>(GridView gridView) {
-            int aa = gridView.FocusedRowHandle;
+            int focusedRowHandle = gridView.FocusedRowHandle;
             List<T> dataSource = (gridView.DataSource as List<T>);
             List<T> rtnList = new List<T>();
             if (dataSource != null) {
@@ -320,7 +320,7 @@ namespace CYLEREL.UI.Components {
                 foreach (T p in dataSource) {
                     // Stops at the element whose list index equals the focused handle. It returns
                     // an empty list when no row is focused or when the source is not a List<T>.
-                    if (i.ToString() == aa.ToString()) {
+                    if (i.ToString() == focusedRowHandle.ToString()) {
                         rtnList.Add(p);
                         break;
                     }

@@ -298,10 +298,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                            // The bill number and the local file extension (for example ".png")
                            // identify the file on the server; the download request sends the same
                            // bill number and extension, plus the date.
-                           var ss= WebApiMethod.UploadFile("http://" + CYLEREL.UI.Components.BasePopForm.Host + "/Upload/UploadPhotoFile?bilNo=" + bilNo+ "&IsNew=T&ObilNo=aa" + "&Extension=" + extension, "POST", this.tb_FileName.Text);
+                           var responseBytes= WebApiMethod.UploadFile("http://" + CYLEREL.UI.Components.BasePopForm.Host + "/Upload/UploadPhotoFile?bilNo=" + bilNo+ "&IsNew=T&ObilNo=aa" + "&Extension=" + extension, "POST", this.tb_FileName.Text);
                              // The upload response bytes are read as UTF-8 JSON of the same
                              // ResultSp shape.
-                             result=Encoding.UTF8.GetString(ss);
+                             result=Encoding.UTF8.GetString(responseBytes);
                             var results = JsonConvert.DeserializeObject<ResultSp>(result);
                             if (results.Data=="OK")
                             {

@@ -489,11 +489,11 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
 
                     var houseInfo = _houseInfoBusiness.Value.GetDtoById(tempInfo.HouseId);
 
-                    Dictionary<string, object> parametersdfaaaa = new Dictionary<string, object>();
+                    Dictionary<string, object> dataSources = new Dictionary<string, object>();
                     // The repeat remark is passed into the receipt data, so it appears on the
                     // printed receipt.
                     var listReceipt = _printMainBusiness.Value.GetTempChargePrintDataSource(selectitems[0], strRepeatePrintRemark);
-                    parametersdfaaaa.Add("ReceiptDS", listReceipt);
+                    dataSources.Add("ReceiptDS", listReceipt);
                     ReportParameter param0 = new ReportParameter();
                     param0.Name = "CompanyName";
                     var org = _houseInfoBusiness.Value.GetOrgByhouseId(tempInfo.HouseId);
@@ -517,7 +517,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                     // The callback records the print only after the report has run. A first print
                     // creates the main record with count 1. Later prints add a history row to the
                     // existing record.
-                    RdlcHelper.OpenRdlcTemplet("TempCharge", chargeGuid, parametersdfaaaa, new ReportParameter[] { param0, param2, param3 },
+                    RdlcHelper.OpenRdlcTemplet("TempCharge", chargeGuid, dataSources, new ReportParameter[] { param0, param2, param3 },
                                 (obj, args) =>
                                 {
                                     if (objPrintMain == null)
@@ -759,14 +759,14 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
                         {
                             // The JSON file read from the Temps folder is passed to ExportToLocal
                             // together with the column list.
-                            string strJosn = IOUtility.ReadAsString(arvato.WebFrame.Infrastructure.Util.DirectoryUtils.RootDirectory() + "/Temps/TempChargeInfoTemp.json");
+                            string strJson = IOUtility.ReadAsString(arvato.WebFrame.Infrastructure.Util.DirectoryUtils.RootDirectory() + "/Temps/TempChargeInfoTemp.json");
                             new ExportBuilder<TempChargeInfoModel>().Column(x => x.VillageNO)
                             .Column(x => x.BuildingNO).Column(x => x.HouseNO)
                             .Column(x => x.Periods).Column(x => x.ChargItem)
                             .Column(x => x.ChargeAmount).Column(x => x.PaymentMode).Column(x => x.CustomerName)
                             .Column(x => x.Mobile)
                             .Column(x => x.Note)
-                            .ExportToLocal(exportDatas, sfd.FileName, strJosn);
+                            .ExportToLocal(exportDatas, sfd.FileName, strJson);
                         });
                         task.Start();
                     }

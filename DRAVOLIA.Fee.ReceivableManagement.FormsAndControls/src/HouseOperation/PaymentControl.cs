@@ -650,7 +650,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
         /// </summary>
         private void Bind()
         {
-            DicItem aa = _dicBusiness.Value.GetDicItemsByKey("PaymentModel").Where(u=>u.Key== "AutoSYNC").Select(p=> 
+            DicItem autoSyncItem = _dicBusiness.Value.GetDicItemsByKey("PaymentModel").Where(u=>u.Key== "AutoSYNC").Select(p=> 
             {
                 return new DicItem { ID = p.ID, Name = p.Name };
             }).FirstOrDefault();
@@ -1089,9 +1089,9 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                     paymentRecordModel.ReceivableNewId = payModel.ReceivableNewId;
 
                     //1.计算是否跟目前金额为一致的
-                    decimal aa = Convert.ToDecimal(txtAbjustAmt.Text);
-                    decimal ba = Convert.ToDecimal(txtPayment.Text);
-                    if (aa != ba)
+                    decimal adjustAmount = Convert.ToDecimal(txtAbjustAmt.Text);
+                    decimal paymentAmount = Convert.ToDecimal(txtPayment.Text);
+                    if (adjustAmount != paymentAmount)
                     {
                         XtraMessage.Show("缴费调整金额跟缴费金额不一致,请重新勾选费用,请确保调整金额跟缴费金额一致!");
                         return;
@@ -1144,10 +1144,10 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                 else if (abjustCount == 2)  //临时收费费用调整
                 {
                     //2.计算是否跟目前金额为一致的
-                    decimal aa = Convert.ToDecimal(txtAbjustAmt.Text);
-                    decimal ba = Convert.ToDecimal(txtPayment.Text);
+                    decimal adjustAmount = Convert.ToDecimal(txtAbjustAmt.Text);
+                    decimal paymentAmount = Convert.ToDecimal(txtPayment.Text);
 
-                    if (aa != ba)
+                    if (adjustAmount != paymentAmount)
                     {
                         XtraMessage.Show("缴费调整金额跟缴费金额不一致,请重新勾选费用,请确保调整金额跟缴费金额一致!");
                         return;
@@ -1201,12 +1201,12 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                         // are refused. A null or empty dictionary is always refused.
                         if (dictAbjustPrepayInfo != null && dictAbjustPrepayInfo.Count > 0)
                         {
-                            decimal aaaf = 0;
+                            decimal prepaySettingTotal = 0;
                             foreach (KeyValuePair<string, AbjustPrepayInfo> keyValue in dictAbjustPrepayInfo)
                             {
                                 if (keyValue.Value != null && keyValue.Value.feee > 0)
                                 {
-                                    aaaf += keyValue.Value.feee;
+                                    prepaySettingTotal += keyValue.Value.feee;
 
                                     if (keyValue.Value.itemId == Guid.Empty)
                                     {
@@ -1216,9 +1216,9 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                                 }
                             }
 
-                            if (aaaf != feeYS)
+                            if (prepaySettingTotal != feeYS)
                             {
-                                XtraMessage.Show("预收项目金额和转预收金额不相等,请重新设置预收金额,确保规则收费项目金额的和=预收金额!,预收剩余金额:" + feeYS.ToString() + ",预收设置金额:" + aaaf.ToString());
+                                XtraMessage.Show("预收项目金额和转预收金额不相等,请重新设置预收金额,确保规则收费项目金额的和=预收金额!,预收剩余金额:" + feeYS.ToString() + ",预收设置金额:" + prepaySettingTotal.ToString());
                                 return;
                             }
                         }
@@ -1283,9 +1283,9 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                     else
                     {
                         //3.计算是否跟目前金额为一致的
-                        decimal aa = Convert.ToDecimal(txtAbjustAmt.Text);
-                        decimal ba = Convert.ToDecimal(txtPayment.Text);
-                        if (aa != ba)
+                        decimal adjustAmount = Convert.ToDecimal(txtAbjustAmt.Text);
+                        decimal paymentAmount = Convert.ToDecimal(txtPayment.Text);
+                        if (adjustAmount != paymentAmount)
                         {
                             XtraMessage.Show("缴费调整金额跟缴费金额不一致,请重新勾选费用,请确保调整金额跟缴费金额一致!");
                             return;
@@ -1305,9 +1305,9 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.HouseOperation
                 else if (abjustCount == 4)  //预收款收费调整
                 {
                     //4.计算是否跟目前金额为一致的
-                    decimal aa = Convert.ToDecimal(txtAbjustAmt.Text);
-                    decimal ba = Convert.ToDecimal(txtPayment.Text);
-                    if (aa != ba)
+                    decimal adjustAmount = Convert.ToDecimal(txtAbjustAmt.Text);
+                    decimal paymentAmount = Convert.ToDecimal(txtPayment.Text);
+                    if (adjustAmount != paymentAmount)
                     {
                         XtraMessage.Show("缴费调整金额跟缴费金额不一致,请重新勾选费用,请确保调整金额跟缴费金额一致!");
                         return;

@@ -13,7 +13,7 @@ namespace DRAVOLIA.Fee.IBusiness.System.Classes
     /// 不用Thread.CurrentPrincipal的原因是有部分的地方使用了新的线程，例如WCF在处理认证的信息时使用了新的线程，
     /// 在Thread.CurrentPrincipal保存在线程的上下文中，当新的线程访问其他服务时会失效
     /// </summary>
-    public class LoginInfo3333
+    public class LoginInfo
     {
         /// <summary>
         /// 当前登录用户对象
