@@ -103,11 +103,11 @@ namespace DRAVOLIA.Fee.IBusiness
                 {
                     // Builds Queryable.OrderBy by reflection because the key type is only known at
                     // runtime. le.Body.Type supplies the TKey type argument.
-                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderBy", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le)) as IQueryable<T>;
+                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderBy", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le));
                 }
                 else if (order.ToLower() == "desc")
                 {
-                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderByDescending", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le)) as IQueryable<T>;
+                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderByDescending", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le));
                 }
             }
             // The first page skips nothing, so it only calls Take.
@@ -157,11 +157,11 @@ namespace DRAVOLIA.Fee.IBusiness
                 LambdaExpression le = Expression.Lambda(ex, pe);
                 if (order.ToLower() == "asc")
                 {
-                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderBy", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le)) as IQueryable<T>;
+                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderBy", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le));
                 }
                 else if (order.ToLower() == "desc")
                 {
-                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderByDescending", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le)) as IQueryable<T>;
+                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderByDescending", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le));
                 }
             }
 
@@ -250,11 +250,11 @@ namespace DRAVOLIA.Fee.IBusiness
                 LambdaExpression le = Expression.Lambda(ex, pe);
                 if (order.ToLower() == "asc")
                 {
-                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderBy", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le)) as IQueryable<T>;
+                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderBy", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le));
                 }
                 else if (order.ToLower() == "desc")
                 {
-                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderByDescending", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le)) as IQueryable<T>;
+                    temp = queryableData.Provider.CreateQuery<T>(Expression.Call(typeof(Queryable), "OrderByDescending", new Type[] { queryableData.ElementType, le.Body.Type }, queryableData.Expression, le));
                 }
             }
             if (skipCount == 0)

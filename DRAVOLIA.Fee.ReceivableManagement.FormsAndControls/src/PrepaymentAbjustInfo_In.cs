@@ -197,7 +197,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls
             {
                 ID = p.ID,
                 Name = p.Name
-            }).FirstOrDefault() as DicItem;
+            }).FirstOrDefault();
             // For an adjustment the list keeps AutoSYNC, so an original AutoSYNC mode can still be
             // matched and selected.
             if (abjustCount>=1)

@@ -380,7 +380,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
                     // second child differs, so the parent becomes Indeterminate.
                     for (int i = 0; i < node.ParentNode.Nodes.Count; i++)
                     {
-                        CheckState carentState = (CheckState)node.ParentNode.Nodes[i].CheckState;
+                        CheckState carentState = node.ParentNode.Nodes[i].CheckState;
                         if (!check.Equals(carentState))
                         {
                             bl = !bl;

@@ -404,7 +404,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
                 CheckState state;
                 for (int i = 0; i < node.ParentNode.Nodes.Count; i++)
                 {
-                    state = (CheckState)node.ParentNode.Nodes[i].CheckState;
+                    state = node.ParentNode.Nodes[i].CheckState;
                     if (!check.Equals(state))
                     {
                         // b is always false before this, so it only becomes true. The loop stops

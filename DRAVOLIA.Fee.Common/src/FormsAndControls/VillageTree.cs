@@ -109,7 +109,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
                 // This runs one building query per village, and the house query below runs once
                 // per building, so load time grows with the number of buildings.
                 var arrBuilding = business.Value.BuildingInfoBusiness.AllNotDeleted().Where(x => x.VillageId == sysOrg.ID);
-                foreach (var building in arrBuilding.Select(x => new PropertyTreeNode() { ID = x.ID, Name = x.BuildingName, ParentID = x.VillageId, ImageIndex = 1, PropertyCategory = PropertyCategory.Building }).ToList() as List<PropertyTreeNode>)
+                foreach (var building in arrBuilding.Select(x => new PropertyTreeNode() { ID = x.ID, Name = x.BuildingName, ParentID = x.VillageId, ImageIndex = 1, PropertyCategory = PropertyCategory.Building }).ToList())
                 {
                     TreeNode buildingNode = new TreeNode();
                     buildingNode.Tag = building;
@@ -122,7 +122,7 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
                     node.Nodes.Add(buildingNode);
 
                     var arrroom = business.Value.HouseInfoBusiness.AllNotDeleted().Where(x => x.BuildingId == building.ID);
-                    foreach (var house in arrroom.Select(x => new PropertyTreeNode() { ID = x.ID, Name = x.HouseNo, ParentID = x.BuildingId, ImageIndex = 2, PropertyCategory = PropertyCategory.House }).ToList() as List<PropertyTreeNode>)
+                    foreach (var house in arrroom.Select(x => new PropertyTreeNode() { ID = x.ID, Name = x.HouseNo, ParentID = x.BuildingId, ImageIndex = 2, PropertyCategory = PropertyCategory.House }).ToList())
                     {
                         TreeNode roomNode = new TreeNode();
                         roomNode.Tag = house;

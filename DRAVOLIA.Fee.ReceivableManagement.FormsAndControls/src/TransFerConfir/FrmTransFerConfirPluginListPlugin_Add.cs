@@ -447,7 +447,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.TransFerConfir
                                         XtraMessage.Show("转账确认单冲销成功!");
 
                                         this.Close();
-                                        ((Form)(this)).DialogResult = DialogResult.OK;
+                                        this.DialogResult = DialogResult.OK;
 
                                     }
                                     catch (Exception ex)
@@ -804,7 +804,7 @@ namespace DRAVOLIA.Fee.ReceivableManagement.FormsAndControls.TransFerConfir
                                             XtraMessage.Show("转账确认单新增成功!");
 
                                             this.Close();
-                                            ((Form)(this)).DialogResult = DialogResult.OK;
+                                            this.DialogResult = DialogResult.OK;
 
                                         }
                                         catch (Exception ex)
