@@ -22,9 +22,8 @@ namespace CYLEREL.UI.Components
                 var thread = new Thread(threadStart) { IsBackground = true };
                 thread.Start();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                var temp = ex.Message;
             }
         }
     }

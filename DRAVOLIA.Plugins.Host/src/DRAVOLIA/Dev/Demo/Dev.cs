@@ -137,7 +137,6 @@ namespace DRAVOLIA.Dev.Demo
         private static void Application_ThreadException(object sender,
             ThreadExceptionEventArgs e)
         {
-            string mess = string.Empty;
             LogHelper.WriteLog(e.Exception.Message, e.Exception);
             XtraMessageBox.Show(e.Exception.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
