@@ -212,7 +212,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // A null AmountDate formats as an empty value. A set date uses the current culture's
             // DateTime format, and the remote side has to parse that format. The remark is
             // escaped.
-            return Request<List<ReceiptModel>>(string.Format("GetPrintDataSource?id={0}&AmountDate={1}&remark={2}", id, AmountDate, Uri.EscapeDataString(remark ?? string.Empty)));
+            return Request<List<ReceiptModel>>(string.Format("GetPrintDataSource?id={0}&AmountDate={1}&remark={2}", id, AmountDate, HttpUtility.UrlEncode(remark)));
         }
         #endregion
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Web;
 using arvato.WebFrame.Infrastructure.Unity;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.IBusiness;
@@ -82,7 +83,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // The text values are escaped into the URL; id and amountDate are formatted raw. Null
             // values become empty values, and the date uses the current culture's format.
-            return Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}&paymethod={6}", id, Uri.EscapeDataString(payOrderNum ?? string.Empty), amountDate, Uri.EscapeDataString(costPeriod ?? string.Empty), Uri.EscapeDataString(remark ?? string.Empty), Uri.EscapeDataString(payer ?? string.Empty), Uri.EscapeDataString(paymethod ?? string.Empty)));
+            return Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}&paymethod={6}", id, HttpUtility.UrlEncode(payOrderNum), amountDate, HttpUtility.UrlEncode(costPeriod), HttpUtility.UrlEncode(remark), HttpUtility.UrlEncode(payer), HttpUtility.UrlEncode(paymethod)));
         }
         #endregion
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Web;
 using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
@@ -32,7 +33,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public IncomeInfo CreatePaymentList(List<PaymentHistoryModel> list, Guid id, Guid houseId, string AllArrears, string payer, string SerialNumber = null, string payRemark = null)
         {
-            return Request<IncomeInfo>(string.Format("CreatePaymentList?id={0}&houseId={1}&AllArrears={2}&payer={3}&SerialNumber={4}&payRemark={5}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), SerialNumber, Uri.EscapeDataString(payRemark ?? string.Empty)), list);
+            return Request<IncomeInfo>(string.Format("CreatePaymentList?id={0}&houseId={1}&AllArrears={2}&payer={3}&SerialNumber={4}&payRemark={5}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), SerialNumber, HttpUtility.UrlEncode(payRemark)), list);
         }
 
         /// <summary>
@@ -50,7 +51,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         {
             // This posts to the same CreatePaymentList action and query keys as CreatePaymentList.
             // Only the parameters placed in the query string reach the server.
-            return Request<IncomeInfo>(string.Format("CreatePaymentList?id={0}&houseId={1}&AllArrears={2}&payer={3}&SerialNumber={4}&payRemark={5}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), SerialNumber, Uri.EscapeDataString(payRemark ?? string.Empty)), list);
+            return Request<IncomeInfo>(string.Format("CreatePaymentList?id={0}&houseId={1}&AllArrears={2}&payer={3}&SerialNumber={4}&payRemark={5}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), SerialNumber, HttpUtility.UrlEncode(payRemark)), list);
         }
 
         /// <summary>
@@ -59,14 +60,14 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public IncomeInfo CreatePaymentListTwo(List<PaymentHistoryModel> list, Guid id, Guid houseId, string AllArrears, string payer, string isCreateNew, string isAbjust, string Abjust_Str, Guid RealIncomId, Guid PrePayId, Guid ForegiftId, Guid TemporaryChageId, string payRemark = null)
         {
-            return Request<IncomeInfo>(string.Format("CreatePaymentListTwo?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, Uri.EscapeDataString(payRemark ?? string.Empty)), list);
+            return Request<IncomeInfo>(string.Format("CreatePaymentListTwo?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, HttpUtility.UrlEncode(payRemark)), list);
         }
 
         public IncomeInfo CreatePaymentListThree(List<PaymentHistoryModel> list, List<PaymentHistory> oldList, Guid id, Guid houseId, string AllArrears, string payer, string isCreateNew, string isAbjust, string Abjust_Str, Guid RealIncomId, Guid PrePayId, Guid ForegiftId, Guid TemporaryChageId, string payRemark = null)
         {
             // Both lists travel in one body object whose property names, list and oldList, set the
             // JSON field names. Renaming either changes what the server receives.
-            return Request<IncomeInfo>(string.Format("CreatePaymentListThree?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, Uri.EscapeDataString(payRemark ?? string.Empty)), new { list, oldList });
+            return Request<IncomeInfo>(string.Format("CreatePaymentListThree?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, HttpUtility.UrlEncode(payRemark)), new { list, oldList });
         }
         /// <summary>
         /// This shares the query layout of CreatePaymentListTwo. Only the body type and the action
@@ -74,7 +75,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public IncomeInfo CreatePaymentAbjustFromPrepayIn(PaymentAbjustFromPrepayIn paymentAbjustFromPrepayIn, Guid id, Guid houseId, string AllArrears, string payer, string isCreateNew, string isAbjust, string Abjust_Str, Guid RealIncomId, Guid PrePayId, Guid ForegiftId, Guid TemporaryChageId, string payRemark = null)
         {
-            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromPrepayIn?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, Uri.EscapeDataString(payRemark ?? string.Empty)), paymentAbjustFromPrepayIn);
+            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromPrepayIn?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, HttpUtility.UrlEncode(payRemark)), paymentAbjustFromPrepayIn);
 
         }
 
@@ -84,7 +85,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public IncomeInfo CreatePaymentAbjustFromPayment(PaymentAbjustFromPayment paymentAbjustFromPayment, Guid id, Guid houseId, string AllArrears, string payer, string isCreateNew, string isAbjust, string Abjust_Str, Guid RealIncomId, Guid PrePayId, Guid ForegiftId, Guid TemporaryChageId, string payRemark = null)
         {
-            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromPayment?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, Uri.EscapeDataString(payRemark ?? string.Empty)), paymentAbjustFromPayment);
+            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromPayment?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, HttpUtility.UrlEncode(payRemark)), paymentAbjustFromPayment);
         }
         /// <summary>
         /// This uses the same query layout as the other adjustment calls, with the temporary-charge
@@ -92,7 +93,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public IncomeInfo CreatePaymentAbjustFromTempChargeInfo(PaymentAbjustFromTempCharge paymentAbjustFromTempCharge, Guid id, Guid houseId, string AllArrears, string payer, string isCreateNew, string isAbjust, string Abjust_Str, Guid RealIncomId, Guid PrePayId, Guid ForegiftId, Guid TemporaryChageId, string payRemark = null)
         {
-            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromTempChargeInfo?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, Uri.EscapeDataString(payRemark ?? string.Empty)), paymentAbjustFromTempCharge);
+            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromTempChargeInfo?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, HttpUtility.UrlEncode(payRemark)), paymentAbjustFromTempCharge);
         }
         /// <summary>
         /// This uses the same query layout as the other adjustment calls, with the deposit
@@ -100,7 +101,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
         /// </summary>
         public IncomeInfo CreatePaymentAbjustFromForegiftInfo(PaymentAbjustFromForegift paymentAbjustFromForegift, Guid id, Guid houseId, string AllArrears, string payer, string isCreateNew, string isAbjust, string Abjust_Str, Guid RealIncomId, Guid PrePayId, Guid ForegiftId, Guid TemporaryChageId, string payRemark = null)
         {
-            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromForegiftInfo?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, Uri.EscapeDataString(payer ?? string.Empty), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, Uri.EscapeDataString(payRemark ?? string.Empty)), paymentAbjustFromForegift);
+            return Request<IncomeInfo>(string.Format("CreatePaymentAbjustFromForegiftInfo?id={0}&houseId={1}&AllArrears={2}&payer={3}&isCreateNew={4}&isAbjust={5}&Abjust_Str={6}&RealIncomId={7}&PrePayId={8}&ForegiftId={9}&TemporaryChageId={10}&payRemark={11}", id, houseId, AllArrears, HttpUtility.UrlEncode(payer), isCreateNew, isAbjust, Abjust_Str, RealIncomId, PrePayId, ForegiftId, TemporaryChageId, HttpUtility.UrlEncode(payRemark)), paymentAbjustFromForegift);
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using DRAVOLIA.Fee.Entity.Charges;
 using DRAVOLIA.Fee.IBusiness.ChargesManagement;
 using DRAVOLIA.Fee.Model.ReceivableManagement;
 using System;
+using System.Web;
 
 
 namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
@@ -68,7 +69,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.ChargesManagement
             // The text values are escaped into the query string; id and amountDate are formatted raw.
             // A null amountDate or text value becomes an empty value, and the date uses the
             // current culture's format.
-            return base.Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}", id, Uri.EscapeDataString(payOrderNum ?? string.Empty), amountDate, Uri.EscapeDataString(costPeriod ?? string.Empty), Uri.EscapeDataString(remark ?? string.Empty), Uri.EscapeDataString(payer ?? string.Empty))); 
+            return base.Request<PrintMergeInfoReceiptModel>(string.Format("GetPrintDataSource?id={0}&payOrderNum={1}&amountDate={2}&costPeriod={3}&remark={4}&payer={5}", id, HttpUtility.UrlEncode(payOrderNum), amountDate, HttpUtility.UrlEncode(costPeriod), HttpUtility.UrlEncode(remark), HttpUtility.UrlEncode(payer))); 
         }
     }
 }

@@ -7,6 +7,7 @@ using arvato.WebFrame.Infrastructure.Data;
 using arvato.WebFrame.Infrastructure.Unity;
 using System;
 using System.Collections.Generic;
+using System.Web;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
 {
@@ -60,7 +61,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         /// </summary>
         public List<HouseChargeItemInfo> GetHouseChargeItemInfo(string VillageNo, string BuildNo, string HouseNo, string Item, string Stad)
         {
-            return this.Request<List<HouseChargeItemInfo>>(string.Format("GetHouseChargeItemInfo?VillageNo={0}&BuildNo={1}&HouseNo={2}&Item={3}&Stad={4}", Uri.EscapeDataString(VillageNo ?? string.Empty), Uri.EscapeDataString(BuildNo ?? string.Empty), Uri.EscapeDataString(HouseNo ?? string.Empty), Uri.EscapeDataString(Item ?? string.Empty), Uri.EscapeDataString(Stad ?? string.Empty)));
+            return this.Request<List<HouseChargeItemInfo>>(string.Format("GetHouseChargeItemInfo?VillageNo={0}&BuildNo={1}&HouseNo={2}&Item={3}&Stad={4}", HttpUtility.UrlEncode(VillageNo), HttpUtility.UrlEncode(BuildNo), HttpUtility.UrlEncode(HouseNo), HttpUtility.UrlEncode(Item), HttpUtility.UrlEncode(Stad)));
         }
 
         public HouseChargeItemInfo GetHouseChargeItem(Guid houseId, Guid? itemId)

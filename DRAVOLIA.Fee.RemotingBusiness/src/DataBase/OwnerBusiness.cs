@@ -2,6 +2,7 @@ using arvato.WebFrame.Infrastructure.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Web;
 using arvato.WebFrame.Infrastructure.Unity;
 
 namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
@@ -94,7 +95,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         {
             // The check is scoped to one village, so the same owner number in another village is a
             // separate case. ownerNo is escaped as query data before it is inserted.
-            return Request<bool>(string.Format("CheckOwnerNo?ownerNo={0}&villageId={1}", Uri.EscapeDataString(ownerNo ?? string.Empty), villageId), null);
+            return Request<bool>(string.Format("CheckOwnerNo?ownerNo={0}&villageId={1}", HttpUtility.UrlEncode(ownerNo), villageId), null);
         }
 
         /// <summary>

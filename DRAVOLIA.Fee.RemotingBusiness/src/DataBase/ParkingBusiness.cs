@@ -56,7 +56,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.DataBase
         public bool CheckParkingNo(string parkingNo, Guid villageId)
         {
             // parkingNo is escaped as query data before it is inserted.
-            return Request<bool>(string.Format("CheckParkingNo?parkingNo={0}&villageId={1}", Uri.EscapeDataString(parkingNo ?? string.Empty), villageId));
+            return Request<bool>(string.Format("CheckParkingNo?parkingNo={0}&villageId={1}", HttpUtility.UrlEncode(parkingNo), villageId));
         }
     }
 }

@@ -2,6 +2,7 @@ using arvato.WebFrame.Infrastructure.Unity;
 using arvato.WebFrame.Infrastructure.Data;
 using DRAVOLIA.Fee.Entity.Log;
 using System;
+using System.Web;
 using DRAVOLIA.Fee.Entity.Enums;
 using DRAVOLIA.Fee.IBusiness;
 using DRAVOLIA.Fee.Redis.Model;
@@ -106,7 +107,7 @@ namespace DRAVOLIA.Fee.RemotingBusiness.Log
         {
             // The whole template string is placed in the query string, not the body, escaped as
             // URI data.
-            return Request<string>(string.Format("GetOutDishFileString?id={0}&temp={1}",id,Uri.EscapeDataString(temp ?? string.Empty)), null);
+            return Request<string>(string.Format("GetOutDishFileString?id={0}&temp={1}",id,HttpUtility.UrlEncode(temp)), null);
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using DRAVOLIA.Fee.Model;
 using DRAVOLIA.Fee.Model.RdlcModels;
 using System;
 using System.Collections.Generic;
+using System.Web;
 
 namespace DRAVOLIA.Fee.Business.Print
 {
@@ -59,7 +60,7 @@ namespace DRAVOLIA.Fee.Business.Print
         /// </summary>
         public List<ReceiptModel> GetTempChargePrintDataSource(Guid id, string remark)
         {
-            return Request<List<ReceiptModel>>(string.Format("GetTempChargePrintDataSource?id={0}&remark={1}", id, Uri.EscapeDataString(remark ?? string.Empty)));
+            return Request<List<ReceiptModel>>(string.Format("GetTempChargePrintDataSource?id={0}&remark={1}", id, HttpUtility.UrlEncode(remark)));
         }
 
 
