@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
+using DRAVOLIA.Fee.Common.FormsAndControls;
 using DRAVOLIA.Fee.DataBase.FormsAndControls;
 using DRAVOLIA.Fee.DataBase.FormsAndControls.HouseInfoManage;
 using DRAVOLIA.Fee.DataBase.FormsAndControls.InstrumentManage;
@@ -235,6 +236,18 @@ namespace FeeProgram.Tests
             Assert.Equal(new[] { "该节点下已存在管理处，修改失败！", "更新成功!" }, messages);
             var saved = orgs.GetDtoById(office.ID);
             Assert.Equal(new object[] { "一号管理处（东区）", hq.ID }, new object[] { saved.Name, saved.ParentId });
+        }
+
+        [Fact]
+        public void OrganisationPickerPicksAndTicksOrganisationsOfTheTree()
+        {
+            var picker = new PopupSysOrg { ShowCheckBoxes = true };
+            host.Controls.Add(picker);
+            picker.SetSelected(new Guid("00000002-0000-0000-0000-000000000002"));
+            picker.SetChecked(new[] { new Guid("00000002-0000-0000-0000-000000000003"), new Guid("00000002-0000-0000-0000-000000000001") });
+
+            Assert.Equal("一号管理处", picker.Value.Name);
+            Assert.Equal("云帆物业总部,二号管理处", picker.Text);
         }
 
         private T Open<T>(T form) where T : Form

@@ -188,10 +188,10 @@ namespace DRAVOLIA.Fee.Common.FormsAndControls
             this.Properties.PopupControl = pControl;
             if (treeList.DataSource == null)
             {
-                // The service returns TreeListModel items, while lookups elsewhere cast the data
-                // source to List<SysOrg>.
+                // The service returns TreeListModel items; they are kept as SysOrg, the type the
+                // lookups below read the data source as.
                 List<TreeListModel> sys = ServiceFactory.GetLazyService<IVillageBusiness>().Value.GetSysOrgList(0);
-                treeList.DataSource = sys.ToList();
+                treeList.DataSource = sys.Select(x => new SysOrg { ID = x.ID, Name = x.Name, ParentId = x.ParentID }).ToList();
             }
             treeList.RefreshDataSource();
         }
